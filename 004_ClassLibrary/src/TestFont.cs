@@ -1,0 +1,22 @@
+using System;
+using System.Drawing;
+
+namespace ClassLibrary
+{
+    internal class TestFont
+    {
+        public Font  GetFont(string name, int width, int height)
+        {
+            LOGFONT lf = new LOGFONT();
+            lf.lfHeight = height;
+            lf.lfWidth = width;
+            // Only height and width are set, so the face name stays null and weight stays 0.
+            IntPtr hfont = FontNativeMethods.CreateFontIndirect(lf);
+            Font newfont = Font.FromHfont(hfont);
+            // FromHfont copies the font, so the native handle can be freed right away.
+            FontNativeMethods.DeleteObject(hfont);
+            return newfont;
+        }   
+
+    }
+}
