@@ -53,6 +53,7 @@ namespace ConnectionStrings
         public ConnectionStringBuilder(DatabaseTypes o)
         {
             _DatabaseType = o;
+            _DBParameterProvider = ParameterNames(o);
         }
 
         #endregion

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data.Sql;
 using ConnectionStrings;
+using Solvelio.DataAccessLayer.DataBase;
 
 namespace Solvelio.DataAccessLayer
 {
@@ -54,7 +55,8 @@ namespace Solvelio.DataAccessLayer
             {
                 case DatabaseTypes.Access: dataLayer = new DataLayerAccess(); break;            
                 case DatabaseTypes.MySql: dataLayer = new DataBase.DataLayerMySql(); break;            
-                // Only Access and MySql are supported; other types throw ArgumentException.
+                case DatabaseTypes.Sqlite: dataLayer = new DataLayerSQLite(); break;
+                // Only Access, MySql and Sqlite are supported; other types throw ArgumentException.
                 default: throw new ArgumentException("Can not recognized database type");
             }
 

@@ -17,7 +17,7 @@ namespace velveRex.Class
             using (var conn = new System.Data.SQLite.SQLiteConnection(connectionString))
             {
                 conn.Open();
-                var db = conn.GetSchema("<unreadable>");
+                var db = conn.GetSchema("Tables");
                 conn.Close();
                 return db;
             }

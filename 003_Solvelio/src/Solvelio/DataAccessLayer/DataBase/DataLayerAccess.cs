@@ -18,7 +18,13 @@ namespace Solvelio.DataAccessLayer.DataBase
         /// </summary>
         private OleDbConnection _conn;
 
+        public const string ProviderNameKey = "SYSTEM.DATA.OLEDB";
+
         #region Constructor
+        public DataLayerAccess() : base(DatabaseTypes.Access, new OleDbConnection())
+        {
+            _conn = (OleDbConnection)base.Connection;
+        }
         #endregion
 
         #region Method
@@ -50,13 +56,13 @@ namespace Solvelio.DataAccessLayer.DataBase
         // 获取参数变量
         protected override DbParameter Parameter()
         {
-            return null;
+            return new OleDbParameter();
         }
 
         // 获取数据适配器
         protected override DbDataAdapter DBDataAdapter(IDbCommand dbCommand)
         {
-            return null;
+            return new OleDbDataAdapter((OleDbCommand)dbCommand);
         }
 
         // 检测连接字符串是否连接成功

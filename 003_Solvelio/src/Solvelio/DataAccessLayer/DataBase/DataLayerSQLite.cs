@@ -6,7 +6,6 @@ using System.Data.Odbc;
 using System.Diagnostics;
 
 using System.Data.SQLite;
-using MySql.Data.MySqlClient;
 
 namespace Solvelio.DataAccessLayer.DataBase
 {
@@ -19,6 +18,10 @@ namespace Solvelio.DataAccessLayer.DataBase
         #endregion
 
         #region Constructor
+        public DataLayerSQLite() : base(DatabaseTypes.Sqlite, new SQLiteConnection())
+        {
+            _conn = (SQLiteConnection)base.Connection;
+        }
         #endregion
 
         #region Method
@@ -72,13 +75,10 @@ namespace Solvelio.DataAccessLayer.DataBase
         // 检测连接字符串是否连接成功
         protected override bool CheckConnBroken(Exception ex)
         {
-            if (ex.Source == "MySql.Data"
-                && ((MySqlException)ex).IsFatal == false)
-            {
-                System.Diagnostics.EventLog.WriteEntry("WebHost", "The connection string is bad! Please check the connection string in the DataHost.config which applied to WebHost.", System.Diagnostics.EventLogEntryType.Warning);
-                return false;
-            }
-            return true;
+            // An error of the statement leaves the file open; one that SQLite raises about the file
+            // itself means the connection is gone.
+            SQLiteException e = ex as SQLiteException;
+            return e == null || e.ResultCode == SQLiteErrorCode.CantOpen;
         }
         #endregion
     }
