@@ -9,7 +9,7 @@ namespace pridelio.Properties {
         public static Settings Default {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ((Settings)(null));
+                return defaultInstance;
             }
         }
         
@@ -31,7 +31,7 @@ namespace pridelio.Properties {
 	internal static void HandleSettingChange(object o) {
 	}
 	internal static object CreateSynchronizedWrapper(object o) {
-		return default(object);
+		return Synchronized((Settings)o);
 	}
 }
 }
@@ -56,7 +56,7 @@ namespace AppStartup {
 				mutex.WaitOne();
 				Application.EnableVisualStyles();
 				Application.SetCompatibleTextRenderingDefault(false);
-				Application.Run(new pridelio.Main());
+				Application.Run(new PLUManager.Main());
 				GC.KeepAlive(mutex);
 			}
 internal static bool IsRunnable() {

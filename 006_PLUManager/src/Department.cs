@@ -115,7 +115,7 @@ namespace PLUManager {
                 // edits are not sent.
                 dt = dbc.ReadRowsDataTable("SELECT * FROM Department");
                 DataPackageClass.DepartmentPackage(
-                    PublicDefine.TaskManager1.AddTask(cw.Items, TaskOption.NoProcess, new DeviceInterfaceOption[1]),
+                    PublicDefine.TaskManager1.AddTask(cw.Items, TaskOption.toWrite, new DeviceInterfaceOption[1]),
                     dt);
                 PrintCommunicateView();
             }

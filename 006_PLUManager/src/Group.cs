@@ -159,8 +159,8 @@ namespace PLUManager
                 myDataTable = _DbClass.ReadRowsDataTable(PLUManager.TRPLU.GROUP002);
 				DevicesTaskManager devicesTaskManager = velveRex.Class.PublicDefine.TaskManager1;
 				MachineItems machineItems = CommunicateWindow.Items;
-				DeviceInterfaceOption[] deviceInterfaceOptions = {DeviceInterfaceOption.Group};
-				devices device= devicesTaskManager.AddTask(machineItems, TaskOption.Write, deviceInterfaceOptions);
+				DeviceInterfaceOption[] deviceInterfaceOptions = {DeviceInterfaceOption.diOTGroup};
+				devices device= devicesTaskManager.AddTask(machineItems, TaskOption.toWrite, deviceInterfaceOptions);
 				DataPackageClass.GroupPackage(device, myDataTable);
 				PrintCommunicateView();
 			}

@@ -1179,7 +1179,7 @@ namespace PLUManager
                 // Queues a standard hot-key update for the devices picked in the communication
                 // window. PrintCommunicateView then starts the transfer.
                 devices DA = task.AddTask(cwin.Items, 
-                            TaskOption.StandardUpdate, DeviceInterfaceOption.HotKey);
+                            TaskOption.toWrite, DeviceInterfaceOption.diOTHotKey);
                 DataPackageClass.HotKeyPackage(DA, HotKeyTable);
                 //启动通讯程序
                 PrintCommunicateView();

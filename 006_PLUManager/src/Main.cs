@@ -11,7 +11,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using velveRex.Class;
-using velveRex.Class.Show;
+using static velveRex.Class.Show;
 using velveRex.Controls;
 using CommunicateWindow = velveRex.Controls.CommunicateWindow;
 using PLUManager.FormBase;
@@ -32,17 +32,17 @@ namespace PLUManager
             // Settings come from system.ini beside the executable.
             iniFile = new inifiles(Application.StartupPath + @"\system.ini");
             
-            string databasePath = Application.StartupPath + @"\SmartCalesPlu.mdb";
+            string databasePath = Path.Combine(Application.StartupPath, "SmartCalesPlu.mdb");
             string configuredPath = iniFile.IniReadValue("postmanconfig", "dbpath", "");
             
             // The configured path replaces the default database only if that file exists. A
             // missing or stale entry falls back to the database beside the executable.
             if (File.Exists(configuredPath)) databasePath = configuredPath;
 
-            // The Jet connection string is a static field, so every DbClass made later uses this
-            // database.
-            DbClass.connectionString =
-                "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + databasePath + ";Jet OLEDB:Engine Type=5";
+            // The SQLite connection string is a static field, so every DbClass made later uses this
+            // database. A missing database file is made from schema.sql beside the executable.
+            DbClass.connectionString = "Data Source=" + databasePath;
+            if (!File.Exists(databasePath)) new DbClass().PostRow(File.ReadAllText(Path.Combine(Application.StartupPath, "schema.sql")));
             #endregion
             // Both window lists start empty. Entries are added only as forms are registered, and
             // each entry's Tag indexes openedForms.
@@ -298,8 +298,7 @@ namespace PLUManager
                 // The new connection string takes effect for DbClass objects made from now on. It
                 // is saved to the ini so the next start opens the same file, as long as it still
                 // exists.
-                DbClass.connectionString =
-                    "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + openDialog.FileName.ToString();
+                DbClass.connectionString = "Data Source=" + openDialog.FileName.ToString();
                 iniFile.IniWriteValue("postmanconfig", "dbpath", openDialog.FileName.ToString());
             }
         }
@@ -359,8 +358,8 @@ namespace PLUManager
             var CmmWind = new CommunicateWindow(true, false);
             if (CmmWind.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                var tasklist = PublicDefine.TaskManager1.AddTask(CmmWind.Items, TaskOption.From3TypeDbToMdb,
-                                                                 DeviceInterfaceOption.RecipeDatabase);
+                var tasklist = PublicDefine.TaskManager1.AddTask(CmmWind.Items, TaskOption.toUpdate,
+                                                                 DeviceInterfaceOption.diOTProgram);
                 // AddTask returns the tasks created for the chosen devices. With none, no file is
                 // asked for and nothing is sent.
                 if (tasklist.Count == 0) return;
@@ -380,8 +379,8 @@ namespace PLUManager
             var CmmWind = new CommunicateWindow(true, false);
             if (CmmWind.ShowDialog() == DialogResult.OK)
             {
-                var tasklist = PublicDefine.TaskManager1.AddTask(CmmWind.Items, TaskOption.From3DbTypeToSale,
-                                                                 DeviceInterfaceOption.SaleRecord);
+                var tasklist = PublicDefine.TaskManager1.AddTask(CmmWind.Items, TaskOption.toRead,
+                                                                 DeviceInterfaceOption.diOTUpReport);
                 if (tasklist.Count == 0) return;
 
                 ShowCommunicateView(sender, e);
@@ -393,8 +392,8 @@ namespace PLUManager
             var CmmWind = new CommunicateWindow(true, false);
             if (CmmWind.ShowDialog() == DialogResult.OK)
             {
-                var tasklist = PublicDefine.TaskManager1.AddTask(CmmWind.Items, TaskOption.DownloadReceipt,
-                                                                 DeviceInterfaceOption.Receipt);
+                var tasklist = PublicDefine.TaskManager1.AddTask(CmmWind.Items, TaskOption.toRead,
+                                                                 DeviceInterfaceOption.diOTReceipt);
                 if (tasklist.Count == 0) return;
 
                 ShowCommunicateView(sender, e);
@@ -456,8 +455,8 @@ namespace PLUManager
             var CmmWind = new CommunicateWindow(true, false);
             if (CmmWind.ShowDialog() == DialogResult.OK)
             {
-                var tasklist = PublicDefine.TaskManager1.AddTask(CmmWind.Items, TaskOption.TransferToRcp,
-                                                                 DeviceInterfaceOption.TransferToDB);
+                var tasklist = PublicDefine.TaskManager1.AddTask(CmmWind.Items, TaskOption.toRead,
+                                                                 DeviceInterfaceOption.diOTReport);
                 if (tasklist.Count == 0) return;
 
                 ShowCommunicateView(sender, e);
@@ -551,7 +550,7 @@ namespace PLUManager
                             {
                                 // A delete of Scale is appended for each SaleRecord entry. If none
                                 // is chosen the string stays empty and nothing runs.
-                                if (syncForm.DeviceOp[index] == DeviceInterfaceOption.SaleRecord)
+                                if (syncForm.DeviceOp[index] == DeviceInterfaceOption.diOTUpReport)
                                     deleteSql += " Delete From Scale";
                             }
 
@@ -587,8 +586,8 @@ namespace PLUManager
             var CmmWind = new CommunicateWindow(true, false);
             if (CmmWind.ShowDialog() == DialogResult.OK)
             {
-                var tasklist = PublicDefine.TaskManager1.AddTask(CmmWind.Items, TaskOption.From3TypeDbToMdb,
-                                                                 DeviceInterfaceOption.Font);
+                var tasklist = PublicDefine.TaskManager1.AddTask(CmmWind.Items, TaskOption.toUpdate,
+                                                                 DeviceInterfaceOption.diOTFont);
                 if (tasklist.Count == 0) return;
 
                 var openDialog = new OpenFileDialog();
@@ -739,8 +738,8 @@ namespace PLUManager
             var CmmWind = new CommunicateWindow(true, false);
             if (CmmWind.ShowDialog() == DialogResult.OK)
             {
-                var tasklist = PublicDefine.TaskManager1.AddTask(CmmWind.Items, TaskOption.From3TypeDbToMdb,
-                                                                 DeviceInterfaceOption.Salesdata);
+                var tasklist = PublicDefine.TaskManager1.AddTask(CmmWind.Items, TaskOption.toUpdate,
+                                                                 DeviceInterfaceOption.diOTProgram);
                 if (tasklist.Count == 0) return;
 
                 var openDialog = new OpenFileDialog();

@@ -17,7 +17,6 @@ namespace PLUManager
         private velveRex.Class.DbClass database = new velveRex.Class.DbClass();
 
         velveRex.Class.GridColumnManager columnManager = new velveRex.Class.GridColumnManager();
-        List<velveRex.Class.GridColumnItem> columnItems = null;
         List<velveRex.Class.GridColumnItem> secondColumnItems = null;
 
         private DataTable itemsTable = new DataTable();
@@ -27,8 +26,6 @@ namespace PLUManager
 
         OpenFileDialog openFileDialog = new OpenFileDialog();
         Progress ProgressDialog = new Progress();
-        System.Threading.Thread dataSet = null;
-        System.Threading.Thread importDataSet = null;
 
         private bool ItemSelected = false;
         private bool isDirty = false;
@@ -197,7 +194,7 @@ namespace PLUManager
                 sql = sql + StringResources.StringLookup.GetString(26606) + (string.IsNullOrEmpty(this.groupText.Text) ? "''" : this.groupText.Text) + ",";
 
                 if (!useBarcode)
-                    sql = sql + StringResources.StringLookup.GetString(26634) + velveRex.Class.PublicDefine.QuotedStr(this.PictureTextBox.Text) + ",";
+                    sql = sql + StringResources.StringLookup.GetString(26634) + velveRex.Class.PublicDefine.QuotedStr(this.startTextBox.Text) + ",";
                 else
                     sql = sql + StringResources.StringLookup.GetString(26634) + velveRex.Class.PublicDefine.QuotedStr(this.BarcodeBox.Text) + ",";
 
@@ -257,7 +254,7 @@ namespace PLUManager
                 sql = sql + StringResources.StringLookup.GetString(27492) + (this.printCheckBox.Checked ? "'1'" : "''") + ",";
                 sql = sql + StringResources.StringLookup.GetString(27524) + (this.activeOnlyCheckBox.Checked ? "'1'" : "''") + ",";
                 sql = sql + StringResources.StringLookup.GetString(27554) + (string.IsNullOrEmpty(this.groupTextBox.Text) ? "''" : this.groupTextBox.Text) + ",";
-                sql = sql + StringResources.StringLookup.GetString(27578) + (string.IsNullOrEmpty(this.payTextBox.Text) ? "''" : this.payTextBox.Text) + ",";
+                sql = sql + StringResources.StringLookup.GetString(27578) + (string.IsNullOrEmpty(this.customLimitTextBox.Text) ? "''" : this.customLimitTextBox.Text) + ",";
                 sql = sql + StringResources.StringLookup.GetString(27598) + (allRadioButton.Checked ? "''" : "'1'") + ",";
                 sql = sql + StringResources.StringLookup.GetString(27618) + (string.IsNullOrEmpty(this.actionTextBox.Text.Trim()) ? "''" : this.actionTextBox.Text) + ",";
                 sql = sql + StringResources.StringLookup.GetString(27638) + (labelCheck.Checked ? "'1'" : "''") + ",";

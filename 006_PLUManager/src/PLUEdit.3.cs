@@ -27,9 +27,9 @@ namespace PLUManager
                  typeNumberRadio.Checked = false;
                  break;
                 case "radioShowDesignated":
-                 fcRedmeJNg.Checked=false ;
-                 DPXeV9totk.ReadOnly = true;
-                 DPXeV9totk.BackColor = System.Drawing.Color.FromName("AliceBlue");
+                 customRadioButton.Checked=false ;
+                 customLimitTextBox.ReadOnly = true;
+                 customLimitTextBox.BackColor = System.Drawing.Color.FromName("AliceBlue");
                  LimitBox.ReadOnly = false;
                  LimitBox.BackColor = System.Drawing.Color.White;
                  if (sender != null)
@@ -37,10 +37,10 @@ namespace PLUManager
                  break;
                 case "radioDontShowDesignated":
                  allRadioButton.Checked=false;
-                 DPXeV9totk.ReadOnly = false;
-                 DPXeV9totk.BackColor = System.Drawing.Color.White;
+                 customLimitTextBox.ReadOnly = false;
+                 customLimitTextBox.BackColor = System.Drawing.Color.White;
                  if (sender != null)
-                  DPXeV9totk.Focus();
+                  customLimitTextBox.Focus();
                  LimitBox.ReadOnly = true;
                  LimitBox.BackColor = System.Drawing.Color.FromName("AliceBlue");
                  break;
@@ -202,8 +202,8 @@ namespace PLUManager
                     sql += (GetCategoryNumber()).ToString() + ",";
                     sql += (GetDeptNumber()).ToString() + ",";
                     sql += (string.IsNullOrEmpty(groupText.Text) ? "NULL" : groupText.Text) + ",";
-                    if(!whseHWCK7c)
-                     sql += PublicDefine.QuotedStr(WXlEHInxp4.Text) + ",";
+                    if(!useBarcode)
+                     sql += PublicDefine.QuotedStr(startTextBox.Text) + ",";
                     else
                      sql += PublicDefine.QuotedStr(BarcodeBox.Text) + ",";
                     sql += (string.IsNullOrEmpty(dateText.Text) ? "NULL" : dateText.Text) + ",";
@@ -261,11 +261,11 @@ namespace PLUManager
                     sql += (labelCheck.Checked ? "1" : "NULL") + ",";
                     sql += (activeOnlyCheckBox.Checked ? "1" : "NULL") + ",";
                     sql += (string.IsNullOrEmpty(groupTextBox.Text) ? "NULL" : groupTextBox.Text) + ",";
-                    sql += (string.IsNullOrEmpty(DPXeV9totk.Text) ? "NULL" : DPXeV9totk.Text) + ",";
+                    sql += (string.IsNullOrEmpty(customLimitTextBox.Text) ? "NULL" : customLimitTextBox.Text) + ",";
                     sql += (allRadioButton.Checked ? "NULL" : "1") + ",";
                     sql += (string.IsNullOrEmpty(brandText.Text) ? "NULL" : brandText.Text) + ",";
                     sql += (string.IsNullOrEmpty(actionTextBox.Text) ? "NULL" : actionTextBox.Text) + ",";
-                    sql += Convert.ToInt16(whseHWCK7c)+",";
+                    sql += Convert.ToInt16(useBarcode)+",";
                     sql += PublicDefine.QuotedStr(GetCategoryValue());
                     sql += ")";
 

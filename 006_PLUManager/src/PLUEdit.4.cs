@@ -26,12 +26,12 @@ namespace PLUManager
             {
                 for (int i = 0; i < printGrid.SelectedRows.Count; i++)
                 {
-                    bOHesy1Yci = printGrid.SelectedRows[i];
-                    if (bOHesy1Yci != null)
+                    currentRow = printGrid.SelectedRows[i];
+                    if (currentRow != null)
                     {
-                        database.DeleteRows("SELECT * FROM PLUPACK WHERE FLCODE=" + bOHesy1Yci.Cells["FLCODE"].Value.ToString());
+                        database.DeleteRows("SELECT * FROM PLUPACK WHERE FLCODE=" + currentRow.Cells["FLCODE"].Value.ToString());
 
-                        bOHesy1Yci.Dispose();
+                        currentRow.Dispose();
                     }
                 }
             }
@@ -128,13 +128,13 @@ namespace PLUManager
         private void EditCurrentRow(object sender, EventArgs e)
         {
             ItemSelected = false;
-            bOHesy1Yci = itemGrid.CurrentRow;
-            if (bOHesy1Yci != null)
+            currentRow = itemGrid.CurrentRow;
+            if (currentRow != null)
             {
-                if (!string.IsNullOrEmpty(bOHesy1Yci.Cells["FLCODE"].Value.ToString()))
+                if (!string.IsNullOrEmpty(currentRow.Cells["FLCODE"].Value.ToString()))
                 {
-                    if (bOHesy1Yci != null) jkJVVM0Bcn(bOHesy1Yci);
-                    j8mVfVxYO2(EditMode.SelectRow);
+                    if (currentRow != null) ShowRow(currentRow);
+                    SetEditMode(EditMode.SelectRow);
 
                     (LfCodeBox as Control).Focus();
                     mainTabControl.SelectTab(0);
@@ -144,7 +144,7 @@ namespace PLUManager
 
         private void OnPackageProgress(int arg1, int arg2, int arg3, int arg4, ref bool arg5)
         {
-            sNpep9lOx3.OnShowPosition(arg2 + 1, arg1, arg4 + 1, arg3, ref arg5);
+            package.OnShowPosition(arg2 + 1, arg1, arg4 + 1, arg3, ref arg5);
         }
 
         private void SendPackages(object sender, EventArgs e)
@@ -157,16 +157,16 @@ namespace PLUManager
 
                 DevicesTaskManager taskmanager = PublicDefine.TaskManager1;
                 MachineItems items = window.Items;
-                TaskOption option = TaskOption.FullRebort;
-                DeviceInterfaceOption[] moption = new DeviceInterfaceOption[4]{ DeviceInterfaceOption.Scale,
-                                                   DeviceInterfaceOption.DepartmentCategory,
-                                                   DeviceInterfaceOption.Ingredients,
-                                                   DeviceInterfaceOption.Discount};
+                TaskOption option = TaskOption.toWrite;
+                DeviceInterfaceOption[] moption = new DeviceInterfaceOption[4]{ DeviceInterfaceOption.diOTPLU,
+                                                   DeviceInterfaceOption.diOTOtherMsg,
+                                                   DeviceInterfaceOption.diOTIngredient,
+                                                   DeviceInterfaceOption.diOTDiscount};
 
                 //傳送PLU  
                 devices task = taskmanager.AddTask(items, option, moption);
-                sNpep9lOx3 = new PackageWd();
-                sNpep9lOx3.execute();
+                package = new PackageWd();
+                package.execute();
                 velveRex.Class.DataPackageClass.OnProgress += new velveRex.Class.DataPackageOnProgress(this.OnPackageProgress);
                 bool flag = velveRex.Class.DataPackageClass.PLUPackage(task, (DataTable)printGrid.DataSource);
                 if (!flag)
@@ -213,7 +213,7 @@ namespace PLUManager
         private void UpdateMenuState(object sender, PaintEventArgs e)
         {
             copyMenuItem.Enabled = true;
-            editMenuItem.Enabled = bOHesy1Yci != null && bOHesy1Yci.Index >= 0;
+            editMenuItem.Enabled = currentRow != null && currentRow.Index >= 0;
         }
 
         private void CopyGridToClipboard(object sender, EventArgs e)
@@ -222,11 +222,11 @@ namespace PLUManager
             mainTabControl.SelectTab(0);
             if (itemGrid.RowCount > 0)
             {
-                bOHesy1Yci = itemGrid.CurrentRow;
+                currentRow = itemGrid.CurrentRow;
             }
             else
             {
-                bOHesy1Yci = null;
+                currentRow = null;
             }
 
             for (int i = 0; i < itemGrid.ColumnCount; i++)
@@ -314,8 +314,8 @@ namespace PLUManager
 
         private void SearchItem(object sender, EventArgs e)
         {
-            string str = new Select().execute("PLUEdit", "PLUEdit", "LfCodeBox", DPXeV9totk.Text, "");
-            DPXeV9totk.Text = str;
+            string str = new Select().execute("PLUEdit", "PLUEdit", "LfCodeBox", customLimitTextBox.Text, "");
+            customLimitTextBox.Text = str;
         }
 
     }

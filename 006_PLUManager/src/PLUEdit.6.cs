@@ -20,14 +20,14 @@ namespace PLUManager
 
         private void OnDeleteButtonClick(object sender, EventArgs e)
         {
-            l3VVPtwycs(sender, e);
+            OnDeleteToolClick(sender, e);
         }
 
         private void OnGridKeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
             {
-                l3VVPtwycs(sender, e);
+                OnDeleteToolClick(sender, e);
             }
         }
 
@@ -39,11 +39,11 @@ namespace PLUManager
                 this.LfCodeBox.Text = PLUT.SelectedPlu.LfCode.ToString();
                 this.PriceBox.Text = PLUT.SelectedPlu.Price.ToString();
                 this.NameBox.Text = PLUT.SelectedPlu.Name.ToString();
-                this.WXlEHInxp4.Text = PLUT.SelectedPlu.KeepDays.ToString();
+                this.startTextBox.Text = PLUT.SelectedPlu.KeepDays.ToString();
 
                 // Choosing an item switches the form to batch-set mode and marks that an item is
                 // selected.
-                j8mVfVxYO2(EditMode.BatchSet);
+                SetEditMode(EditMode.BatchSet);
                 ItemSelected = true;
             }
         }
@@ -56,9 +56,9 @@ namespace PLUManager
                 this.LfCodeBox.Text = PLUT.SelectedPlu.LfCode.ToString();
                 this.PriceBox.Text = PLUT.SelectedPlu.Price.ToString();
                 this.SecondNameBox.Text = PLUT.SelectedPlu.Name.ToString();
-                this.WXlEHInxp4.Text = PLUT.SelectedPlu.KeepDays.ToString();
+                this.startTextBox.Text = PLUT.SelectedPlu.KeepDays.ToString();
 
-                j8mVfVxYO2(EditMode.BatchSet);
+                SetEditMode(EditMode.BatchSet);
                 ItemSelected = true;
             }
         }
@@ -137,12 +137,12 @@ namespace PLUManager
             CommunicateWindow f = new CommunicateWindow(false, false);
             if (f.ShowDialog() == DialogResult.OK)
             {
-                devices dlist = PublicDefine.TaskManager1.AddTask(f.Items, TaskOption.RunOnce, DeviceInterfaceOption.Rs232);
+                devices dlist = PublicDefine.TaskManager1.AddTask(f.Items, TaskOption.toRead, DeviceInterfaceOption.diOTPLU);
                 // No device tasks were added, so the view and the follow-up step are skipped.
                 if (dlist.Count == 0) return;
 
                 ShowCommunicateView(sender, e);
-                i2pV2YaNq0(sender, e);
+                OnRefreshToolClick(sender, e);
             }
         }
 
@@ -163,22 +163,22 @@ namespace PLUManager
 
         private void ClearEntryFields()
         {
-            this.WXlEHInxp4.Text = "";
+            this.startTextBox.Text = "";
             this.BarcodeBox.Text = "";
         }
 
         private void OnBarcodeKeyDown(object sender, KeyEventArgs e)
         {
             this.BarcodeBox.Text = "";
-            // whseHWCK7c records which of the two boxes was typed in last; typing in one clears
+            // useBarcode records which of the two boxes was typed in last; typing in one clears
             // the other.
-            whseHWCK7c = false;
+            useBarcode = false;
         }
 
         private void OnKeepDaysKeyDown(object sender, KeyEventArgs e)
         {
-            this.WXlEHInxp4.Text = "";
-            whseHWCK7c = true;
+            this.startTextBox.Text = "";
+            useBarcode = true;
         }
 
         private void ImportPluFromUsb(object sender, EventArgs e)
@@ -406,13 +406,13 @@ namespace PLUManager
                 ProgressDialog.execute();
                 // The handler is attached before Import runs so progress updates reach the dialog
                 // during the import.
-                PLUImportFromU.OnPosition += new OnEventPosition(KsIV7Qkgxq);
+                PLUImportFromU.OnPosition += new OnEventPosition(ImportProgress);
                 PLUImportFromU.Import();
                 ProgressDialog.Close();
                 // The dialog is released so the next import builds a fresh one.
                 ProgressDialog = null;
                 MessageBox.Show(PublicDefine.translatelanguage1.GetMsg("m_037", "导入成功"));
-                i2pV2YaNq0(sender, e);
+                OnRefreshToolClick(sender, e);
             }
         }
 

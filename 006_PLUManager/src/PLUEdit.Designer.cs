@@ -20,7 +20,7 @@ namespace PLUManager
         private ToolStripButton toolFirstButton;
         private ToolStripButton toolPreviousButton;
         private ToolStripSeparator toolSeparator3;
-        private ToolStripButton toolNextButton;
+        private ToolStripButton toolReportButton;
         private ToolStripSeparator toolSeparator4;
         private ToolStripButton toolLastButton;
         private Splitter splitter;
@@ -65,7 +65,7 @@ namespace PLUManager
         private Label optionsLabel;
         private CheckBox hiddenCheckBox;
         private Label startLabel;
-        private blcTextBox startTimeTextBox;
+        private blcTextBox startTextBox;
         private DateTimePicker startDatePicker;
         private Label endLabel;
         private Label validFromLabel;
@@ -76,7 +76,7 @@ namespace PLUManager
         private DataGridViewTextBoxColumn historyDateColumn;
         private TabPage linkedTabPage;
         private DataGridView linkedGrid;
-        private DataGridViewTextBoxColumn linkedCodeColumn;
+        private DataGridViewTextBoxColumn linkedDateColumn;
         private TabPage scheduleTabPage;
         private TabControl scheduleTabControl;
         private TabPage weeklyTabPage;
@@ -86,14 +86,14 @@ namespace PLUManager
         private Label weekLabel;
         private DateTimePicker wednesdayPicker;
         private DateTimePicker thursdayPicker;
-        private Label timeLabel;
+        private Label weekdayLabel;
         private blcTextBox timeTextBox;
         private Label dayLabel;
         private CheckBox enabledCheckBox;
         private TabPage monthlyTabPage;
         private GroupBox monthGroup;
         private GroupBox monthDaysGroup;
-        private DateTimePicker firstDayPicker;
+        private DateTimePicker secondDayTimePicker;
         private DateTimePicker secondDayPicker;
         private Label monthDayLabel;
         private DateTimePicker lastDayPicker;
@@ -131,7 +131,7 @@ namespace PLUManager
         private Label pageCountLabel;
         private GroupBox labelGroup;
         private Label labelWidthLabel;
-        private Label labelHeightLabel;
+        private Label labelUnitLabel;
         private blcTextBox labelWidthTextBox;
         private Label labelHeightTextBox;
         private blcTextBox labelCountTextBox;
@@ -200,11 +200,11 @@ namespace PLUManager
         private ToolStripMenuItem selectAllMenuItem;
         private Label quantityLabel;
         private blcTextBox brandText;
-        private RadioButton itemRadio;
+        private RadioButton customRadioButton;
         private GroupBox actionGroup;
         private blcTextBox actionTextBox;
         private Label actionLabel;
-        private TextBox actionDetailTextBox;
+        private TextBox customLimitTextBox;
         private Button printButton;
         private Button previewButton;
         private RadioButton dailyRadioButton;
@@ -222,9 +222,9 @@ namespace PLUManager
         private TextBox userTextBox;
         private Label passwordLabel;
         private blcTextBox BarcodeBox;
-        private TextBox passwordTextBox;
+        private TextBox secondFilterTextBox;
         private TextBox databaseTextBox;
-        private Label serverLabel;
+        private Label secondFilterLabel;
         private Label databaseLabel;
         private GroupBox connectionGroup;
         private ComboBox categoryValueCombo;
@@ -233,28 +233,17 @@ namespace PLUManager
         private Label groupValueLabel;
         private blcTextBox portTextBox;
         private Label timeoutLabel;
-        private ToolStripButton toolImportButton;
-        private ToolStripButton toolUsbButton;
+        private ToolStripButton toolUsbImportButton;
+        private ToolStripButton toolUsbExportButton;
         private blcTextBox seasonText;
         private Label tagLabel;
-        private DbClass database;
-        private GridColumnManager columnManager;
         private GridColumnItems columnItems;
         private DataGridViewRow currentRow;
-        private DataTable itemsTable;
-        private DataTable linkedTable;
-        private FieldManager fieldManager;
-        private OpenFileDialog openFileDialog;
-        private Progress ProgressDialog;
         private DataSet dataSet;
         private DataSet importDataSet;
-        private bool ItemSelected;
         private PackageWd package;
-        private bool isDirty;
         private bool isLoading;
         private DriveInfo CurrentDrive;
-        private string UsbFilePath;
-        private bool isBusy;
 
         protected override void Dispose(bool disposing)
         {

@@ -256,7 +256,7 @@ namespace PLUManager
                     m = mydb.ReadRowsDataTable("select * from LocalConfigTable");
                     // The whole table is packaged for every device picked in the dialog; nothing
                     // is sent if the dialog is cancelled.
-                    devices p = PublicDefine.TaskManager1.AddTask(dlg.Items, TaskOption.CpuRAM, DeviceInterfaceOption.テーブル);
+                    devices p = PublicDefine.TaskManager1.AddTask(dlg.Items, TaskOption.toWrite, DeviceInterfaceOption.diOTReceipt);
                     DataPackageClass.RePackage(p, m);
                     this.PrintCommunicateView();
 

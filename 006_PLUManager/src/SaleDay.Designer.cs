@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using velveRex.Class;
-using PLUManager.Class;
 using velveRex.Controls;
 using PLUManager.FormBase;
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using velveRex.Class;
-using PLUManager.Class;
 using System.Data.SqlClient;
 using PLUManager.FormBase;
 using velveRex.Controls;

@@ -1,5 +1,4 @@
 using velveRex.Class;
-using PLUManager.Class;
 using PLUManager.FormBase;
 using System;
 using System.Windows.Forms;

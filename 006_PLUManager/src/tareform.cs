@@ -103,7 +103,7 @@ namespace PLUManager
             DataGridViewRow dr = dgv1.CurrentRow;
             if (dr != null)
             {
-                if (MessageBox.Show(PublicDefine.translatelanguage1.GetMsg("删除当前台重?"), PublicDefine.translatelanguage1.GetMsg("删除确认"),
+                if (MessageBox.Show(PublicDefine.translatelanguage1.GetMsg("删除当前台重?", "删除当前台重?"), PublicDefine.translatelanguage1.GetMsg("删除确认", "删除确认"),
                     MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     string tareKey = dr.Cells[0].Value.ToString();
@@ -180,7 +180,7 @@ namespace PLUManager
 
 
                 DevicesTaskManager taskManager = PublicDefine.TaskManager1;
-                devices Device = taskManager.AddTask(Item.Items, TaskOption.POST, DeviceInterfaceOption.EditOutSystem);
+                devices Device = taskManager.AddTask(Item.Items, TaskOption.toWrite, DeviceInterfaceOption.diOTareTable);
                 bool bResult = DataPackageClass.TarttbPackage(Device, dtTare);
 
                 if (!bResult)

@@ -9,7 +9,7 @@ using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using velveRex.Class.Show;
+using static velveRex.Class.Show;
 using System.Threading;
 namespace PLUManager
 {
@@ -464,9 +464,9 @@ namespace PLUManager
                     foreach (PropertyDescriptor property in properties)
                     {
                         // The grid decides editability from each property's ReadOnlyAttribute.
-                        // Setting its private isReadOnly field changes that at run time, and the
+                        // Setting its only private field, the flag, changes that at run time, and the
                         // grid only shows the change after RefreshPropertyGrid.
-                        FieldInfo propFileName = _readonlyHost.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.CreateInstance);
+                        FieldInfo propFileName = _readonlyHost.GetFields(BindingFlags.NonPublic | BindingFlags.Instance)[0];
                         propFileName.SetValue(property.Attributes[_readonlyHost], true);
                     }
                     RefreshPropertyGrid();
@@ -554,7 +554,7 @@ namespace PLUManager
             PropertyDescriptorCollection properties = System.ComponentModel.TypeDescriptor.GetProperties(this.wg);
             foreach (PropertyDescriptor property in properties)
             {
-                FieldInfo propFileName = _readonlyHost.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.CreateInstance);
+                FieldInfo propFileName = _readonlyHost.GetFields(BindingFlags.NonPublic | BindingFlags.Instance)[0];
                 propFileName.SetValue(property.Attributes[_readonlyHost], true);
             }
             RefreshPropertyGrid();
@@ -581,7 +581,7 @@ namespace PLUManager
             {
                 if (property.Name != "DeviceIP" && property.Name != "PaperType" && property.Name != "ComName")
                 {
-                    FieldInfo propFileName = _readonlyHost.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.CreateInstance);
+                    FieldInfo propFileName = _readonlyHost.GetFields(BindingFlags.NonPublic | BindingFlags.Instance)[0];
                     propFileName.SetValue(property.Attributes[_readonlyHost], false);
                 }
             }
@@ -744,7 +744,7 @@ namespace PLUManager
                     // unlocks DeviceIP only when the communication mode is not TCP.
                     if (property.Name != "DeviceIP" && property.Name != "PaperType" && property.Name != "ComName")
                     {
-                        FieldInfo propFileName = _readonlyHost.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.CreateInstance);
+                        FieldInfo propFileName = _readonlyHost.GetFields(BindingFlags.NonPublic | BindingFlags.Instance)[0];
                         propFileName.SetValue(property.Attributes[_readonlyHost], false);
                     }
                 }
@@ -825,7 +825,7 @@ namespace PLUManager
                     {
                         if (property.Name == "DeviceIP")
                         {
-                            FieldInfo propFileName = _readonlyHost.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.CreateInstance);
+                            FieldInfo propFileName = _readonlyHost.GetFields(BindingFlags.NonPublic | BindingFlags.Instance)[0];
                             propFileName.SetValue(property.Attributes[_readonlyHost], false);
                         }
                     }
@@ -838,7 +838,7 @@ namespace PLUManager
                     {
                         if (property.Name == "DeviceIP")
                         {
-                            FieldInfo propFileName = _readonlyHost.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.CreateInstance);
+                            FieldInfo propFileName = _readonlyHost.GetFields(BindingFlags.NonPublic | BindingFlags.Instance)[0];
                             propFileName.SetValue(property.Attributes[_readonlyHost], true);
                         }
                     }

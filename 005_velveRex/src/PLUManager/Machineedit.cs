@@ -8,7 +8,7 @@ using System.Data;
 using velveRex;
 using velveRex.Class;
 using velveRex.Controls;
-using velveRex.Class.Show;
+using static velveRex.Class.Show;
 
 using System.Reflection;
 using System.Text;
@@ -902,11 +902,11 @@ namespace PLUManager
                     MDB.PostRow(strCommand);
                     newflag = 0;
                     // After saving, every property is made read-only again by setting the private
-                    // isReadOnly field on its ReadOnlyAttribute instance.
+                    // flag field (its only instance field) on its ReadOnlyAttribute instance.
                     PropertyDescriptorCollection props = TypeDescriptor.GetProperties(objDeviceInfo);
                     foreach (PropertyDescriptor item in props)
                     {
-                        FieldInfo fi = t.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.CreateInstance | BindingFlags.Instance);
+                        FieldInfo fi = t.GetFields(BindingFlags.NonPublic | BindingFlags.Instance)[0];
                         fi.SetValue(item.Attributes[t], true);
                     }
                     // Refreshing the grid makes the read-only change show.
@@ -1008,7 +1008,7 @@ namespace PLUManager
             FieldInfo fi;
             foreach (PropertyDescriptor item in props)
             {
-                fi = t.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.CreateInstance | BindingFlags.Instance);
+                fi = t.GetFields(BindingFlags.NonPublic | BindingFlags.Instance)[0];
                 fi.SetValue(item.Attributes[t], true);
             }
             CloseDialog();
@@ -1042,7 +1042,7 @@ namespace PLUManager
                 if (item.Name != "ID" && item.Name != "OldDeviceIP" && item.Name != "PreprintLen")
                 {
 
-                    FieldInfo fi = t.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.CreateInstance | BindingFlags.Instance);
+                    FieldInfo fi = t.GetFields(BindingFlags.NonPublic | BindingFlags.Instance)[0];
                     fi.SetValue(item.Attributes[t], false);
                 }
             }
@@ -1281,7 +1281,7 @@ namespace PLUManager
                 {
                     if (item.Name != "ID" && item.Name != "OldDeviceIP" && item.Name != "PreprintLen")
                     {
-                        FieldInfo fi = t.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.CreateInstance | BindingFlags.Instance);
+                        FieldInfo fi = t.GetFields(BindingFlags.NonPublic | BindingFlags.Instance)[0];
                         fi.SetValue(item.Attributes[t], false);
                     }
                 }
@@ -1970,7 +1970,7 @@ namespace PLUManager
                         PropertyDescriptor prop = (PropertyDescriptor)item;
                         if (prop.Name == "PreprintLen")
                         {
-                            FieldInfo fi = t.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.CreateInstance | BindingFlags.Instance);
+                            FieldInfo fi = t.GetFields(BindingFlags.NonPublic | BindingFlags.Instance)[0];
                             fi.SetValue(prop.Attributes[t], false);
                         }
                     }
@@ -1985,7 +1985,7 @@ namespace PLUManager
                         PropertyDescriptor prop = (PropertyDescriptor)item;
                         if (prop.Name == "PreprintLen")
                         {
-                            FieldInfo fi = t.GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.CreateInstance | BindingFlags.Instance);
+                            FieldInfo fi = t.GetFields(BindingFlags.NonPublic | BindingFlags.Instance)[0];
                             fi.SetValue(prop.Attributes[t], true);
                         }
                     }

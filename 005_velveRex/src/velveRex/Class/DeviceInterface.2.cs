@@ -748,9 +748,8 @@ namespace velveRex.Class
 
         #region zalvetroDevice
         /// <summary>
-        /// Every section field starts as null. Until it is assigned, the matching SendOn method
-        /// still raises its event, but the sender argument is null. Subscribers that cast or
-        /// compare the sender must allow for that.
+        /// Every section field is made in the constructor below, with its three events hooked to
+        /// the section's SendOn methods.
         /// </summary>
         public zalvetroDevice.TDepartment dept1 = null;
         public zalvetroDevice.TPLU plu1 = null;
@@ -789,6 +788,44 @@ namespace velveRex.Class
         public zalvetroDevice.TDayRe dayre1 = null;
         public zalvetroDevice.TWeekRe weekre1 = null;
         public zalvetroDevice.THourRe hourre1 = null;
+
+        /// <summary>
+        /// Makes each section's channel and hooks its progress, error and completion events to the
+        /// section's SendOn methods above.
+        /// </summary>
+        public DeviceInterface()
+        {
+            dept1 = new zalvetroDevice.TDepartment(); dept1.OnProgress += SendOnProgress; dept1.OnError += SendOnError1; dept1.OnComplete += SendOnComplete1;
+            plu1 = new zalvetroDevice.TPLU(); plu1.OnProgress += SendOnProgress20; plu1.OnError += SendOnError13; plu1.OnComplete += SendOnComplete2;
+            group1 = new zalvetroDevice.TGroup(); group1.OnProgress += SendOnProgress2; group1.OnError += SendOnError15; group1.OnComplete += SendOnComplete14;
+            defBar1 = new zalvetroDevice.TDefBarCode(); defBar1.OnProgress += SendOnProgress14; defBar1.OnError += SendOnError16; defBar1.OnComplete += SendOnComplete15;
+            discount1 = new zalvetroDevice.TDiscount(); discount1.OnProgress += SendOnProgress15; discount1.OnError += SendOnError17; discount1.OnComplete += SendOnComplete16;
+            hotkey1 = new zalvetroDevice.THotKey(); hotkey1.OnProgress += SendOnProgress16; hotkey1.OnError += SendOnError18; hotkey1.OnComplete += SendOnComplete17;
+            ingredient1 = new zalvetroDevice.TIngredient(); ingredient1.OnProgress += SendOnProgress17; ingredient1.OnError += SendOnError19; ingredient1.OnComplete += SendOnComplete18;
+            othermsg1 = new zalvetroDevice.TOtherMsg(); othermsg1.OnProgress += SendOnProgress18; othermsg1.OnError += SendOnError20; othermsg1.OnComplete += SendOnComplete19;
+            unitwd1 = new zalvetroDevice.TUnitWeight(); unitwd1.OnProgress += SendOnProgress19; unitwd1.OnError += SendOnError21; unitwd1.OnComplete += SendOnComplete20;
+            label1 = new zalvetroDevice.TXcLabel(); label1.OnProgress += SendOnProgress22; label1.OnError += SendOnError26; label1.OnComplete += SendOnComplete21;
+            program1 = new zalvetroDevice.TProgram(); program1.OnProgress += SendOnProgress28; program1.OnError += SendOnError27; program1.OnComplete += SendOnComplete27;
+            ban1 = new zalvetroDevice.TBan(); ban1.OnProgress += SendOnProgress29; ban1.OnError += SendOnError28; ban1.OnComplete += SendOnComplete28;
+            font1 = new zalvetroDevice.TFont(); font1.OnProgress += SendOnProgress30; font1.OnError += SendOnError29; font1.OnComplete += SendOnComplete29;
+            ad1 = new zalvetroDevice.TIAdMessage(); ad1.OnProgress += SendOnProgress24; ad1.OnError += SendOnError22; ad1.OnComplete += SendOnComplete22;
+            qr1 = new zalvetroDevice.TQRCodeMessage(); qr1.OnProgress += SendOnProgress25; qr1.OnError += SendOnError23; qr1.OnComplete += SendOnComplete23;
+            taretb1 = new zalvetroDevice.TTaretable(); taretb1.OnProgress += SendOnProgress31; taretb1.OnError += SendOnError; taretb1.OnComplete += SendOnComplete;
+            re1 = new zalvetroDevice.TReceipt(); re1.OnProgress += SendOnProgress26; re1.OnError += SendOnError24; re1.OnComplete += SendOnComplete24;
+            ma1 = new zalvetroDevice.TMarpro(); ma1.OnProgress += SendOnProgress27; ma1.OnError += SendOnError25; ma1.OnComplete += SendOnComplete25;
+            rt1 = new zalvetroDevice.TReport(); rt1.OnProgress += SendOnProgress7; rt1.OnError += SendOnError4; rt1.OnComplete += SendOnComplete26;
+            jiqi1 = new zalvetroDevice.TJiQi(); jiqi1.OnProgress += SendOnProgress21; jiqi1.OnError += SendOnError14; jiqi1.OnComplete += SendOnComplete13;
+            danre1 = new zalvetroDevice.TDanRe(); danre1.OnProgress += SendOnProgress3; danre1.OnError += SendOnError3; danre1.OnComplete += SendOnComplete3;
+            upre1 = new zalvetroDevice.TUpRe(); upre1.OnProgress += SendOnProgress4; upre1.OnError += SendOnError2; upre1.OnComplete += SendOnComplete4;
+            zure1 = new zalvetroDevice.TZuRe(); zure1.OnProgress += SendOnProgress5; zure1.OnError += SendOnError5; zure1.OnComplete += SendOnComplete5;
+            bure1 = new zalvetroDevice.TBuRe(); bure1.OnProgress += SendOnProgress6; bure1.OnError += SendOnError6; bure1.OnComplete += SendOnComplete6;
+            linre1 = new zalvetroDevice.TLinRe(); linre1.OnProgress += SendOnProgress8; linre1.OnError += SendOnError7; linre1.OnComplete += SendOnComplete7;
+            totalre1 = new zalvetroDevice.TTotalRe(); totalre1.OnProgress += SendOnProgress9; totalre1.OnError += SendOnError8; totalre1.OnComplete += SendOnComplete8;
+            monthre1 = new zalvetroDevice.TMonthRe(); monthre1.OnProgress += SendOnProgress10; monthre1.OnError += SendOnError9; monthre1.OnComplete += SendOnComplete9;
+            dayre1 = new zalvetroDevice.TDayRe(); dayre1.OnProgress += SendOnProgress11; dayre1.OnError += SendOnError10; dayre1.OnComplete += SendOnComplete10;
+            weekre1 = new zalvetroDevice.TWeekRe(); weekre1.OnProgress += SendOnProgress12; weekre1.OnError += SendOnError11; weekre1.OnComplete += SendOnComplete11;
+            hourre1 = new zalvetroDevice.THourRe(); hourre1.OnProgress += SendOnProgress13; hourre1.OnError += SendOnError12; hourre1.OnComplete += SendOnComplete12;
+        }
 
 
 

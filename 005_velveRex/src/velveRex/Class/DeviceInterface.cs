@@ -114,43 +114,4 @@ namespace velveRex.Class {
         }
 
     }
-
-    /// <summary>
-    /// Values are positional from 0; inserting or reordering members changes the integer each
-    /// option stands for.
-    /// </summary>
-    public enum DeviceInterfaceOption {
-        diONULL,
-        diOTDepartment,
-        diOTGroup,
-        diOTDefBarCode,
-        diOTDiscount,
-        diOTHotKey,
-        diOTIngredient,
-        diOTOtherMsg,
-        diOTUnitWeight,
-        diOTPLU,
-        diOTJiQi,
-        diOTXcLabel,
-        diOTProgram,
-        diOTBan,
-        diOTFont,
-        diOTADMessage,
-        diOTEQMessage,
-        diOTareTable,
-        diOSyncDatetime,
-        diOTDanRe,
-        diOTUpReport,
-        diOTZuRe,
-        diOTBuRe,
-        diOTLinRe,
-        dioTTotalRe,
-        dioTMonthRe,
-        dioTDayRe,
-        dioTWeekRe,
-        dioTHourRe,
-        diOTReceipt,
-        diOTMarpro,
-        diOTReport
-    };
 }

@@ -35,6 +35,9 @@ namespace velveRex.Class
             remove { this.refreshHandler = (EventOnComplete)System.Delegate.Remove(this.refreshHandler, value); }
         }
         private void DoRefresh() { if (this.refreshHandler != null) this.refreshHandler(this); }
+        private void DoProgress(object e, string macid, int max, int value) { if (this.progressHandler != null) this.progressHandler(e, macid, max, value); }
+        private void DoError(object e, string macid, int errId, string errMessage) { if (this.errorHandler != null) this.errorHandler(e, macid, errId, errMessage); }
+        private void DoComplete(object e, string macid, bool t) { if (this.completeHandler != null) this.completeHandler(e, macid, t); }
 
         public event EventDeviceOnProgress OnProgress { add { this.progressHandler = (EventDeviceOnProgress)System.Delegate.Combine(this.progressHandler, value); } remove { this.progressHandler = (EventDeviceOnProgress)System.Delegate.Remove(this.progressHandler, value); } }
 
@@ -106,7 +109,7 @@ namespace velveRex.Class
         /// Replaces the waiting list with one job per machine per interface option, so 3 machines
         /// and 2 options give 6 jobs; an empty machine list or options array gives none.
         /// </summary>
-        public devices AddTask(MachineItems e, TaskOption o, DeviceInterfaceOption[] Options)
+        public devices AddTask(MachineItems e, TaskOption o, params DeviceInterfaceOption[] Options)
         {
             waitItems.Clear();
             for (int i = 0; i < e.Count; i++)
@@ -118,11 +121,11 @@ namespace velveRex.Class
                     e[i].Mc = (waitItems.Count + 1).ToString(); 
                     devicesitem d = waitItems.Adddevice(e[i], o, Options[s]);
                     d.TaskCaption = interfaceItems.IndexOf(Options[s]);
-                    // Only handlers already subscribed are copied to each job; handlers added
-                    // afterwards do not reach jobs queued before.
-                    d.OnProgress += progressHandler;
-                    d.OnComplete += completeHandler;
-                    d.OnError += errorHandler;
+                    // Jobs report through the manager's current handlers, so handlers added
+                    // afterwards (the CommunicateView made after the first AddTask) still reach them.
+                    d.OnProgress += DoProgress;
+                    d.OnComplete += DoComplete;
+                    d.OnError += DoError;
                     d.ID = waitItems.Count + 1;
                 }
             }
@@ -144,9 +147,9 @@ namespace velveRex.Class
                     e[i].Mc = (waitItems.Count + 1).ToString();
                     devicesitem d = waitItems.Adddevice(e[i], Options[s].Toption, Options[s].Option);
                     d.TaskCaption = interfaceItems.IndexOf(Options[s].Option);
-                    d.OnProgress += progressHandler;
-                    d.OnComplete += completeHandler;
-                    d.OnError += errorHandler;
+                    d.OnProgress += DoProgress;
+                    d.OnComplete += DoComplete;
+                    d.OnError += DoError;
                     d.ID = waitItems.Count + 1;
                 }
             }

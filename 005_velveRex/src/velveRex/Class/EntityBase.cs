@@ -22,15 +22,6 @@ namespace velveRex.Class
         dtoRecycle = 4
     }
 
-    /// <summary>
-    /// The numeric value selects the connection kind; doUDP being 0 makes it the default for an
-    /// unset field.
-    /// </summary>
-    public enum deviceoption
-    {
-        doUDP = 0,
-        doCOM = 1,
-    }
 
 
 

@@ -11,10 +11,6 @@ using DAL;
 
 namespace velveRex.Class
 {
-    public enum DataTypeOption { dtoText, dtoExcel };
-
-    public delegate  void OnEventPosition(int currectPosition, int totalRecord, ref bool Cancel);
-
     public class FieldItems : List<FieldItem>
     {
         private string FCaption = "";

@@ -116,7 +116,7 @@ namespace velveRex.Controls
             this.Button1.TabIndex = 0;
             this.Button1.Text = "停止";
             this.Button1.UseVisualStyleBackColor = true;
-            this.Button1.Click += new System.EventHandler(this.Tst0);
+            this.Button1.Click += new System.EventHandler(this.Button1_Click);
             // 
             // Timer2
             // 
@@ -674,8 +674,8 @@ namespace velveRex.Controls
 
         private void Tst0(object sender, EventArgs e)
         {
-            // Wired to the stop button: only asks the manager to stop and leaves closing to
-            // Timer2's polling.
+            // Not wired to any control; the stop button uses Button1_Click. Only asks the manager
+            // to stop and leaves closing to Timer2's polling.
             Label1.Text = PublicDefine.translatelanguage1.GetMsg("IsStop", "系统正在退出");
             PublicDefine.TaskManager1.Stop();
             Timer2.Enabled = true;

@@ -1,0 +1,249 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Solvelio.DataAccessLayer;
+using velveRex.Class;
+
+namespace PLUManager
+{
+    /// <summary>
+    /// The import formats that FieldManager and FieldItems load: the formats of the DbField table
+    /// above, and below the DATAFORMAT fields of the format selected above.
+    /// </summary>
+    public class ConvertSetting : PLUManager.FormBase.basegform
+    {
+        private DbClass dbc;
+        private DataTable formatTable;
+        private DataTable fieldTable;
+        /// <summary>
+        /// The idx of the format whose fields are shown; null when none is.
+        /// </summary>
+        private object fieldFormatId;
+        private System.ComponentModel.IContainer components;
+        private ToolStrip funcToolStrip;
+        private ToolStripButton reloadToolStripButton;
+        private ToolStripButton saveToolStripButton;
+        private SplitContainer splitContainer;
+        private DataGridView formatView;
+        private DataGridView fieldView;
+
+        public ConvertSetting()
+        {
+            dbc = new DbClass();
+            components = null;
+            InitializeComponent();
+            this.Text = PublicDefine.translatelanguage1.TrMsg("ConvertSetting", "Import format");
+        }
+
+        private void ReadData()
+        {
+            formatTable = dbc.ReadRowsDataTable("SELECT * FROM DbField ORDER BY idx");
+            formatView.DataSource = formatTable;
+            ReadFields();
+        }
+
+        /// <summary>
+        /// Shows the fields of the current format. Moving to another format drops unsaved field
+        /// edits of the one before.
+        /// </summary>
+        private void ReadFields()
+        {
+            DataGridViewRow row = formatView.CurrentRow;
+            fieldFormatId = null;
+            if (row != null && !row.IsNewRow && row.Cells["idx"].Value != null && row.Cells["idx"].Value != DBNull.Value)
+                fieldFormatId = row.Cells["idx"].Value;
+            if (fieldFormatId == null)
+            {
+                fieldTable = null;
+                fieldView.DataSource = null;
+                return;
+            }
+            fieldTable = dbc.DataLayer1.ExecuteDataTable("SELECT * FROM DATAFORMAT WHERE ID=@id ORDER BY FIELDINDEX",
+                new DBParameter("@id", fieldFormatId));
+            fieldView.DataSource = fieldTable;
+            fieldView.Columns["ID"].Visible = false;
+        }
+
+        private void SaveData()
+        {
+            formatView.EndEdit();
+            fieldView.EndEdit();
+            BindingContext[formatTable].EndCurrentEdit();
+            if (fieldTable != null) BindingContext[fieldTable].EndCurrentEdit();
+            dbc.DataLayer1.BeginTransaction();
+            try
+            {
+                dbc.DeleteRows("DELETE FROM DbField");
+                foreach (DataRow dr in formatTable.Rows)
+                {
+                    if (dr.RowState == DataRowState.Deleted) continue;
+                    dbc.DataLayer1.ExecuteNonQuery(
+                        "INSERT INTO DbField(idx, db_type, splitter_char, header_lines, caption, ext)" +
+                        " VALUES(@idx, @db_type, @splitter_char, @header_lines, @caption, @ext)",
+                        new DBParameter("@idx", dr["idx"]),
+                        new DBParameter("@db_type", dr["db_type"]),
+                        new DBParameter("@splitter_char", dr["splitter_char"]),
+                        new DBParameter("@header_lines", dr["header_lines"]),
+                        new DBParameter("@caption", dr["caption"]),
+                        new DBParameter("@ext", dr["ext"]));
+                }
+                if (fieldTable != null)
+                {
+                    dbc.DataLayer1.ExecuteNonQuery("DELETE FROM DATAFORMAT WHERE ID=@id", new DBParameter("@id", fieldFormatId));
+                    foreach (DataRow dr in fieldTable.Rows)
+                    {
+                        if (dr.RowState == DataRowState.Deleted) continue;
+                        dbc.DataLayer1.ExecuteNonQuery(
+                            "INSERT INTO DATAFORMAT(ID, FIELDINDEX, EXTRIORFIELDINDEX, FIELDNAME, FIELDTYPE, FIELDVALUE, EXPRESSION, ReplaceValue)" +
+                            " VALUES(@id, @fieldindex, @extriorfieldindex, @fieldname, @fieldtype, @fieldvalue, @expression, @replacevalue)",
+                            new DBParameter("@id", fieldFormatId),
+                            new DBParameter("@fieldindex", dr["FIELDINDEX"]),
+                            new DBParameter("@extriorfieldindex", dr["EXTRIORFIELDINDEX"]),
+                            new DBParameter("@fieldname", dr["FIELDNAME"]),
+                            new DBParameter("@fieldtype", dr["FIELDTYPE"]),
+                            new DBParameter("@fieldvalue", dr["FIELDVALUE"]),
+                            new DBParameter("@expression", dr["EXPRESSION"]),
+                            new DBParameter("@replacevalue", dr["ReplaceValue"]));
+                    }
+                }
+                dbc.DataLayer1.CommitTransaction();
+            }
+            catch
+            {
+                dbc.DataLayer1.RollbackTransaction();
+                throw;
+            }
+        }
+
+        private void ConvertSetting_Load(object sender, EventArgs e)
+        {
+            ReadData();
+        }
+
+        private void formatView_CurrentCellChanged(object sender, EventArgs e)
+        {
+            // Staying on the same format keeps its field grid as it is.
+            DataGridViewRow row = formatView.CurrentRow;
+            object id = (row == null || row.IsNewRow) ? null : row.Cells["idx"].Value;
+            if (id == DBNull.Value) id = null;
+            if (object.Equals(id, fieldFormatId)) return;
+            ReadFields();
+        }
+
+        private void reloadToolStripButton_Click(object sender, EventArgs e)
+        {
+            ReadData();
+        }
+
+        private void saveToolStripButton_Click(object sender, EventArgs e)
+        {
+            SaveData();
+            ReadData();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.funcToolStrip = new System.Windows.Forms.ToolStrip();
+            this.reloadToolStripButton = new System.Windows.Forms.ToolStripButton();
+            this.saveToolStripButton = new System.Windows.Forms.ToolStripButton();
+            this.splitContainer = new System.Windows.Forms.SplitContainer();
+            this.formatView = new System.Windows.Forms.DataGridView();
+            this.fieldView = new System.Windows.Forms.DataGridView();
+            this.funcToolStrip.SuspendLayout();
+            this.splitContainer.Panel1.SuspendLayout();
+            this.splitContainer.Panel2.SuspendLayout();
+            this.splitContainer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.formatView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fieldView)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // funcToolStrip
+            // 
+            this.funcToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.reloadToolStripButton,
+            this.saveToolStripButton});
+            this.funcToolStrip.Location = new System.Drawing.Point(0, 0);
+            this.funcToolStrip.Name = "funcToolStrip";
+            this.funcToolStrip.Size = new System.Drawing.Size(627, 40);
+            this.funcToolStrip.TabIndex = 5;
+            // 
+            // reloadToolStripButton
+            // 
+            this.reloadToolStripButton.Image = PLUManager.Properties.Resources.Reload;
+            this.reloadToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.reloadToolStripButton.Name = "reloadToolStripButton";
+            this.reloadToolStripButton.Size = new System.Drawing.Size(36, 37);
+            this.reloadToolStripButton.Text = "Reload";
+            this.reloadToolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.reloadToolStripButton.Click += new System.EventHandler(this.reloadToolStripButton_Click);
+            // 
+            // saveToolStripButton
+            // 
+            this.saveToolStripButton.Image = PLUManager.Properties.Resources.Save;
+            this.saveToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.saveToolStripButton.Name = "saveToolStripButton";
+            this.saveToolStripButton.Size = new System.Drawing.Size(36, 37);
+            this.saveToolStripButton.Text = "Save";
+            this.saveToolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.saveToolStripButton.Click += new System.EventHandler(this.saveToolStripButton_Click);
+            // 
+            // splitContainer
+            // 
+            this.splitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer.Location = new System.Drawing.Point(0, 40);
+            this.splitContainer.Name = "splitContainer";
+            this.splitContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.splitContainer.Panel1.Controls.Add(this.formatView);
+            this.splitContainer.Panel2.Controls.Add(this.fieldView);
+            this.splitContainer.Size = new System.Drawing.Size(627, 364);
+            this.splitContainer.SplitterDistance = 140;
+            this.splitContainer.TabIndex = 6;
+            // 
+            // formatView
+            // 
+            this.formatView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.formatView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.formatView.Name = "formatView";
+            this.formatView.RowTemplate.Height = 23;
+            this.formatView.TabIndex = 0;
+            this.formatView.CurrentCellChanged += new System.EventHandler(this.formatView_CurrentCellChanged);
+            // 
+            // fieldView
+            // 
+            this.fieldView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.fieldView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.fieldView.Name = "fieldView";
+            this.fieldView.RowTemplate.Height = 23;
+            this.fieldView.TabIndex = 0;
+            // 
+            // ConvertSetting
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.ClientSize = new System.Drawing.Size(627, 404);
+            this.Controls.Add(this.splitContainer);
+            this.Controls.Add(this.funcToolStrip);
+            this.KeyPreview = true;
+            this.Name = "ConvertSetting";
+            this.Text = "ConvertSetting";
+            this.Load += new System.EventHandler(this.ConvertSetting_Load);
+            this.funcToolStrip.ResumeLayout(false);
+            this.funcToolStrip.PerformLayout();
+            this.splitContainer.Panel1.ResumeLayout(false);
+            this.splitContainer.Panel2.ResumeLayout(false);
+            this.splitContainer.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.formatView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fieldView)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using velveRex.Class;
+
+namespace PLUManager
+{
+    /// <summary>
+    /// Picks one PLU from the scale PLU table (aPA903CH); the choice is kept in SelectedPlu.
+    /// </summary>
+    public class PLUT : Form
+    {
+        private static PLU selectedPlu = new PLU();
+        private DataGridView pluGrid;
+        private Button okButton;
+        private Button cancelButton;
+
+        public PLUT()
+        {
+            pluGrid = new DataGridView();
+            okButton = new Button();
+            cancelButton = new Button();
+            pluGrid.Location = new Point(12, 12);
+            pluGrid.Size = new Size(460, 300);
+            pluGrid.ReadOnly = true;
+            pluGrid.AllowUserToAddRows = false;
+            pluGrid.AllowUserToDeleteRows = false;
+            pluGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            pluGrid.MultiSelect = false;
+            pluGrid.DoubleClick += new EventHandler(OkButton_Click);
+            okButton.Location = new Point(316, 322);
+            okButton.Text = PublicDefine.translatelanguage1.TrMsg("OK", "OK");
+            okButton.Click += new EventHandler(OkButton_Click);
+            cancelButton.Location = new Point(397, 322);
+            cancelButton.Text = PublicDefine.translatelanguage1.TrMsg("Cancel", "Cancel");
+            cancelButton.DialogResult = DialogResult.Cancel;
+            ClientSize = new Size(484, 357);
+            Controls.Add(pluGrid);
+            Controls.Add(okButton);
+            Controls.Add(cancelButton);
+            CancelButton = cancelButton;
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            StartPosition = FormStartPosition.CenterParent;
+            Text = PublicDefine.translatelanguage1.TrMsg("PLUT", "PLU");
+            Load += new EventHandler(PLUT_Load);
+        }
+
+        /// <summary>The PLU picked last.</summary>
+        public static PLU SelectedPlu
+        {
+            get { return selectedPlu; }
+        }
+
+        private void PLUT_Load(object sender, EventArgs e)
+        {
+            pluGrid.DataSource = new DbClass().ReadRowsDataTable("select lfcode, name1, price, vailddate from aPA903CH order by lfcode");
+        }
+
+        private void OkButton_Click(object sender, EventArgs e)
+        {
+            DataGridViewRow row = pluGrid.CurrentRow;
+            if (row == null) return;
+            selectedPlu = new PLU();
+            selectedPlu.LfCode = row.Cells["lfcode"].Value.ToString();
+            selectedPlu.Name = row.Cells["name1"].Value.ToString();
+            selectedPlu.Price = Convert.ToDouble(row.Cells["price"].Value.ToString());
+            selectedPlu.KeepDays = Convert.ToInt32(row.Cells["vailddate"].Value.ToString());
+            DialogResult = DialogResult.OK;
+        }
+    }
+}
