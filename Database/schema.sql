@@ -61,10 +61,12 @@ CREATE TABLE PLU_Hotkey (HOTKEY_ID integer, KEY_POS integer, UPDOWN_NAME text, U
 CREATE TABLE stu_plu_duplicate (lfcode integer, MCHLSPR real, shntxt text);
 CREATE TABLE stu_plu_desc (lfcode integer);
 
--- Receipt.cs; DataPackageClass.RePackage reads the receipt header/footer rows of the same table.
+-- Receipt.cs; DataPackageClass.RePackage reads the same two rows as the receipt header (Position 0)
+-- and footer (Position 1): Align, Fonttype and Line0-3 are the row's print choice, letter and four lines.
 CREATE TABLE LocalConfigTable (IsRefundInvoice integer, ProCodeSign1 integer, WordType1 integer, InvoiceName1 text,
     InvoiceAddr1 text, InvoiceTel1 text, InvoiceBarCode1 text,
-    Position integer, Align integer, Fonttype integer, Line0 text, Line1 text, Line2 text, Line3 text);
+    Position integer AS (IsRefundInvoice), Align integer AS (ProCodeSign1), Fonttype integer AS (WordType1),
+    Line0 text AS (InvoiceName1), Line1 text AS (InvoiceAddr1), Line2 text AS (InvoiceTel1), Line3 text AS (InvoiceBarCode1));
 
 -- PLUEdit: product is written by position (insert into product values(...)), in this order.
 CREATE TABLE product (plu integer, shortname text, port text, code integer, name1 text, name2 text, price real,

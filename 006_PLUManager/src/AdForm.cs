@@ -20,7 +20,7 @@ namespace PLUManager
         public AdForm()
         {
             InitializeComponent();
-            Text = PublicDefine.translatelanguage1.TrMsg("AdForm", "Advertisement");
+            Text = PublicDefine.translatelanguage1.TrMsg("Advertisement", "广告语");
         }
 
         public string AdMessage

@@ -32,7 +32,7 @@ namespace PLUManager
             dbc = new DbClass();
             components = null;
             InitializeComponent();
-            this.Text = PublicDefine.translatelanguage1.TrMsg("ConvertSetting", "Import format");
+            this.Text = PublicDefine.translatelanguage1.TrMsg("Import format", "导入格式");
         }
 
         private void ReadData()

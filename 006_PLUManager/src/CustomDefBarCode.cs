@@ -36,7 +36,7 @@ namespace PLUManager
             items = new barcodeitems();
             components = null;
             InitializeComponent();
-            this.Text = PublicDefine.translatelanguage1.TrMsg("CustomDefBarCode", "Custom barcode");
+            this.Text = PublicDefine.translatelanguage1.TrMsg("Custom barcode", "自定义条码");
         }
 
         private string Caption(int command)

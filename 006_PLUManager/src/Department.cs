@@ -73,14 +73,14 @@ namespace PLUManager {
                     int rows = dbc.ReadRowsCount("SELECT SN FROM Department WHERE SN=" + i.ToString());
                     string cmdText;
                     if (rows > 0) {
-                        // The N prefix makes the literal Unicode so non-ASCII names survive.
-                        cmdText = "UPDATE Department SET Name=N" + PublicDefine.QuotedStr(Name) + " WHERE SN=" + i.ToString();
+                        // SQLite text literals are Unicode, so non-ASCII names survive.
+                        cmdText = "UPDATE Department SET Name=" + PublicDefine.QuotedStr(Name) + " WHERE SN=" + i.ToString();
                         dbc.PostRow(cmdText);
                     }
                     else {
                         cmdText = "INSERT INTO Department(SN, Name)";
                         cmdText += " VALUES(" + i.ToString() + ",";
-                        cmdText += "N" + PublicDefine.QuotedStr(Name) + ")";
+                        cmdText += PublicDefine.QuotedStr(Name) + ")";
                         dbc.PostRow(cmdText);
                     }
                 }

@@ -20,7 +20,7 @@ namespace PLUManager
         public EQForm()
         {
             InitializeComponent();
-            Text = PublicDefine.translatelanguage1.TrMsg("EQForm", "QR code message");
+            Text = PublicDefine.translatelanguage1.TrMsg("QR code message", "二维码信息");
         }
 
         public string EqMessage

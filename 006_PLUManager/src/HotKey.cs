@@ -681,7 +681,7 @@ namespace PLUManager
                     //each key
                     sw.WriteLine(yy);
                     //在PLU_Hotkey中插一条记录
-                    HotKeyRecord(0, uc);
+                    HotKeyRecord(priAutoAlignBtn.Buttons.IndexOf(uc), uc);
                 }
                 //关闭sw对象就会关闭已打开的文件
                 sw.Close();
@@ -802,38 +802,39 @@ namespace PLUManager
             //
             const string csql = @"Insert Into PLU_Hotkey(";
             String sql = csql;
-            //
+            // One row for each half of the key, in the column order: KEY_POS 0 is the upper key and
+            // 1 the lower key; the font size is kept in the layout file only.
             sql = csql + "HOTKEY_ID," + "KEY_POS," +
                     "UPDOWN_NAME," + "UPDOWN_PLUNO," +
                     "UPDOWN_PRICE," + "UPDOWN_TYPEINDEX," +
                     "UPDOWN_FONT_TYPE," + "UPDOWN_FONT_STYLE," +
                     "UPDOWN_FONT_COLOR," + "UPDOWN_BACK_COLOR," +
                     "IS_LINE," + "UPDOWN_BACK_BMP) " +
-                " values(" + indx.ToString() + "," +
+                " values(" + indx.ToString() + ",";
+            udb.PostRow(sql + "0," +
                 PublicDefine.QuotedStr(uc.UpCaption) + "," +
                 PublicDefine.QuotedStr(uc.UpCode) + "," +
                 PublicDefine.QuotedStr(uc.UpPrice.ToString()) + "," +
+                uc.UpTypeIndex.ToString() + "," +
                 PublicDefine.QuotedStr(uc.UpFont.Name) + "," +
-                uc.UpFont.Size.ToString() + "," +
-                fntstyle.ToString() + "," + fntcolor.ToString() + "," +
-                backcolor.ToString() + ",";
-            //
-            fntstyle = (int)uc.DownFont.Style;
-            // The style and colour variables are reused for the lower key after the upper-key part
-            // of the statement is built, so the order of these steps matters.
-            fntcolor = uc.DownFontColor.ToArgb();
-            backcolor = uc.DownBackColor.ToArgb();
-            sql += PublicDefine.QuotedStr(uc.DownCaption) + "," +
-                PublicDefine.QuotedStr(uc.DownCode) + "," +
-                PublicDefine.QuotedStr(uc.DownPrice.ToString()) + "," +
-                PublicDefine.QuotedStr(uc.DownFont.Name.ToString()) + "," +
-                PublicDefine.QuotedStr(uc.DownFont.Size.ToString()) + "," +
                 fntstyle.ToString() + "," + fntcolor.ToString() + "," +
                 backcolor.ToString() + "," + isLine.ToString() + "," +
-                uc.UpTypeIndex.ToString() + "," +
-                uc.DownTypeIndex.ToString() + ")";
+                PublicDefine.QuotedStr(uc.BackBmp) + ")");
             //
-            udb.PostRow(sql);
+            fntstyle = (int)uc.DownFont.Style;
+            // The style and colour variables are reused for the lower key after the upper-key row
+            // is written, so the order of these steps matters.
+            fntcolor = uc.DownFontColor.ToArgb();
+            backcolor = uc.DownBackColor.ToArgb();
+            udb.PostRow(sql + "1," +
+                PublicDefine.QuotedStr(uc.DownCaption) + "," +
+                PublicDefine.QuotedStr(uc.DownCode) + "," +
+                PublicDefine.QuotedStr(uc.DownPrice.ToString()) + "," +
+                uc.DownTypeIndex.ToString() + "," +
+                PublicDefine.QuotedStr(uc.DownFont.Name.ToString()) + "," +
+                fntstyle.ToString() + "," + fntcolor.ToString() + "," +
+                backcolor.ToString() + "," + isLine.ToString() + "," +
+                PublicDefine.QuotedStr(uc.BackBmp) + ")");
         }
 
         /// <summary>

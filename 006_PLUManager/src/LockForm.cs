@@ -66,7 +66,6 @@ namespace PLUManager
             this.AcceptButton = this.okButton;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.ControlBox = false;
-            this.ClientSize = new System.Drawing.Size(252, 82);
             this.Controls.Add(this.passwordLabel);
             this.Controls.Add(this.passwordTextBox);
             this.Controls.Add(this.okButton);
@@ -75,6 +74,8 @@ namespace PLUManager
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "LockForm";
+            // Set after Text: with no control box, Mono counts the caption only once the form has a title.
+            this.ClientSize = new System.Drawing.Size(252, 82);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

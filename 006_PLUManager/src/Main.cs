@@ -42,7 +42,8 @@ namespace PLUManager
             // The SQLite connection string is a static field, so every DbClass made later uses this
             // database. A missing database file is made from schema.sql beside the executable.
             DbClass.connectionString = "Data Source=" + databasePath;
-            if (!File.Exists(databasePath)) new DbClass().PostRow(File.ReadAllText(Path.Combine(Application.StartupPath, "schema.sql")));
+            if (!File.Exists(databasePath))
+                new DbClass().PostRow(File.ReadAllText(Path.Combine(Application.StartupPath, "schema.sql")));
             #endregion
             // Both window lists start empty. Entries are added only as forms are registered, and
             // each entry's Tag indexes openedForms.

@@ -214,14 +214,14 @@ namespace PLUManager
             // In cnt, the count of PLU rows with ShutOff = 0 is joined to the department name,
             // giving text like "12-Fruit". It is null when the department has no active items.
             if (isSelect)
-                sqlrawstr = " SELECT (SELECT CAST(COUNT(p.dept) AS VARCHAR) + '-' + d.DeptName FROM PLU p LEFT JOIN Dept d ON p.Dept = d.DeptName WHERE p.Dept = d.DeptName AND ShutOff = 0 "
+                sqlrawstr = " SELECT (SELECT CAST(COUNT(p.dept) AS VARCHAR) || '-' || d.DeptName FROM PLU p LEFT JOIN Dept d ON p.Dept = d.DeptName WHERE p.Dept = d.DeptName AND ShutOff = 0 "
                             + "  GROUP BY d.DeptName, p.dept)as cnt, DeptName FROM Dept WHERE 1 = 1";
             else
             {
                 // The inner join keeps only departments that have at least one PLU, and DISTINCT
                 // folds them back to one row each. The cnt subquery ignores the filters below, so
                 // cnt always counts all active items in the department.
-                sqlrawstr = " SELECT DISTINCT (SELECT CAST(COUNT(p.dept) AS VARCHAR) + '-' + d.DeptName FROM PLU p LEFT JOIN Dept d ON p.Dept = d.DeptName WHERE p.Dept = d.DeptName AND ShutOff = 0 "
+                sqlrawstr = " SELECT DISTINCT (SELECT CAST(COUNT(p.dept) AS VARCHAR) || '-' || d.DeptName FROM PLU p LEFT JOIN Dept d ON p.Dept = d.DeptName WHERE p.Dept = d.DeptName AND ShutOff = 0 "
                             + "  GROUP BY d.DeptName, p.dept) as cnt, d.DeptName FROM Dept d INNER JOIN PLU p ON p.Dept = d.DeptName WHERE 1 = 1 ";
 
                 DateTime Dt_inStarttime;

@@ -143,7 +143,7 @@ namespace PLUManager
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "Pswchange";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Pswchange";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Pswchange_FormClosed);
             this.ResumeLayout(false);

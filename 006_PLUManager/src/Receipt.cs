@@ -197,12 +197,12 @@ namespace PLUManager
         {
             // Cleared on every click so a success from an earlier save cannot trigger a send.
             this.saveFlg = false;
-            // The table is emptied first so that a successful save leaves exactly two rows, one
-            // with IsRefundInvoice '0' and one with '1'.
-            mydb.DeleteRows("delete from LocalConfigTable");
             //正数发票设定保存
             if (comboProCodeSign.SelectedItem != null && comboWordType.SelectedItem != null && comboProCodeSign1.SelectedItem != null && comboWordType1.SelectedItem != null)
             {
+                // The table is emptied first so that a successful save leaves exactly two rows, one
+                // with IsRefundInvoice '0' and one with '1'; a refused save keeps the stored rows.
+                mydb.DeleteRows("delete from LocalConfigTable");
                 // Text fields pass through PublicDefine.QuotedStr, while the two choice values are
                 // inserted unquoted as their integer Value, e.g. "On" becomes 1.
                 mydb.PostRow("insert into LocalConfigTable(IsRefundInvoice,ProCodeSign1,WordType1,InvoiceName1,InvoiceAddr1,InvoiceTel1,InvoiceBarCode1)values("

@@ -32,7 +32,7 @@ namespace PLUManager
         public SaleDayForm()
         {
             InitializeComponent();
-            Text = PublicDefine.translatelanguage1.TrMsg("SaleDayForm", "Day sales report");
+            Text = PublicDefine.translatelanguage1.TrMsg("Day sales report", "日交易报表");
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace PLUManager
         public SaleHour()
         {
             InitializeComponent();
-            Text = PublicDefine.translatelanguage1.TrMsg("SaleHour", "Hourly sales report");
+            Text = PublicDefine.translatelanguage1.TrMsg("Hourly sales report", "时交易报表");
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace PLUManager
         private DbClass dbc;
         private System.ComponentModel.IContainer components = null;
         private Label indexLabel;
-        private NumericUpDown indexUpDown;
+        private blcTextBox indexTextBox;
         private Label fileLabel;
         private TextBox fileTextBox;
         private Button browseButton;
@@ -28,7 +28,7 @@ namespace PLUManager
         {
             dbc = new DbClass();
             InitializeComponent();
-            Text = PublicDefine.translatelanguage1.TrMsg("SystemP", "Print setting");
+            Text = PublicDefine.translatelanguage1.TrMsg("Print setting", "打印设置");
         }
 
         private void ReadData()
@@ -36,7 +36,7 @@ namespace PLUManager
             DataTable dt = dbc.ReadRowsDataTable("SELECT * FROM SystemParameter");
             if (dt.Rows.Count > 0)
             {
-                indexUpDown.Value = Convert.ToDecimal(dt.Rows[0]["LabelIndex"].ToString());
+                indexTextBox.Text = dt.Rows[0]["LabelIndex"].ToString();
                 fileTextBox.Text = dt.Rows[0]["LabelFile"].ToString();
             }
         }
@@ -48,7 +48,7 @@ namespace PLUManager
         {
             dbc.DeleteRows("DELETE FROM SystemParameter");
             dbc.DataLayer1.ExecuteNonQuery("INSERT INTO SystemParameter(LabelIndex, LabelFile) VALUES(@index, @file)",
-                new DBParameter("@index", (int)indexUpDown.Value),
+                new DBParameter("@index", Convert.ToInt32(indexTextBox.Text)),
                 new DBParameter("@file", fileTextBox.Text));
         }
 
@@ -79,7 +79,7 @@ namespace PLUManager
                 DataPackageClass.LabelPackage(
                     PublicDefine.TaskManager1.AddTask(cw.Items, TaskOption.toWrite,
                         new DeviceInterfaceOption[] { DeviceInterfaceOption.diOTXcLabel }),
-                    fileTextBox.Text, (int)indexUpDown.Value);
+                    fileTextBox.Text, Convert.ToInt32(indexTextBox.Text));
                 PrintCommunicateView();
             }
         }
@@ -96,14 +96,13 @@ namespace PLUManager
         private void InitializeComponent()
         {
             this.indexLabel = new System.Windows.Forms.Label();
-            this.indexUpDown = new System.Windows.Forms.NumericUpDown();
+            this.indexTextBox = new velveRex.Controls.blcTextBox();
             this.fileLabel = new System.Windows.Forms.Label();
             this.fileTextBox = new System.Windows.Forms.TextBox();
             this.browseButton = new System.Windows.Forms.Button();
             this.okButton = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();
             this.sendButton = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.indexUpDown)).BeginInit();
             this.SuspendLayout();
             // 
             // indexLabel
@@ -113,13 +112,14 @@ namespace PLUManager
             this.indexLabel.Name = "indexLabel";
             this.indexLabel.Text = "Label index:";
             // 
-            // indexUpDown
+            // indexTextBox
             // 
-            this.indexUpDown.Location = new System.Drawing.Point(100, 13);
-            this.indexUpDown.Maximum = new decimal(new int[] { 255, 0, 0, 0 });
-            this.indexUpDown.Name = "indexUpDown";
-            this.indexUpDown.Size = new System.Drawing.Size(80, 21);
-            this.indexUpDown.TabIndex = 0;
+            this.indexTextBox.Location = new System.Drawing.Point(100, 13);
+            this.indexTextBox.Name = "indexTextBox";
+            this.indexTextBox.Size = new System.Drawing.Size(80, 21);
+            this.indexTextBox.TabIndex = 0;
+            this.indexTextBox.Text = "0";
+            this.indexTextBox.TextType = velveRex.Controls.QuanotraTextType.Integer;
             // 
             // fileLabel
             // 
@@ -178,7 +178,7 @@ namespace PLUManager
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.ClientSize = new System.Drawing.Size(384, 119);
             this.Controls.Add(this.indexLabel);
-            this.Controls.Add(this.indexUpDown);
+            this.Controls.Add(this.indexTextBox);
             this.Controls.Add(this.fileLabel);
             this.Controls.Add(this.fileTextBox);
             this.Controls.Add(this.browseButton);
@@ -192,7 +192,6 @@ namespace PLUManager
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "SystemP";
             this.Load += new System.EventHandler(this.SystemP_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.indexUpDown)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

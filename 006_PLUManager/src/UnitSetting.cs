@@ -29,7 +29,7 @@ namespace PLUManager
             dbc = new DbClass();
             components = null;
             InitializeComponent();
-            this.Text = PublicDefine.translatelanguage1.TrMsg("UnitSetting", "Unit weight");
+            this.Text = PublicDefine.translatelanguage1.TrMsg("Unit weight", "称重单位");
         }
 
         /// <summary>

@@ -86,8 +86,9 @@ namespace PLUManager
             DataGridViewRow dr = new DataGridViewRow();
             dr.CreateCells(dgv1);
             dr.HeaderCell.Value = (dgv1.Rows.Count + 1).ToString();
-            // The count is taken before the row is added, so with 3 rows the new code is "4".
-            dr.Cells[0].Value = (dgv1.Rows.Count + 1).ToString();
+            // The new code follows the last row's, which ShowTare sorts highest, so a code freed by
+            // a delete is not given out twice: with codes 2 and 3 the new code is "4".
+            dr.Cells[0].Value = (dgv1.Rows.Count == 0 ? 1 : Convert.ToInt64(dgv1.Rows[dgv1.Rows.Count - 1].Cells[0].Value) + 1).ToString();
             dr.Cells[1].Value = "";
             dr.Cells[2].Value = "";
             dgv1.Rows.Add(dr);

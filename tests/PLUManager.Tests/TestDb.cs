@@ -19,6 +19,18 @@ namespace PLUManager.Tests
                 db.PostRow(sql);
         }
 
+        /// <summary>
+        /// The program's own schema (schema.sql, shipped beside the exe) and then the given statements.
+        /// </summary>
+        public static TestDb WithSchema(params string[] statements)
+        {
+            string schema = System.IO.File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql"));
+            string[] all = new string[statements.Length + 1];
+            all[0] = schema;
+            statements.CopyTo(all, 1);
+            return new TestDb(all);
+        }
+
         public void Dispose()
         {
             System.IO.File.Delete(File);

@@ -59,7 +59,7 @@ namespace PLUManager
                 long id;
                 if (!String.IsNullOrEmpty(s) && !String.IsNullOrEmpty(s1) && long.TryParse(s1, out id))
                 {
-                    string sql = "Insert into MachineTypes (";
+                    string sql = "Insert into MachineTypes values(";
                     sql += id.ToString() + ",";
                     sql += velveRex.Class.PublicDefine.QuotedStr(s) + ")";
                     db.PostRow(sql);

@@ -54,9 +54,12 @@ namespace PLUManager
                         for (int i = 0; i < properties.UnicastAddresses.Count; i++)
                         {
                             // Only manually set or DHCP addresses are shown, which leaves out
-                            // link-local and other automatic addresses.
-                            if (properties.UnicastAddresses[i].PrefixOrigin == PrefixOrigin.Manual ||
-                                properties.UnicastAddresses[i].PrefixOrigin == PrefixOrigin.Dhcp)
+                            // link-local and other automatic addresses. Mono does not implement
+                            // PrefixOrigin; there every address but a link-local one is shown.
+                            bool shown;
+                            try { shown = properties.UnicastAddresses[i].PrefixOrigin == PrefixOrigin.Manual || properties.UnicastAddresses[i].PrefixOrigin == PrefixOrigin.Dhcp; }
+                            catch (NotImplementedException) { shown = !properties.UnicastAddresses[i].Address.IsIPv6LinkLocal; }
+                            if (shown)
                             {
                                 this.richTxtbox.AppendText(String.Format("IP            : {0}\r\n", properties.UnicastAddresses[i].Address.ToString()));
                                 // IPv4Mask has no real mask for IPv6 addresses, so those rows may

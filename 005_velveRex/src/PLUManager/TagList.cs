@@ -70,7 +70,7 @@ namespace PLUManager
 			DataGridView.Rows.Clear();
 			// Column6 must already hold the current port names, so on load RefreshCom runs before
 			// this method.
-			DataTable dataTable = m_dataConnect.ReadRowsDataTable("D_TAGS");
+			DataTable dataTable = m_dataConnect.ReadRowsDataTable("select * from D_TAGS");
 			int num = 0;
 			// Grid cells by index: 0 hidden type, 1 UID, 2 name, 3 port, 4 baud, 5 mode name, 6
 			// hidden mode code, 7 match value, 8 enabled text. UpdateTagView reads the same
@@ -163,7 +163,7 @@ namespace PLUManager
 		{
 			// Commits a cell still being edited, so its value is included in the save.
 			DataGridView.EndEdit();
-			m_dataConnect.DeleteRows("D_TAGS");
+			m_dataConnect.DeleteRows("delete from D_TAGS");
 			for (int num = 0; num < DataGridView.Rows.Count; num++)
 			{
 				DataGridViewRow dataGridViewRow = DataGridView.Rows[num];
@@ -216,7 +216,7 @@ namespace PLUManager
 			dataGridViewRow.Cells[3].Value = "";
 			dataGridViewRow.Cells[4].Value = "9600";
 			dataGridViewRow.Cells[5].Value = "C2000";
-			dataGridViewRow.Cells[6].Value = 0;
+			dataGridViewRow.Cells[6].Value = 1;
 			dataGridViewRow.Cells[7].Value = "";
 			dataGridViewRow.Cells[8].Value = "开启";
 			DataGridView.Rows.Add(dataGridViewRow);
@@ -228,7 +228,7 @@ namespace PLUManager
 			DataGridViewRow dataGridViewRow = DataGridView.CurrentRow;
 			if (dataGridViewRow != null && MessageBox.Show(PublicDefine.translatelanguage1.GetMsg("是否确定删除", "confine delete?"), PublicDefine.translatelanguage1.GetMsg("确认", "confine"), MessageBoxButtons.YesNo) == DialogResult.Yes)
 			{
-				m_dataConnect.DeleteRows("D_TAGS where sUID=" + PublicDefine.QuotedStr(dataGridViewRow.Cells[0].Value.ToString()));
+				m_dataConnect.DeleteRows("delete from D_TAGS where sUID=" + PublicDefine.QuotedStr(dataGridViewRow.Cells[1].Value.ToString()));
 				RefreshTagView();
 			}
 		}

@@ -269,8 +269,9 @@ namespace velveRex.Class {
         public void loadDevice() {
             DataTable dt = new DataTable();
 
-            // Reads before clearing, so a failed read leaves the current list intact.
-            dt = m_sqlite.ReadRowsDataTable("mc1");
+            // Reads before clearing, so a failed read leaves the current list intact. The table's
+            // name alone is no statement: its rows are selected.
+            dt = m_sqlite.ReadRowsDataTable("select * from mc1");
 
             Clear();
 

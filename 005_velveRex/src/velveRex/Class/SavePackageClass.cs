@@ -47,7 +47,7 @@ namespace velveRex.Class
                      str = str + (string.IsNullOrEmpty(ee.PluNum.ToString()) ? "null" : ee.PluNum.ToString()) + ",";
                      str = str + (string.IsNullOrEmpty(ee.TotalPrice.ToString()) ? "null" : ee.TotalPrice.ToString()) + ",";
                      str = str + (string.IsNullOrEmpty(ee.WeightPcs.ToString()) ? "null" : ee.WeightPcs.ToString()) + ",";
-                     str = str + PublicDefine.QuotedStr(ee.IsPcsFlag.Equals(0) ? "N" : "Y") + ",";
+                     // Sale takes the number of sales; whether the weight counts pieces has no column.
                      str = str + (string.IsNullOrEmpty(ee.SaleTimes.ToString()) ? "null" : ee.SaleTimes.ToString()) + ",";
                      str = str + PublicDefine.QuotedStr(ScaleID);
                      str = str + ")";
@@ -69,10 +69,8 @@ namespace velveRex.Class
                  return;
 
              }
-             finally
-             {
-                 _db.DataLayer1.CommitTransaction();
-             }
+             // Committed only when the catch above has not rolled back and returned.
+             _db.DataLayer1.CommitTransaction();
 
 
            
@@ -87,12 +85,13 @@ namespace velveRex.Class
             _db.DataLayer1.BeginTransaction();
             try
             {
-                _db.DeleteRows("Truncate table ZALVETRO_BASE.Fmarpro");
+                // SQLite has neither TRUNCATE nor MySQL's schema prefix: the table is emptied with DELETE.
+                _db.DeleteRows("Delete from Fmarpro");
 
                 for (int i = ee.Count, j = 0; j < i; j++)
                 {
                     ee.Next(j);
-                    str = "insert into ZALVETRO_BASE.Fmarpro(dept,grp,label1,isdiscount,isprice,barcode,IsPackage,IsQuality,IsRecom)  values(";
+                    str = "insert into Fmarpro(dept,grp,label1,isdiscount,isprice,barcode,IsPackage,IsQuality,IsRecom)  values(";
                     str = str + ee.dept + ",";
                     str = str + ee.group + ",";
                     str = str + ee.label1 + ",";
@@ -121,10 +120,8 @@ namespace velveRex.Class
                 return;
 
             }
-            finally
-            {
-                _db.DataLayer1.CommitTransaction();
-            }
+            // Committed only when the catch above has not rolled back and returned.
+            _db.DataLayer1.CommitTransaction();
         }
 
         public void UpReSave(TUpRe  ee)
@@ -156,12 +153,15 @@ namespace velveRex.Class
                             }
                         }
 
+                        // One value per column, in the list's order; the record has no label number,
+                        // position or Kwd (null), and its total before discount has no column.
                         str = "insert into FReport (FLU,Sdate,Stime,Barcode,ItemPrice,ItemPrice2,SaleMoney,SaleNumber,tareweight,Labelno,Pos,ScaleId,Kwd,Discount,IsPrice,IsBack,crc)values(";
-                        str = str + PublicDefine.QuotedStr(ee.saletime.ToString("yyyy-MM-dd ")) + ",";
                         str = str + (string.IsNullOrEmpty(ee.lfCode.ToString()) ? "null" : ee.lfCode.ToString()) + ",";
+                        str = str + PublicDefine.QuotedStr(ee.saletime.ToString("yyyy-MM-dd ")) + ",";
+                        str = str + PublicDefine.QuotedStr(ee.saletime.ToString("HH:mm:ss")) + ",";
+                        str = str + (string.IsNullOrEmpty(ee.code) ? "null" : PublicDefine.QuotedStr(ee.code.ToString())) + ",";
                         str = str + (string.IsNullOrEmpty(ee.orgprice.ToString()) ? "null" : ee.orgprice.ToString()) + ",";
                         str = str + (string.IsNullOrEmpty(ee.price.ToString()) ? "null" : ee.price.ToString()) + ",";
-                        str = str + (string.IsNullOrEmpty(ee.orgsumprice.ToString()) ? "null" : ee.orgsumprice.ToString()) + ",";
                         str = str + (string.IsNullOrEmpty(ee.sumprice.ToString()) ? "null" : ee.sumprice.ToString()) + ",";
 
                         if (ee.IsPcsFlag == 1)
@@ -173,8 +173,9 @@ namespace velveRex.Class
                             str = str + (string.IsNullOrEmpty(ee.WeightPcs.ToString()) ? "null" : ee.WeightPcs.ToString()) + ",";
                         }
                         str = str + (string.IsNullOrEmpty(ee.tare.ToString()) ? "null" : ee.tare.ToString()) + ",";
-                        str = str + (string.IsNullOrEmpty(ee.code) ? "null" : PublicDefine.QuotedStr(ee.code.ToString())) + ",";
+                        str = str + "null,null,";
                         str = str + (string.IsNullOrEmpty(ee.scaleno) ? "null" : PublicDefine.QuotedStr(ee.scaleno.ToString())) + ",";
+                        str = str + "null,";
                         str = str + ee.Discount + ",";
                         str = str + ee.IsPcsFlag + ",";
                         str = str + ee.IsBack + ",";
@@ -213,10 +214,8 @@ namespace velveRex.Class
                 return;
 
             }
-            finally
-            {
-                _db.DataLayer1.CommitTransaction();
-            }
+            // Committed only when the catch above has not rolled back and returned.
+            _db.DataLayer1.CommitTransaction();
         }
 
         public void ZuReSave(TZuRe ee, string ScaleID)
@@ -237,8 +236,7 @@ namespace velveRex.Class
 
                     str = str + (string.IsNullOrEmpty(ee.TotalPrice.ToString()) ? "null" : ee.TotalPrice.ToString()) + ",";
                     str = str + (string.IsNullOrEmpty(ee.WeightPcs.ToString()) ? "null" : ee.WeightPcs.ToString()) + ",";
-                    str = str + PublicDefine.QuotedStr(ee.IsPcsFlag.Equals(0) ? "N" : "Y") + ",";
-
+                    // Sale takes the number of sales; whether the weight counts pieces has no column.
                     str = str + (string.IsNullOrEmpty(ee.SaleTimes.ToString()) ? "null" : ee.SaleTimes.ToString()) + ",";
                     str += PublicDefine.QuotedStr(ScaleID);
                     str = str + ")";
@@ -260,10 +258,8 @@ namespace velveRex.Class
                 return;
 
             }
-            finally
-            {
-                _db.DataLayer1.CommitTransaction();
-            }
+            // Committed only when the catch above has not rolled back and returned.
+            _db.DataLayer1.CommitTransaction();
         }
 
         public void BuReSave(TBuRe  ee, string ScaleID)
@@ -284,8 +280,7 @@ namespace velveRex.Class
 
                     str = str + (string.IsNullOrEmpty(ee.TotalPrice.ToString()) ? "null" : ee.TotalPrice.ToString()) + ",";
                     str = str + (string.IsNullOrEmpty(ee.WeightPcs.ToString()) ? "null" : ee.WeightPcs.ToString()) + ",";
-                    str = str + PublicDefine.QuotedStr(ee.IsPcsFlag.Equals(0) ? "N" : "Y") + ",";
-
+                    // Sale takes the number of sales; whether the weight counts pieces has no column.
                     str = str + (string.IsNullOrEmpty(ee.SaleTimes.ToString()) ? "null" : ee.SaleTimes.ToString()) + ",";
                     str += PublicDefine.QuotedStr(ScaleID);
                     str = str + ")";
@@ -308,10 +303,8 @@ namespace velveRex.Class
                 return;
 
             }
-            finally
-            {
-                _db.DataLayer1.CommitTransaction();
-            }
+            // Committed only when the catch above has not rolled back and returned.
+            _db.DataLayer1.CommitTransaction();
 
         }
 
@@ -329,6 +322,8 @@ namespace velveRex.Class
                 {
                     ee.Next(j);
                     str = "insert into FReport_Hour (Flu,T0,T1,T2,T3,T4,T5,T6,T7,T8,T9,T10,T11,T12,T13,T14,T15,T16,T17,T18,T19,T20,T21,T22,T23,ParDate1,Scaleid)values(";
+                    // Flu is the scale, as the delete above takes it.
+                    str = str + PublicDefine.QuotedStr(ScaleID) + ",";
 
                     str = str + (string.IsNullOrEmpty(ee.Hour0.ToString()) ? "null" : ee.Hour0.ToString()) + ",";
                     str = str + (string.IsNullOrEmpty(ee.Hour1.ToString()) ? "null" : ee.Hour1.ToString()) + ",";
@@ -378,10 +373,8 @@ namespace velveRex.Class
                 return;
 
             }
-            finally
-            {
-                _db.DataLayer1.CommitTransaction();
-            }
+            // Committed only when the catch above has not rolled back and returned.
+            _db.DataLayer1.CommitTransaction();
          
 
         }
@@ -407,8 +400,8 @@ namespace velveRex.Class
                     str = str + (string.IsNullOrEmpty(ee.Times.ToString()) ? "null" : ee.Times.ToString()) + ",";
                     str = str + (string.IsNullOrEmpty(ee.Buyernum.ToString()) ? "null" : ee.Buyernum.ToString()) + ",";
                     str = str + (string.IsNullOrEmpty(ee.CancelTime.ToString()) ? "null" : ee.CancelTime.ToString()) + ",";
-                    str = str + (string.IsNullOrEmpty(ee.ItemTime.ToString()) ? "null" : ee.ItemTime.ToString()) + ",";
-                    str += PublicDefine.QuotedStr(ScaleID);
+                    // FReport_Total has no scale column: the list ends at ItemTime.
+                    str = str + (string.IsNullOrEmpty(ee.ItemTime.ToString()) ? "null" : ee.ItemTime.ToString());
                     str = str + ")";
 
                     bool flag = _db.PostRow(str) > 0;
@@ -429,10 +422,8 @@ namespace velveRex.Class
                 return;
 
             }
-            finally
-            {
-                _db.DataLayer1.CommitTransaction();
-            }
+            // Committed only when the catch above has not rolled back and returned.
+            _db.DataLayer1.CommitTransaction();
 
         }
 
@@ -485,10 +476,8 @@ namespace velveRex.Class
                 return;
 
             }
-            finally
-            {
-                _db.DataLayer1.CommitTransaction();
-            }
+            // Committed only when the catch above has not rolled back and returned.
+            _db.DataLayer1.CommitTransaction();
         }
 
         public void DayReSave(TDayRe  ee, string ScaleID)
@@ -541,10 +530,8 @@ namespace velveRex.Class
                 return;
 
             }
-            finally
-            {
-                _db.DataLayer1.CommitTransaction();
-            }
+            // Committed only when the catch above has not rolled back and returned.
+            _db.DataLayer1.CommitTransaction();
 
        
         }
@@ -570,6 +557,8 @@ namespace velveRex.Class
                     str = str + (string.IsNullOrEmpty(ee.PSaleTimes.ToString()) ? "null" : ee.PSaleTimes.ToString()) + ",";
                     str = str + (string.IsNullOrEmpty(ee.PTotalPrice.ToString()) ? "null" : ee.PTotalPrice.ToString()) + ",";
                     str = str + (string.IsNullOrEmpty(ee.PCS.ToString()) ? "null" : ee.PCS.ToString()) + ",";
+                    // The record has nothing for WL and PL.
+                    str = str + "null,null,";
                     str += PublicDefine.QuotedStr(ScaleID);
                     str = str + ")";
 
@@ -591,10 +580,8 @@ namespace velveRex.Class
                 return;
 
             }
-            finally
-            {
-                _db.DataLayer1.CommitTransaction();
-            }
+            // Committed only when the catch above has not rolled back and returned.
+            _db.DataLayer1.CommitTransaction();
 
         }
 
@@ -639,10 +626,8 @@ namespace velveRex.Class
                 return;
 
             }
-            finally
-            {
-                _db.DataLayer1.CommitTransaction();
-            }
+            // Committed only when the catch above has not rolled back and returned.
+            _db.DataLayer1.CommitTransaction();
 
 
 
@@ -654,9 +639,10 @@ namespace velveRex.Class
             _db.DataLayer1.BeginTransaction();
             try
             {
-                _db.DeleteRows("Truncate table ZALVETRO_BASE.FPlu");
-                _db.DeleteRows("Truncate table ZALVETRO_BASE.FPlu_HZ");
-                _db.PostRows("insert into ZALVETRO_BASE.FPlu_HZ (lfCode) SELECT 99 UNION SELECT 0 UNION SELECT 98 UNION SELECT 97 UNION SELECT 96 UNION SELECT 95 UNION SELECT 94 UNION SELECT 93 UNION  SELECT 92 UNION SELECT 91  UNION SELECT 90 UNION SELECT 89 UNION SELECT 88 UNION SELECT 87 UNION SELECT 86 UNION SELECT 85 UNION SELECT 84 UNION SELECT 83    UNION SELECT 82 UNION SELECT 81 UNION SELECT 80 UNION SELECT 79 UNION SELECT 78 UNION SELECT 77   UNION  SELECT 76 UNION SELECT 76 UNION SELECT 74 UNION SELECT 73 UNION SELECT 71  UNION SELECT 70    UNION SELECT 69  UNION SELECT 68  UNION SELECT 67 UNION SELECT 66  UNION SELECT 65  UNION SELECT 64 UNION  SELECT 63 UNION SELECT 62  UNION SELECT 61 UNION SELECT 60  UNION SELECT 59 UNION SELECT 58   UNION SELECT 57 UNION SELECT 56 UNION SELECT 55 UNION SELECT 54 UNION SELECT 53  UNION SELECT 52 UNION SELECT 51  UNION SELECT 50 UNION SELECT 49 UNION SELECT 48 UNION SELECT 47 UNION SELECT 46 UNION SELECT 45 UNION SELECT 44 UNION SELECT 43 UNION SELECT 42   UNION SELECT 41  UNION SELECT 40   UNION SELECT 39 UNION SELECT 38  UNION SELECT 37 UNION SELECT 36 UNION SELECT 35 UNION SELECT 34 UNION SELECT 33 UNION SELECT 32  UNION SELECT 31 UNION SELECT 30   UNION SELECT 29 UNION SELECT 28  UNION SELECT 27 UNION SELECT 26 UNION SELECT 25 UNION SELECT 24 UNION SELECT 2 UNION SELECT 1");
+                // SQLite has neither TRUNCATE nor MySQL's schema prefix: the tables are emptied with DELETE.
+                _db.DeleteRows("Delete from FPlu");
+                _db.DeleteRows("Delete from FPlu_HZ");
+                _db.PostRows("insert into FPlu_HZ (lfCode) SELECT 99 UNION SELECT 0 UNION SELECT 98 UNION SELECT 97 UNION SELECT 96 UNION SELECT 95 UNION SELECT 94 UNION SELECT 93 UNION  SELECT 92 UNION SELECT 91  UNION SELECT 90 UNION SELECT 89 UNION SELECT 88 UNION SELECT 87 UNION SELECT 86 UNION SELECT 85 UNION SELECT 84 UNION SELECT 83    UNION SELECT 82 UNION SELECT 81 UNION SELECT 80 UNION SELECT 79 UNION SELECT 78 UNION SELECT 77   UNION  SELECT 76 UNION SELECT 76 UNION SELECT 74 UNION SELECT 73 UNION SELECT 71  UNION SELECT 70    UNION SELECT 69  UNION SELECT 68  UNION SELECT 67 UNION SELECT 66  UNION SELECT 65  UNION SELECT 64 UNION  SELECT 63 UNION SELECT 62  UNION SELECT 61 UNION SELECT 60  UNION SELECT 59 UNION SELECT 58   UNION SELECT 57 UNION SELECT 56 UNION SELECT 55 UNION SELECT 54 UNION SELECT 53  UNION SELECT 52 UNION SELECT 51  UNION SELECT 50 UNION SELECT 49 UNION SELECT 48 UNION SELECT 47 UNION SELECT 46 UNION SELECT 45 UNION SELECT 44 UNION SELECT 43 UNION SELECT 42   UNION SELECT 41  UNION SELECT 40   UNION SELECT 39 UNION SELECT 38  UNION SELECT 37 UNION SELECT 36 UNION SELECT 35 UNION SELECT 34 UNION SELECT 33 UNION SELECT 32  UNION SELECT 31 UNION SELECT 30   UNION SELECT 29 UNION SELECT 28  UNION SELECT 27 UNION SELECT 26 UNION SELECT 25 UNION SELECT 24 UNION SELECT 2 UNION SELECT 1");
                 _db.PostRows("SELECT 23 UNION SELECT 22  UNION SELECT 21  UNION SELECT 20 UNION SELECT 19  UNION SELECT 18  UNION SELECT 17  UNION SELECT 16  UNION SELECT 15  UNION SELECT 14  UNION SELECT 13  UNION SELECT 12 UNION  SELECT 11 UNION SELECT 10  UNION SELECT 9  UNION SELECT 8  UNION SELECT 7  UNION SELECT 6  UNION SELECT 5  UNION SELECT 4  UNION SELECT 3 UNION SELECT 2  UNION SELECT 1)x");
                 int i = ee.Count;
                 for (int j = 0; j < i; j++)
@@ -664,7 +650,7 @@ namespace velveRex.Class
                     ee.Next(j);
                     if (!string.IsNullOrEmpty(ee.lfCode.ToString().Trim()) && ee.lfCode != 0)
                     {
-                        str = "insert into ZALVETRO_BASE.FPlu(lfCode,code,barcode,dept,name1,name2,price,pricetype,barcode1,barcode2,packagedate,vailddate,";
+                        str = "insert into FPlu(lfCode,code,barcode,dept,name1,name2,price,pricetype,barcode1,barcode2,packagedate,vailddate,";
                         str = str + "saledate,packagetime,saletime,label1,label2,unitweight,OverPrice,Ingredients,OtherMsg,Discount,tareweight,icetbl,limtMaxPrice,";
                         str = str + "PrintVaildDate,PrintPackageDate,PrintPackageTime,PrintSaleDate,PrintSaleTime,OverDiscountCheck,FixWeight,tareidx,tarechk,";
                         str = str + "FixPrice,DeptTot,IsHour)values(";
@@ -726,10 +712,8 @@ namespace velveRex.Class
                 return;
 
             }
-            finally
-            {
-                _db.DataLayer1.CommitTransaction();
-            }
+            // Committed only when the catch above has not rolled back and returned.
+            _db.DataLayer1.CommitTransaction();
 
 
         }

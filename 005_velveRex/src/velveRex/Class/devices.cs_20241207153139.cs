@@ -75,8 +75,9 @@ namespace velveRex.Class
         void DataInterface_OnProgress(object Sender, string msg, int Progress, int Max)
         {
 
+            // DeviceInterface gives the position first; this item's event takes the maximum first.
             if (OnProgress != null)
-                OnProgress(this, msg, Progress, Max);
+                OnProgress(this, msg, Max, Progress);
         }
 
         public DeviceInterface DataInterface

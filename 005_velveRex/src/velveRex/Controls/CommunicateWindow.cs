@@ -109,10 +109,12 @@ namespace velveRex.Controls
                         string strID = Row.Cells["vl2dOFNwC"].Value.ToString();
                         string scaleNum = Row.Cells["w5tPM0T2B"].Value.ToString();
                         MachineItem New = new MachineItem();
-                        New.Set(iPort, iTimeOut, strName, strName, strIP, iType, strModelNumber, scaleNum);
+                        // Set takes port, baud rate, id, name, address, mode, port name and type. The
+                        // table has no baud rate or port name, so the item's defaults stay there; the
+                        // model is the type. TimeOut and ScaleNum are not Set's to take.
+                        New.Set(iPort, New.BaudRate, strName, strName, strIP, iType, New.PortName, strModelNumber);
                         New.ID = strID;
-                        // This overwrites the ScaleNum that Set took from the "w5tPM0T2B" column
-                        // with the "ROJJqLq9k" column.
+                        // The scale number comes from the "ROJJqLq9k" column.
                         New.ScaleNum = Row.Cells["ROJJqLq9k"].Value.ToString();
                         PublicDefine.Machines.Add(New);
                     }

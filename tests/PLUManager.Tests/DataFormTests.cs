@@ -1,0 +1,447 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using PLUManager.FormBase;
+using ScaleStandIn;
+using velveRex.Class;
+using velveRex.Controls;
+using Xunit;
+
+namespace PLUManager.Tests
+{
+    /// <summary>
+    /// The data forms of issue 8: each saves its rows, shows them again when opened anew (as after
+    /// a restart) and sends them to the stand-in scale at 127.0.0.1:5002.
+    /// </summary>
+    public class DataFormTests : IDisposable
+    {
+        readonly List<IDisposable> made = new List<IDisposable>();
+        System.Windows.Forms.Timer answering;
+
+        const string Scale = "INSERT INTO PTSMachineTable (IsUse, ROJJqLq9k, MachineName, IPAddress, ModelNumber, CommType, TimeOut, MachineID, ScaleNum) VALUES (1, '1', 'S1', '127.0.0.1', 'M', 'UDP', 3, '1', '1')";
+        const string Plus = "INSERT INTO stu_plu_duplicate VALUES (101, 2.5, 'Apple'), (102, 3, 'Pear'), (103, 4, 'Plum'); INSERT INTO stu_plu_desc VALUES (101), (102), (103)";
+
+        [Fact]
+        public void DepartmentSavesNinetyNineNamesShowsThemAgainAndSendsThem()
+        {
+            using (new TestDb(Schema(), Scale))
+            {
+                Department form = Open(new Department());
+                DataGridView grid = Get<DataGridView>(form, "departmentView");
+                grid.Rows[0].Cells[0].Value = "Meat";
+                grid.Rows[1].Cells[0].Value = "Fish";
+                Call(form, "loadToolStripButton_Click");
+                grid.Rows[0].Cells[0].Value = "肉类";
+                Call(form, "loadToolStripButton_Click");
+
+                Department again = Open(new Department());
+                grid = Get<DataGridView>(again, "departmentView");
+                Assert.Equal(new object[] { "肉类", "Fish", "" }, new[] { grid.Rows[0].Cells[0].Value, grid.Rows[1].Cells[0].Value, grid.Rows[2].Cells[0].Value });
+                string[] sent = Send(again, "communicateToolStripButton_Click", "TDepartment");
+                Assert.Equal(99, sent.Length);
+                Assert.Equal(new[] { "Name=肉类", "Name=Fish", "Name=" }, new[] { sent[0], sent[1], sent[2] });
+            }
+        }
+
+        [Fact]
+        public void GroupSavesNinetyNineNamesShowsThemAgainAndSendsThem()
+        {
+            using (new TestDb(Schema(), Scale))
+            {
+                Group form = Open(new Group());
+                DataGridView grid = Get<DataGridView>(form, "_DataGridButton");
+                grid.Rows[0].Cells[0].Value = "Fruit";
+                grid.Rows[98].Cells[0].Value = "Bread";
+                Call(form, "_SaveItem_Click");
+
+                Group again = Open(new Group());
+                grid = Get<DataGridView>(again, "_DataGridButton");
+                Assert.Equal(new object[] { "Fruit", "Bread" }, new[] { grid.Rows[0].Cells[0].Value, grid.Rows[98].Cells[0].Value });
+                string[] sent = Send(again, "_CommunicationdBt_Click", "TGroup");
+                Assert.Equal(99, sent.Length);
+                Assert.Equal(new[] { "Name=Fruit", "Name=Bread" }, new[] { sent[0], sent[98] });
+            }
+        }
+
+        [Fact]
+        public void TareAddsEditsSavesDeletesAndSendsRowsSkippingIncompleteOnes()
+        {
+            using (TestDb db = new TestDb(Schema(), Scale))
+            {
+                tareform form = Open(new tareform());
+                DataGridView grid = Get<DataGridView>(form, "dgv1");
+                for (int i = 0; i < 4; i++) Call(form, "ToolStripGrid1AddButton_Click");
+                Fill(grid.Rows[0], null, "Box", "0.25");
+                Fill(grid.Rows[1], null, "Tray", "1.5");
+                Fill(grid.Rows[2], null, "", "2");
+                Fill(grid.Rows[3], null, "Bag", "heavy");
+                Call(form, "dgv1_DoubleClick");
+                Assert.False(Get<ToolStripButton>(form, "addtoolStrip").Enabled);
+                Call(form, "toolStripSaveButton_Click");
+                Assert.True(Get<ToolStripButton>(form, "sendToolStripButton").Enabled);
+
+                tareform again = Open(new tareform());
+                grid = Get<DataGridView>(again, "dgv1");
+                Assert.Equal("1 Box 0.25|2 Tray 1.5|", Text(grid));
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                List<string> asked = Answer(DialogResult.Yes);
+                Call(again, "ToolStripGrid1DelButton_Click");
+                Assert.Single(asked);
+                Fill(grid.Rows[0], null, "Crate", null);
+                Call(again, "ToolStripGrid1AddButton_Click");
+                Fill(grid.Rows[1], null, "Cup", "0.1");
+                Call(again, "toolStripSaveButton_Click");
+                Assert.Equal("2 Crate 1.5|3 Cup 0.1|", Text(Get<DataGridView>(Open(new tareform()), "dgv1")));
+                Assert.Equal(new[] { "id=2\tName=Crate\ttareValue=1.5", "id=3\tName=Cup\ttareValue=0.1" }, Send(again, "sendToolStripButton_Click", "TTaretable"));
+            }
+        }
+
+        [Fact]
+        public void HotKeyTakesPlusFontsAndColoursSavesLayoutAndTableReopensAndSends()
+        {
+            using (new TestDb(Schema(), Scale, Plus))
+            {
+                string dat = PublicDefine.engendertmpfile("mtvppos", "dat");
+                File.Delete(dat);
+                HotKey form = Open(new HotKey());
+                PanelLayout keys = Get<PanelLayout>(form, "priAutoAlignBtn");
+                keys.SelectedButtons.Add(keys.Buttons[0]);
+                keys.SelectedButtons.Add(keys.Buttons[1]);
+                OnDialog(f => { DataGridView g = Get<DataGridView>(f, "pluGrid"); g.ClearSelection(); g.Rows[0].Selected = g.Rows[1].Selected = true; Get<Button>(f, "okButton").PerformClick(); });
+                Call(form, "MenuStripMouseHover", Get<ToolStripItem>(form, "tmPLUs"), EventArgs.Empty);
+                keys.SelectedButtons.RemoveAt(1);
+                OnDialog(f => { DataGridView g = Get<DataGridView>(f, "pluGrid"); g.ClearSelection(); g.Rows[2].Selected = true; Get<Button>(f, "okButton").PerformClick(); });
+                Call(form, "MenuStripMouseHover", Get<ToolStripItem>(form, "tmDownPLUs"), EventArgs.Empty);
+                Get<FontDialog>(form, "fd").Font = new System.Drawing.Font("DejaVu Sans", 14, System.Drawing.FontStyle.Bold);
+                Get<FontDialog>(form, "fd").Color = System.Drawing.Color.Red;
+                OnDialog(f => f.DialogResult = DialogResult.OK);
+                Call(form, "MenuStripMouseHover", Get<ToolStripItem>(form, "tmUpCaptionFont"), EventArgs.Empty);
+                Get<ColorDialog>(form, "cd").Color = System.Drawing.Color.Yellow;
+                OnDialog(f => f.DialogResult = DialogResult.OK);
+                Call(form, "MenuStripMouseHover", Get<ToolStripItem>(form, "tmUpBackColor"), EventArgs.Empty);
+                List<string> said = Answer(DialogResult.OK);
+                Call(form, "SaveToolStripButtonClick");
+                Assert.Equal(new[] { PublicDefine.translatelanguage1.GetMsg("TipInfo", "保存成功！") }, said);
+
+                HotKey again = Open(new HotKey());
+                ButtonLayout key = Get<PanelLayout>(again, "priAutoAlignBtn").Buttons[0];
+                Assert.Equal("Apple 101 2.5 / Plum 103 4 line", key.UpCaption + " " + key.UpCode + " " + key.UpPrice + " / " + key.DownCaption + " " + key.DownCode + " " + key.DownPrice + (key.IsLine ? " line" : ""));
+                Assert.Equal("14 Bold " + System.Drawing.Color.Red.ToArgb() + " " + System.Drawing.Color.Yellow.ToArgb(), key.UpFont.Size + " " + key.UpFont.Style + " " + key.UpFontColor.ToArgb() + " " + key.UpBackColor.ToArgb());
+                Assert.Equal("Pear 102", Get<PanelLayout>(again, "priAutoAlignBtn").Buttons[1].UpCaption + " " + Get<PanelLayout>(again, "priAutoAlignBtn").Buttons[1].UpCode);
+                DataTable table = new DbClass().ReadRowsDataTable("select HOTKEY_ID, KEY_POS, UPDOWN_NAME, UPDOWN_PLUNO, IS_LINE, UPDOWN_BACK_COLOR from PLU_Hotkey where UPDOWN_PLUNO <> '' order by HOTKEY_ID, KEY_POS");
+                Assert.Equal("0 0 Apple 101 1 " + System.Drawing.Color.Yellow.ToArgb() + "|0 1 Plum 103 1 -1|1 0 Pear 102 0 -1|", Text(table));
+                Assert.Equal(120, new DbClass().ReadRowsCount("select * from PLU_Hotkey"));
+
+                Answer(DialogResult.OK);
+                string[] sent = Send(again, "ToolStripButton5Click", "THotKey");
+                Assert.Equal(240, sent.Length);
+                Assert.Equal(new[] { "lfCode=101", "lfCode=103", "lfCode=102", "lfCode=0" }, new[] { sent[0], sent[1], sent[2], sent[3] });
+                File.Delete(dat);
+            }
+        }
+
+        [Fact]
+        public void HotKeyFillsClearsAndKeepsEachLayoutInItsOwnFile()
+        {
+            using (new TestDb(Schema(), Plus))
+            {
+                string[] files = { PublicDefine.engendertmpfile("mtvppos", "pdh"), PublicDefine.engendertmpfile("mtvppos", "dat"), PublicDefine.engendertmpfile("mtvppos", "wty"), PublicDefine.engendertmpfile("mtvppos", "fky") };
+                foreach (string file in files) File.Delete(file);
+                File.WriteAllText(files[0], "7;11\n");
+                File.WriteAllText(files[2], "2;10\n");
+                HotKey form = Open(new HotKey());
+                PanelLayout keys = Get<PanelLayout>(form, "priAutoAlignBtn");
+                Assert.Equal(60, keys.Buttons.Count);
+                Call(form, "MenuStripReadDataOne");
+                Assert.Equal(71, keys.Buttons.Count);
+                Call(form, "AddAllToolStripButtonClick");
+                Assert.Equal("Apple Pear Plum ", keys.Buttons[0].UpCaption + " " + keys.Buttons[1].UpCaption + " " + keys.Buttons[2].UpCaption + " " + keys.Buttons[3].UpCaption);
+                Answer(DialogResult.OK);
+                Call(form, "SaveToolStripButtonClick");
+                Call(form, "MenuStripReadDataFour");
+                Assert.Equal(20, keys.Buttons.Count);
+                Assert.Equal("", keys.Buttons[0].UpCaption);
+                Call(form, "MenuStripReadDataOne");
+                Assert.Equal("Pear", keys.Buttons[1].UpCaption);
+                Call(form, "ToolStripButton9Click");
+                Assert.Equal("", keys.Buttons[1].UpCaption + keys.Buttons[1].UpCode);
+
+                // A key line that does not parse is refused with its message; the next line fills that key.
+                File.AppendAllText(files[2], "Bad;1;x;Arial;9;0;0;0;;;0;Arial;9;0;0;0;0;0;0\nGood;7;1;Arial;9;0;0;0;;;0;Arial;9;0;0;0;0;0;0\n");
+                List<string> said = Answer(DialogResult.OK);
+                Call(form, "MenuStripReadDataFour");
+                Assert.Single(said);
+                Assert.Equal("Good 7", keys.Buttons[0].UpCaption + " " + keys.Buttons[0].UpCode);
+                foreach (string file in files) File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ReceiptSavesBothInvoiceRowsReopensRefusesAnIncompleteFormAndSendsHeaderAndFooter()
+        {
+            using (new TestDb(Schema(), Scale))
+            {
+                Receipt form = Open(new Receipt());
+                Get<TextBox>(form, "txtName").Text = "Shop";
+                Get<TextBox>(form, "txtComAddr").Text = "1 Road";
+                Get<TextBox>(form, "txtName1").Text = "Refund";
+                Get<ComboBox>(form, "comboProCodeSign").SelectedIndex = 1;
+                Get<ComboBox>(form, "comboWordType").SelectedIndex = 2;
+                Get<ComboBox>(form, "comboProCodeSign1").SelectedIndex = 2;
+                Get<ComboBox>(form, "comboWordType1").SelectedIndex = 20;
+                List<string> said = Answer(DialogResult.OK);
+                Call(form, "btnOk_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { PublicDefine.translatelanguage1.GetMsg("正常に記録されました", "Record Saved Normally") }, said);
+
+                Receipt again = Open(new Receipt());
+                Assert.Equal("Shop 1 Road 1 2 / Refund 2 20", Get<TextBox>(again, "txtName").Text + " " + Get<TextBox>(again, "txtComAddr").Text + " " + Get<ComboBox>(again, "comboProCodeSign").SelectedIndex + " " + Get<ComboBox>(again, "comboWordType").SelectedIndex
+                    + " / " + Get<TextBox>(again, "txtName1").Text + " " + Get<ComboBox>(again, "comboProCodeSign1").SelectedIndex + " " + Get<ComboBox>(again, "comboWordType1").SelectedIndex);
+
+                Get<ComboBox>(again, "comboWordType1").SelectedItem = null;
+                said = Answer(DialogResult.OK);
+                Call(again, "btnOk_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { PublicDefine.translatelanguage1.GetMsg("数据请填写完整", "Please fill in all the data") }, said);
+                Assert.Equal(2, new DbClass().ReadRowsCount("select * from LocalConfigTable"));
+
+                Get<ComboBox>(again, "comboWordType1").SelectedIndex = 3;
+                Answer(DialogResult.OK);
+                Assert.Equal(new[] { "Align=1\tFonttype=2\tLine0=Shop\tLine1=1 Road\tLine2=\tLine3=", "Align=2\tFonttype=3\tLine0=Refund\tLine1=\tLine2=\tLine3=" },
+                    Send(again, "btnOkPrint_Click", "TReceipt"));
+            }
+        }
+
+        [Fact]
+        public void MachineTypesAreSavedWhenTheirIdIsANumberAndDeletedAfterConfirming()
+        {
+            using (new TestDb(Schema()))
+            {
+                Machinetype form = Open(new Machinetype());
+                DataGridView grid = Get<DataGridView>(form, "dataGridView1");
+                for (int i = 0; i < 3; i++) Call(form, "btnAdd_Click");
+                Fill(grid.Rows[0], "1", "PS1");
+                Fill(grid.Rows[1], "2", "PS2");
+                Fill(grid.Rows[2], "x", "PS3");
+                Call(form, "btnSave_Click");
+
+                Machinetype again = Open(new Machinetype());
+                grid = Get<DataGridView>(again, "dataGridView1");
+                Assert.Equal("1 PS1|2 PS2|", Text(grid));
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                Answer(DialogResult.Yes);
+                Call(again, "btnDelete_Click");
+                Assert.Equal("2 PS2|", Text(Get<DataGridView>(Open(new Machinetype()), "dataGridView1")));
+            }
+        }
+
+        [Fact]
+        public void MachineManagerSavesCodedRowsInOrderAndDeletesAfterConfirming()
+        {
+            using (new TestDb(Schema()))
+            {
+                Machinemanger form = Open(new Machinemanger());
+                DataGridView grid = Get<DataGridView>(form, "DV_Data");
+                for (int i = 0; i < 3; i++) Call(form, "B_add_Click");
+                Fill(grid.Rows[0], "M1", "Front");
+                Fill(grid.Rows[1], "", "Nobody");
+                Fill(grid.Rows[2], "M2", "Back");
+                Call(form, "B_save_Click");
+
+                Machinemanger again = Open(new Machinemanger());
+                grid = Get<DataGridView>(again, "DV_Data");
+                Assert.Equal("M1 Front|M2 Back|", Text(grid, 0, 1));
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                Answer(DialogResult.Yes);
+                Call(again, "B_del_Click");
+                Assert.Equal("M2 Back|", Text(Get<DataGridView>(Open(new Machinemanger()), "DV_Data"), 0, 1));
+            }
+        }
+
+        [Fact]
+        public void TagListSavesTagsWithTheirModeFindsThemAndDeletesByUid()
+        {
+            using (new TestDb(Schema()))
+            {
+                TagList form = Open(new TagList());
+                DataGridView grid = Get<DataGridView>(form, "DataGridView");
+                for (int i = 0; i < 3; i++) Call(form, "btnAddTag_Click");
+                grid.Rows[0].Cells[1].Value = "A1";
+                grid.Rows[0].Cells[2].Value = "Shelf 1";
+                grid.Rows[1].Cells[1].Value = "A2";
+                grid.CurrentCell = grid.Rows[1].Cells[5];
+                Call(form, "RefreshCmmMode");
+                Call(form, "SelectGraph", Get<ContextMenuStrip>(form, "contextMenuStrip1").Items[1], EventArgs.Empty);
+                Call(form, "btnSave_Click");
+
+                TagList again = Open(new TagList());
+                grid = Get<DataGridView>(again, "DataGridView");
+                Call(again, "BtnFind_Click");
+                Assert.Equal("A1 Shelf 1 C2000 1|A2  FMIRI 0|", Text(grid, 1, 2, 5, 6));
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                Answer(DialogResult.Yes);
+                Call(again, "BtnDelTag_Click");
+                Assert.Equal("A2", new DbClass().ReadRowsDataTable("select * from D_TAGS").Rows[0]["sUID"]);
+                Assert.Equal(1, new DbClass().ReadRowsCount("select * from D_TAGS"));
+            }
+        }
+
+        /// <summary>The program's schema (Database/schema.sql).</summary>
+        static string Schema([CallerFilePath] string here = "")
+        {
+            return File.ReadAllText(Path.Combine(Path.GetDirectoryName(here), "..", "..", "Database", "schema.sql"));
+        }
+
+        public void Dispose()
+        {
+            if (answering != null) answering.Dispose();
+            foreach (IDisposable d in made) d.Dispose();
+        }
+
+        T Open<T>(T form) where T : Form
+        {
+            made.Add(form);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        static void Call(object owner, string method, params object[] args)
+        {
+            if (args.Length == 0) args = new object[] { null, EventArgs.Empty };
+            MethodInfo m = owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            try { m.Invoke(owner, m.GetParameters().Length == 0 ? null : args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        static void Fill(DataGridViewRow row, params string[] values)
+        {
+            for (int i = 0; i < values.Length; i++)
+                if (values[i] != null) row.Cells[i].Value = values[i];
+        }
+
+        static string Text(DataGridView grid, params int[] columns)
+        {
+            string text = "";
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                List<string> cells = new List<string>();
+                for (int i = 0; i < (columns.Length == 0 ? row.Cells.Count : columns.Length); i++)
+                    cells.Add(Convert.ToString(row.Cells[columns.Length == 0 ? i : columns[i]].Value));
+                text += string.Join(" ", cells) + "|";
+            }
+            return text;
+        }
+
+        static string Text(DataTable table)
+        {
+            string text = "";
+            foreach (DataRow row in table.Rows)
+                text += string.Join(" ", Array.ConvertAll(row.ItemArray, Convert.ToString)) + "|";
+            return text;
+        }
+
+        /// <summary>Runs act on the next modal window once it shows; act closes it.</summary>
+        void OnDialog(Action<Form> act)
+        {
+            OnDialog(f => { act(f); return true; });
+        }
+
+        /// <summary>Offers each modal window to act until act says it is done with it.</summary>
+        void OnDialog(Func<Form, bool> act)
+        {
+            HashSet<Form> seen = new HashSet<Form>(Dialogs());
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            made.Add(timer);
+            timer.Tick += delegate
+            {
+                foreach (Form f in Dialogs())
+                    if (!seen.Contains(f) && f.Visible && act(f))
+                    {
+                        seen.Add(f);
+                        timer.Stop();
+                        timer.Dispose();
+                        return;
+                    }
+            };
+            timer.Start();
+        }
+
+        static List<Form> Dialogs()
+        {
+            List<Form> list = new List<Form>();
+            foreach (Form f in Application.OpenForms)
+                if (f.Modal) list.Add(f);
+            return list;
+        }
+
+        /// <summary>Answers every message box from now until the next Answer; gives their texts.</summary>
+        List<string> Answer(DialogResult answer)
+        {
+            List<string> said = new List<string>();
+            if (answering != null) answering.Dispose();
+            System.Windows.Forms.Timer timer = answering = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Dialogs())
+                    if (f.GetType().Name == "MessageBoxForm" && f.Visible && f.DialogResult == DialogResult.None)
+                    {
+                        said.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        f.DialogResult = answer;
+                    }
+            };
+            timer.Start();
+            return said;
+        }
+
+        /// <summary>
+        /// Presses the form's send button with the stand-in scale listening: the scale is ticked in
+        /// the communication window, and the communication view runs the jobs as Main shows it.
+        /// Gives the records the scale kept for the channel type.
+        /// </summary>
+        string[] Send(basegform form, string handler, string type)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "scale" + Guid.NewGuid().ToString("N"));
+            ScaleListener scale = new ScaleListener(5002, folder);
+            scale.Start();
+            try
+            {
+                OnDialog(f =>
+                {
+                    if (!(f is CommunicateWindow)) return false;
+                    Get<CheckBox>(f, "selectAllCheckBox").Checked = true;
+                    Get<Button>(f, "okButton").PerformClick();
+                    return true;
+                });
+                form.OnCommunicateView += delegate
+                {
+                    if (PublicDefine.CmmView == null) PublicDefine.CmmView = new CommunicateView();
+                    OnDialog(f =>
+                    {
+                        if (!(f is CommunicateView) || !PublicDefine.TaskManager1.IsCloseed) return false;
+                        f.Close();
+                        return true;
+                    });
+                    PublicDefine.CmmView.Execute();
+                    PublicDefine.CmmView.ShowDialog();
+                };
+                Call(form, handler);
+                string file = Path.Combine(folder, type + ".txt");
+                return File.Exists(file) ? File.ReadAllLines(file) : new string[0];
+            }
+            finally
+            {
+                scale.Stop();
+                Directory.Delete(folder, true);
+            }
+        }
+    }
+}
