@@ -14,6 +14,7 @@ using PLUManager.FormBase;
 using velveRex.Controls;
 using System.IO.Ports;
 using System.Threading;
+using Progress = PLUManager.Progress;
 
 namespace PriceTag
 {
@@ -91,6 +92,8 @@ namespace PriceTag
             string dbtmppath = ini.IniReadValue("Section", "path", "");
             if (File.Exists(dbtmppath)) dbpath = dbtmppath;
             velveRex.Class.DbClass.connectionString = @"Data Source=" + dbpath+";";
+            // A missing database is made from label.sql beside the program.
+            if (!File.Exists(dbpath)) opcDb.PostRow(File.ReadAllText(Path.Combine(Application.StartupPath, "label.sql")));
             //字体对话框
             Fd = new FontDialog();
             Fd.ShowColor = true;            
@@ -341,11 +344,11 @@ namespace PriceTag
                 _Fields.OnPosition = (OnEventPosition)Delegate.Combine(_Fields.OnPosition, new OnEventPosition(opOnPosition));
                 if (System.IO.Path.GetExtension(aFile).ToUpper() == ".CSV" || System.IO.Path.GetExtension(aFile).ToUpper() == ".TXT")
                 {
-                    _Fields.ImportFormText(aFile, DataTypeOption.TextFormat);
+                    _Fields.ImportFormText(aFile, DataTypeOption.dtoText);
                 }
                 else
                 {
-                    _Fields.ImportFormText(aFile, DataTypeOption.CsvFormat);
+                    _Fields.ImportFormText(aFile, DataTypeOption.dtoExcel);
                 }
                 prgs.Close();
                 // prgs is dropped after each use, and every user creates it again when it is null.
@@ -452,10 +455,9 @@ namespace PriceTag
             strSql = strSql + line + ",";
             strSql = strSql + SN.UpTypeIndex + ",";
             strSql = strSql + SN.DownTypeIndex + ",";
-            // Unit weights go in unquoted, so the text must read as a literal on its own, such as
-            // a number.
-            strSql = strSql + SN.UPUnitweight.ToString() + ",";
-            strSql = strSql + SN.DownUnitweight.ToString() + ",";
+            // Unit weights go in quoted, so an empty one is stored as empty text.
+            strSql = strSql + PublicDefine.QuotedStr(SN.UPUnitweight.ToString()) + ",";
+            strSql = strSql + PublicDefine.QuotedStr(SN.DownUnitweight.ToString()) + ",";
             strSql = strSql + PublicDefine.QuotedStr(SN.UpMemPrice.ToString()) + ",";
             strSql = strSql + PublicDefine.QuotedStr(SN.DownMemPrice.ToString()) + ")";
             opcDb.PostRow(strSql);
@@ -1483,8 +1485,8 @@ namespace PriceTag
         }
         /// <summary>
         /// Polls Available and hands each datagram to the pool so the loop can go straight back to
-        /// reading. Exceptions are swallowed so the loop keeps running. It returns only when the
-        /// client's socket is null.
+        /// reading. Exceptions are swallowed so the loop keeps running. It returns once Free has
+        /// dropped the client (the client or its socket is null).
         /// </summary>
         private void ReceiveLoop(object state)
         {
@@ -1493,11 +1495,11 @@ namespace PriceTag
             {
                 try
                 {
+                    if (_UDPClient == null || _UDPClient.Client == null) return;
                     if (!(_UDPClient.Available > 0))
                     {
                         continue;
                     }
-                    if (_UDPClient.Client == null) return;
                     byte[] buffer = _UDPClient.Receive(ref remote);
                     DataBag bag = new DataBag();
                     bag.FromIP = remote.Address.ToString();
