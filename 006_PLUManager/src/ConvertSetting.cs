@@ -13,8 +13,6 @@ namespace PLUManager
     public class ConvertSetting : PLUManager.FormBase.basegform
     {
         private DbClass dbc;
-        private DataTable formatTable;
-        private DataTable fieldTable;
         /// <summary>
         /// The idx of the format whose fields are shown; null when none is.
         /// </summary>
@@ -27,18 +25,46 @@ namespace PLUManager
         private DataGridView formatView;
         private DataGridView fieldView;
 
+        private static readonly string[] FormatColumns = { "idx", "db_type", "splitter_char", "header_lines", "caption", "ext" };
+        private static readonly string[] FieldColumns = { "FIELDINDEX", "EXTRIORFIELDINDEX", "FIELDNAME", "FIELDTYPE", "FIELDVALUE", "EXPRESSION", "ReplaceValue" };
+
         public ConvertSetting()
         {
             dbc = new DbClass();
             components = null;
             InitializeComponent();
+            foreach (string name in FormatColumns) formatView.Columns.Add(name, name);
+            foreach (string name in FieldColumns) fieldView.Columns.Add(name, name);
             this.Text = PublicDefine.translatelanguage1.TrMsg("Import format", "导入格式");
+        }
+
+        /// <summary>
+        /// Fills the grid with the table's rows, one cell per named column.
+        /// </summary>
+        private static void ShowRows(DataGridView dgv, DataTable dt, string[] columns)
+        {
+            dgv.Rows.Clear();
+            foreach (DataRow dr in dt.Rows)
+            {
+                DataGridViewRow row = new DataGridViewRow();
+                row.CreateCells(dgv);
+                for (int c = 0; c < columns.Length; c++) row.Cells[c].Value = dr[columns[c]].ToString();
+                dgv.Rows.Add(row);
+            }
+        }
+
+        /// <summary>
+        /// An empty cell is stored as NULL.
+        /// </summary>
+        private static object CellValue(DataGridViewRow row, int column)
+        {
+            string text = Convert.ToString(row.Cells[column].Value);
+            return text == "" ? null : text;
         }
 
         private void ReadData()
         {
-            formatTable = dbc.ReadRowsDataTable("SELECT * FROM DbField ORDER BY idx");
-            formatView.DataSource = formatTable;
+            ShowRows(formatView, dbc.ReadRowsDataTable("SELECT * FROM DbField ORDER BY idx"), FormatColumns);
             ReadFields();
         }
 
@@ -49,61 +75,51 @@ namespace PLUManager
         private void ReadFields()
         {
             DataGridViewRow row = formatView.CurrentRow;
-            fieldFormatId = null;
-            if (row != null && !row.IsNewRow && row.Cells["idx"].Value != null && row.Cells["idx"].Value != DBNull.Value)
-                fieldFormatId = row.Cells["idx"].Value;
-            if (fieldFormatId == null)
-            {
-                fieldTable = null;
-                fieldView.DataSource = null;
-                return;
-            }
-            fieldTable = dbc.DataLayer1.ExecuteDataTable("SELECT * FROM DATAFORMAT WHERE ID=@id ORDER BY FIELDINDEX",
-                new DBParameter("@id", fieldFormatId));
-            fieldView.DataSource = fieldTable;
-            fieldView.Columns["ID"].Visible = false;
+            fieldFormatId = (row == null || row.IsNewRow) ? null : CellValue(row, 0);
+            fieldView.Rows.Clear();
+            if (fieldFormatId == null) return;
+            ShowRows(fieldView, dbc.DataLayer1.ExecuteDataTable("SELECT * FROM DATAFORMAT WHERE ID=@id ORDER BY FIELDINDEX",
+                new DBParameter("@id", fieldFormatId)), FieldColumns);
         }
 
         private void SaveData()
         {
             formatView.EndEdit();
             fieldView.EndEdit();
-            BindingContext[formatTable].EndCurrentEdit();
-            if (fieldTable != null) BindingContext[fieldTable].EndCurrentEdit();
             dbc.DataLayer1.BeginTransaction();
             try
             {
                 dbc.DeleteRows("DELETE FROM DbField");
-                foreach (DataRow dr in formatTable.Rows)
+                foreach (DataGridViewRow row in formatView.Rows)
                 {
-                    if (dr.RowState == DataRowState.Deleted) continue;
+                    if (row.IsNewRow) continue;
                     dbc.DataLayer1.ExecuteNonQuery(
                         "INSERT INTO DbField(idx, db_type, splitter_char, header_lines, caption, ext)" +
                         " VALUES(@idx, @db_type, @splitter_char, @header_lines, @caption, @ext)",
-                        new DBParameter("@idx", dr["idx"]),
-                        new DBParameter("@db_type", dr["db_type"]),
-                        new DBParameter("@splitter_char", dr["splitter_char"]),
-                        new DBParameter("@header_lines", dr["header_lines"]),
-                        new DBParameter("@caption", dr["caption"]),
-                        new DBParameter("@ext", dr["ext"]));
+                        new DBParameter("@idx", CellValue(row, 0)),
+                        new DBParameter("@db_type", CellValue(row, 1)),
+                        new DBParameter("@splitter_char", CellValue(row, 2)),
+                        new DBParameter("@header_lines", CellValue(row, 3)),
+                        new DBParameter("@caption", CellValue(row, 4)),
+                        new DBParameter("@ext", CellValue(row, 5)));
                 }
-                if (fieldTable != null)
+                if (fieldFormatId != null)
                 {
                     dbc.DataLayer1.ExecuteNonQuery("DELETE FROM DATAFORMAT WHERE ID=@id", new DBParameter("@id", fieldFormatId));
-                    foreach (DataRow dr in fieldTable.Rows)
+                    foreach (DataGridViewRow row in fieldView.Rows)
                     {
-                        if (dr.RowState == DataRowState.Deleted) continue;
+                        if (row.IsNewRow) continue;
                         dbc.DataLayer1.ExecuteNonQuery(
                             "INSERT INTO DATAFORMAT(ID, FIELDINDEX, EXTRIORFIELDINDEX, FIELDNAME, FIELDTYPE, FIELDVALUE, EXPRESSION, ReplaceValue)" +
                             " VALUES(@id, @fieldindex, @extriorfieldindex, @fieldname, @fieldtype, @fieldvalue, @expression, @replacevalue)",
                             new DBParameter("@id", fieldFormatId),
-                            new DBParameter("@fieldindex", dr["FIELDINDEX"]),
-                            new DBParameter("@extriorfieldindex", dr["EXTRIORFIELDINDEX"]),
-                            new DBParameter("@fieldname", dr["FIELDNAME"]),
-                            new DBParameter("@fieldtype", dr["FIELDTYPE"]),
-                            new DBParameter("@fieldvalue", dr["FIELDVALUE"]),
-                            new DBParameter("@expression", dr["EXPRESSION"]),
-                            new DBParameter("@replacevalue", dr["ReplaceValue"]));
+                            new DBParameter("@fieldindex", CellValue(row, 0)),
+                            new DBParameter("@extriorfieldindex", CellValue(row, 1)),
+                            new DBParameter("@fieldname", CellValue(row, 2)),
+                            new DBParameter("@fieldtype", CellValue(row, 3)),
+                            new DBParameter("@fieldvalue", CellValue(row, 4)),
+                            new DBParameter("@expression", CellValue(row, 5)),
+                            new DBParameter("@replacevalue", CellValue(row, 6)));
                     }
                 }
                 dbc.DataLayer1.CommitTransaction();
@@ -124,8 +140,7 @@ namespace PLUManager
         {
             // Staying on the same format keeps its field grid as it is.
             DataGridViewRow row = formatView.CurrentRow;
-            object id = (row == null || row.IsNewRow) ? null : row.Cells["idx"].Value;
-            if (id == DBNull.Value) id = null;
+            object id = (row == null || row.IsNewRow) ? null : CellValue(row, 0);
             if (object.Equals(id, fieldFormatId)) return;
             ReadFields();
         }

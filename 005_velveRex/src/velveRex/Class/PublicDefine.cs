@@ -79,7 +79,7 @@ namespace velveRex.Class
         /// </summary>
         public static string QuotedStr(string str)
         {
-            return "'" + str.Replace("'", "''") + "'";
+            return "'" + (str ?? "").Replace("'", "''") + "'";
         }
 
         /// <summary>

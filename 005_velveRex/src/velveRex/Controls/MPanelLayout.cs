@@ -409,6 +409,7 @@ namespace velveRex.Controls
 						MButtonLayout button = new MButtonLayout();
 						button.Bounds = new Rectangle(((this.Left + kbOffSet) + ((this.buttonSize.Width + this.offSet) * x)), ((this.Top + kbOffSet) + ((this.buttonSize.Height + this.offSet) * y)), this.buttonSize.Width, this.buttonSize.Height);
 						MButtonLayout button2 = button;
+						button2.Caption = (beginIndex + this.Buttons.Count).ToString();
 						this.Buttons.Add(button2);
 					}
 
@@ -427,6 +428,7 @@ namespace velveRex.Controls
 							MButtonLayout button = new MButtonLayout();
 							button.Bounds = new Rectangle(((this.Left + kbOffSet) + ((this.buttonSize.Width + this.offSet) * x)), ((this.Top + kbOffSet) + ((this.buttonSize.Height + this.offSet) * y)), this.buttonSize.Width, this.buttonSize.Height);
 							MButtonLayout button2 = button;
+							button2.Caption = (beginIndex + this.Buttons.Count).ToString();
 							this.Buttons.Add(button2);
 						}
 					}
@@ -438,6 +440,7 @@ namespace velveRex.Controls
 							MButtonLayout button = new MButtonLayout();
 							button.Bounds = new Rectangle(((this.Left + kbOffSet) + ((this.buttonSize.Width + this.offSet) * x)), ((this.Top + kbOffSet) + ((this.buttonSize.Height + this.offSet) * y)), this.buttonSize.Width, this.buttonSize.Height);
 							MButtonLayout button2 = button;
+							button2.Caption = (beginIndex + this.Buttons.Count).ToString();
 							this.Buttons.Add(button2);
 						}
 					}
