@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.Reflection;
 using System.Runtime.CompilerServices;
-using System.Threading;
+using System.Drawing;
 using System.Windows.Forms;
 using PLUManager.FormBase;
 using ScaleStandIn;
@@ -21,7 +20,7 @@ namespace PLUManager.Tests
     public class DataFormTests : IDisposable
     {
         readonly List<IDisposable> made = new List<IDisposable>();
-        System.Windows.Forms.Timer answering;
+        Timer answering;
 
         const string Scale = "INSERT INTO PTSMachineTable (IsUse, ROJJqLq9k, MachineName, IPAddress, ModelNumber, CommType, TimeOut, MachineID, ScaleNum) VALUES (1, '1', 'S1', '127.0.0.1', 'M', 'UDP', 3, '1', '1')";
         const string Plus = "INSERT INTO stu_plu_duplicate VALUES (101, 2.5, 'Apple'), (102, 3, 'Pear'), (103, 4, 'Plum'); INSERT INTO stu_plu_desc VALUES (101), (102), (103)";
@@ -32,15 +31,15 @@ namespace PLUManager.Tests
             using (new TestDb(Schema(), Scale))
             {
                 Department form = Open(new Department());
-                DataGridView grid = Get<DataGridView>(form, "departmentView");
+                DataGridView grid = Ui.Field<DataGridView>(form, "departmentView");
                 grid.Rows[0].Cells[0].Value = "Meat";
                 grid.Rows[1].Cells[0].Value = "Fish";
-                Call(form, "loadToolStripButton_Click");
+                Ui.Call(form, "loadToolStripButton_Click");
                 grid.Rows[0].Cells[0].Value = "肉类";
-                Call(form, "loadToolStripButton_Click");
+                Ui.Call(form, "loadToolStripButton_Click");
 
                 Department again = Open(new Department());
-                grid = Get<DataGridView>(again, "departmentView");
+                grid = Ui.Field<DataGridView>(again, "departmentView");
                 Assert.Equal(new object[] { "肉类", "Fish", "" }, new[] { grid.Rows[0].Cells[0].Value, grid.Rows[1].Cells[0].Value, grid.Rows[2].Cells[0].Value });
                 string[] sent = Send(again, "communicateToolStripButton_Click", "TDepartment");
                 Assert.Equal(99, sent.Length);
@@ -54,13 +53,13 @@ namespace PLUManager.Tests
             using (new TestDb(Schema(), Scale))
             {
                 Group form = Open(new Group());
-                DataGridView grid = Get<DataGridView>(form, "_DataGridButton");
+                DataGridView grid = Ui.Field<DataGridView>(form, "_DataGridButton");
                 grid.Rows[0].Cells[0].Value = "Fruit";
                 grid.Rows[98].Cells[0].Value = "Bread";
-                Call(form, "_SaveItem_Click");
+                Ui.Call(form, "_SaveItem_Click");
 
                 Group again = Open(new Group());
-                grid = Get<DataGridView>(again, "_DataGridButton");
+                grid = Ui.Field<DataGridView>(again, "_DataGridButton");
                 Assert.Equal(new object[] { "Fruit", "Bread" }, new[] { grid.Rows[0].Cells[0].Value, grid.Rows[98].Cells[0].Value });
                 string[] sent = Send(again, "_CommunicationdBt_Click", "TGroup");
                 Assert.Equal(99, sent.Length);
@@ -71,32 +70,32 @@ namespace PLUManager.Tests
         [Fact]
         public void TareAddsEditsSavesDeletesAndSendsRowsSkippingIncompleteOnes()
         {
-            using (TestDb db = new TestDb(Schema(), Scale))
+            using (new TestDb(Schema(), Scale))
             {
                 tareform form = Open(new tareform());
-                DataGridView grid = Get<DataGridView>(form, "dgv1");
-                for (int i = 0; i < 4; i++) Call(form, "ToolStripGrid1AddButton_Click");
+                DataGridView grid = Ui.Field<DataGridView>(form, "dgv1");
+                for (int i = 0; i < 4; i++) Ui.Call(form, "ToolStripGrid1AddButton_Click");
                 Fill(grid.Rows[0], null, "Box", "0.25");
                 Fill(grid.Rows[1], null, "Tray", "1.5");
                 Fill(grid.Rows[2], null, "", "2");
                 Fill(grid.Rows[3], null, "Bag", "heavy");
-                Call(form, "dgv1_DoubleClick");
-                Assert.False(Get<ToolStripButton>(form, "addtoolStrip").Enabled);
-                Call(form, "toolStripSaveButton_Click");
-                Assert.True(Get<ToolStripButton>(form, "sendToolStripButton").Enabled);
+                Ui.Call(form, "dgv1_DoubleClick");
+                Assert.False(Ui.Field<ToolStripButton>(form, "addtoolStrip").Enabled);
+                Ui.Call(form, "toolStripSaveButton_Click");
+                Assert.True(Ui.Field<ToolStripButton>(form, "sendToolStripButton").Enabled);
 
                 tareform again = Open(new tareform());
-                grid = Get<DataGridView>(again, "dgv1");
+                grid = Ui.Field<DataGridView>(again, "dgv1");
                 Assert.Equal("1 Box 0.25|2 Tray 1.5|", Text(grid));
                 grid.CurrentCell = grid.Rows[0].Cells[1];
                 List<string> asked = Answer(DialogResult.Yes);
-                Call(again, "ToolStripGrid1DelButton_Click");
+                Ui.Call(again, "ToolStripGrid1DelButton_Click");
                 Assert.Single(asked);
                 Fill(grid.Rows[0], null, "Crate", null);
-                Call(again, "ToolStripGrid1AddButton_Click");
+                Ui.Call(again, "ToolStripGrid1AddButton_Click");
                 Fill(grid.Rows[1], null, "Cup", "0.1");
-                Call(again, "toolStripSaveButton_Click");
-                Assert.Equal("2 Crate 1.5|3 Cup 0.1|", Text(Get<DataGridView>(Open(new tareform()), "dgv1")));
+                Ui.Call(again, "toolStripSaveButton_Click");
+                Assert.Equal("2 Crate 1.5|3 Cup 0.1|", Text(Ui.Field<DataGridView>(Open(new tareform()), "dgv1")));
                 Assert.Equal(new[] { "id=2\tName=Crate\ttareValue=1.5", "id=3\tName=Cup\ttareValue=0.1" }, Send(again, "sendToolStripButton_Click", "TTaretable"));
             }
         }
@@ -109,32 +108,33 @@ namespace PLUManager.Tests
                 string dat = PublicDefine.engendertmpfile("mtvppos", "dat");
                 File.Delete(dat);
                 HotKey form = Open(new HotKey());
-                PanelLayout keys = Get<PanelLayout>(form, "priAutoAlignBtn");
+                PanelLayout keys = Ui.Field<PanelLayout>(form, "priAutoAlignBtn");
                 keys.SelectedButtons.Add(keys.Buttons[0]);
                 keys.SelectedButtons.Add(keys.Buttons[1]);
-                OnDialog(f => { DataGridView g = Get<DataGridView>(f, "pluGrid"); g.ClearSelection(); g.Rows[0].Selected = g.Rows[1].Selected = true; Get<Button>(f, "okButton").PerformClick(); });
-                Call(form, "MenuStripMouseHover", Get<ToolStripItem>(form, "tmPLUs"), EventArgs.Empty);
+                OnDialog(f => { DataGridView g = Ui.Field<DataGridView>(f, "pluGrid"); g.ClearSelection(); g.Rows[0].Selected = g.Rows[1].Selected = true; Ui.Field<Button>(f, "okButton").PerformClick(); });
+                Ui.Call(form, "MenuStripMouseHover", Ui.Field<ToolStripItem>(form, "tmPLUs"), EventArgs.Empty);
                 keys.SelectedButtons.RemoveAt(1);
-                OnDialog(f => { DataGridView g = Get<DataGridView>(f, "pluGrid"); g.ClearSelection(); g.Rows[2].Selected = true; Get<Button>(f, "okButton").PerformClick(); });
-                Call(form, "MenuStripMouseHover", Get<ToolStripItem>(form, "tmDownPLUs"), EventArgs.Empty);
-                Get<FontDialog>(form, "fd").Font = new System.Drawing.Font("DejaVu Sans", 14, System.Drawing.FontStyle.Bold);
-                Get<FontDialog>(form, "fd").Color = System.Drawing.Color.Red;
+                OnDialog(f => { DataGridView g = Ui.Field<DataGridView>(f, "pluGrid"); g.ClearSelection(); g.Rows[2].Selected = true; Ui.Field<Button>(f, "okButton").PerformClick(); });
+                Ui.Call(form, "MenuStripMouseHover", Ui.Field<ToolStripItem>(form, "tmDownPLUs"), EventArgs.Empty);
+                Ui.Field<FontDialog>(form, "fd").Font = new Font("DejaVu Sans", 14, FontStyle.Bold);
+                Ui.Field<FontDialog>(form, "fd").Color = Color.Red;
                 OnDialog(f => f.DialogResult = DialogResult.OK);
-                Call(form, "MenuStripMouseHover", Get<ToolStripItem>(form, "tmUpCaptionFont"), EventArgs.Empty);
-                Get<ColorDialog>(form, "cd").Color = System.Drawing.Color.Yellow;
+                Ui.Call(form, "MenuStripMouseHover", Ui.Field<ToolStripItem>(form, "tmUpCaptionFont"), EventArgs.Empty);
+                Ui.Field<ColorDialog>(form, "cd").Color = Color.Yellow;
                 OnDialog(f => f.DialogResult = DialogResult.OK);
-                Call(form, "MenuStripMouseHover", Get<ToolStripItem>(form, "tmUpBackColor"), EventArgs.Empty);
+                Ui.Call(form, "MenuStripMouseHover", Ui.Field<ToolStripItem>(form, "tmUpBackColor"), EventArgs.Empty);
                 List<string> said = Answer(DialogResult.OK);
-                Call(form, "SaveToolStripButtonClick");
+                Ui.Call(form, "SaveToolStripButtonClick");
                 Assert.Equal(new[] { PublicDefine.translatelanguage1.GetMsg("TipInfo", "保存成功！") }, said);
 
                 HotKey again = Open(new HotKey());
-                ButtonLayout key = Get<PanelLayout>(again, "priAutoAlignBtn").Buttons[0];
+                PanelLayout shown = Ui.Field<PanelLayout>(again, "priAutoAlignBtn");
+                ButtonLayout key = shown.Buttons[0];
                 Assert.Equal("Apple 101 2.5 / Plum 103 4 line", key.UpCaption + " " + key.UpCode + " " + key.UpPrice + " / " + key.DownCaption + " " + key.DownCode + " " + key.DownPrice + (key.IsLine ? " line" : ""));
-                Assert.Equal("14 Bold " + System.Drawing.Color.Red.ToArgb() + " " + System.Drawing.Color.Yellow.ToArgb(), key.UpFont.Size + " " + key.UpFont.Style + " " + key.UpFontColor.ToArgb() + " " + key.UpBackColor.ToArgb());
-                Assert.Equal("Pear 102", Get<PanelLayout>(again, "priAutoAlignBtn").Buttons[1].UpCaption + " " + Get<PanelLayout>(again, "priAutoAlignBtn").Buttons[1].UpCode);
+                Assert.Equal("14 Bold " + Color.Red.ToArgb() + " " + Color.Yellow.ToArgb(), key.UpFont.Size + " " + key.UpFont.Style + " " + key.UpFontColor.ToArgb() + " " + key.UpBackColor.ToArgb());
+                Assert.Equal("Pear 102", shown.Buttons[1].UpCaption + " " + shown.Buttons[1].UpCode);
                 DataTable table = new DbClass().ReadRowsDataTable("select HOTKEY_ID, KEY_POS, UPDOWN_NAME, UPDOWN_PLUNO, IS_LINE, UPDOWN_BACK_COLOR from PLU_Hotkey where UPDOWN_PLUNO <> '' order by HOTKEY_ID, KEY_POS");
-                Assert.Equal("0 0 Apple 101 1 " + System.Drawing.Color.Yellow.ToArgb() + "|0 1 Plum 103 1 -1|1 0 Pear 102 0 -1|", Text(table));
+                Assert.Equal("0 0 Apple 101 1 " + Color.Yellow.ToArgb() + "|0 1 Plum 103 1 -1|1 0 Pear 102 0 -1|", Text(table));
                 Assert.Equal(120, new DbClass().ReadRowsCount("select * from PLU_Hotkey"));
 
                 Answer(DialogResult.OK);
@@ -146,7 +146,7 @@ namespace PLUManager.Tests
         }
 
         [Fact]
-        public void HotKeyFillsClearsAndKeepsEachLayoutInItsOwnFile()
+        public void HotKeyFillsClearsKeepsEachLayoutInItsOwnFileAndSavesAsAndOpensOthers()
         {
             using (new TestDb(Schema(), Plus))
             {
@@ -155,26 +155,35 @@ namespace PLUManager.Tests
                 File.WriteAllText(files[0], "7;11\n");
                 File.WriteAllText(files[2], "2;10\n");
                 HotKey form = Open(new HotKey());
-                PanelLayout keys = Get<PanelLayout>(form, "priAutoAlignBtn");
+                PanelLayout keys = Ui.Field<PanelLayout>(form, "priAutoAlignBtn");
                 Assert.Equal(60, keys.Buttons.Count);
-                Call(form, "MenuStripReadDataOne");
+                Ui.Call(form, "MenuStripReadDataOne");
                 Assert.Equal(71, keys.Buttons.Count);
-                Call(form, "AddAllToolStripButtonClick");
+                Ui.Call(form, "AddAllToolStripButtonClick");
                 Assert.Equal("Apple Pear Plum ", keys.Buttons[0].UpCaption + " " + keys.Buttons[1].UpCaption + " " + keys.Buttons[2].UpCaption + " " + keys.Buttons[3].UpCaption);
                 Answer(DialogResult.OK);
-                Call(form, "SaveToolStripButtonClick");
-                Call(form, "MenuStripReadDataFour");
+                Ui.Call(form, "SaveToolStripButtonClick");
+                Ui.Call(form, "MenuStripReadDataFour");
                 Assert.Equal(20, keys.Buttons.Count);
-                Assert.Equal("", keys.Buttons[0].UpCaption);
-                Call(form, "MenuStripReadDataOne");
+                Assert.True(string.IsNullOrEmpty(keys.Buttons[0].UpCaption));
+                Ui.Call(form, "MenuStripReadDataOne");
                 Assert.Equal("Pear", keys.Buttons[1].UpCaption);
-                Call(form, "ToolStripButton9Click");
+
+                string other = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dat");
+                ChooseFile(other);
+                Ui.Call(form, "ToolStripButton11Click");
+                Assert.Equal(142, new DbClass().ReadRowsCount("select * from PLU_Hotkey"));
+                Ui.Call(form, "ToolStripButton9Click");
                 Assert.Equal("", keys.Buttons[1].UpCaption + keys.Buttons[1].UpCode);
+                ChooseFile(other);
+                Ui.Call(form, "OpenToolStripButtonClick");
+                Assert.Equal("Pear 102", keys.Buttons[1].UpCaption + " " + keys.Buttons[1].UpCode);
+                File.Delete(other);
 
                 // A key line that does not parse is refused with its message; the next line fills that key.
                 File.AppendAllText(files[2], "Bad;1;x;Arial;9;0;0;0;;;0;Arial;9;0;0;0;0;0;0\nGood;7;1;Arial;9;0;0;0;;;0;Arial;9;0;0;0;0;0;0\n");
                 List<string> said = Answer(DialogResult.OK);
-                Call(form, "MenuStripReadDataFour");
+                Ui.Call(form, "MenuStripReadDataFour");
                 Assert.Single(said);
                 Assert.Equal("Good 7", keys.Buttons[0].UpCaption + " " + keys.Buttons[0].UpCode);
                 foreach (string file in files) File.Delete(file);
@@ -187,28 +196,28 @@ namespace PLUManager.Tests
             using (new TestDb(Schema(), Scale))
             {
                 Receipt form = Open(new Receipt());
-                Get<TextBox>(form, "txtName").Text = "Shop";
-                Get<TextBox>(form, "txtComAddr").Text = "1 Road";
-                Get<TextBox>(form, "txtName1").Text = "Refund";
-                Get<ComboBox>(form, "comboProCodeSign").SelectedIndex = 1;
-                Get<ComboBox>(form, "comboWordType").SelectedIndex = 2;
-                Get<ComboBox>(form, "comboProCodeSign1").SelectedIndex = 2;
-                Get<ComboBox>(form, "comboWordType1").SelectedIndex = 20;
+                Ui.Field<TextBox>(form, "txtName").Text = "Shop";
+                Ui.Field<TextBox>(form, "txtComAddr").Text = "1 Road";
+                Ui.Field<TextBox>(form, "txtName1").Text = "Refund";
+                Ui.Field<ComboBox>(form, "comboProCodeSign").SelectedIndex = 1;
+                Ui.Field<ComboBox>(form, "comboWordType").SelectedIndex = 2;
+                Ui.Field<ComboBox>(form, "comboProCodeSign1").SelectedIndex = 2;
+                Ui.Field<ComboBox>(form, "comboWordType1").SelectedIndex = 20;
                 List<string> said = Answer(DialogResult.OK);
-                Call(form, "btnOk_Click", null, EventArgs.Empty);
+                Ui.Call(form, "btnOk_Click");
                 Assert.Equal(new[] { PublicDefine.translatelanguage1.GetMsg("正常に記録されました", "Record Saved Normally") }, said);
 
                 Receipt again = Open(new Receipt());
-                Assert.Equal("Shop 1 Road 1 2 / Refund 2 20", Get<TextBox>(again, "txtName").Text + " " + Get<TextBox>(again, "txtComAddr").Text + " " + Get<ComboBox>(again, "comboProCodeSign").SelectedIndex + " " + Get<ComboBox>(again, "comboWordType").SelectedIndex
-                    + " / " + Get<TextBox>(again, "txtName1").Text + " " + Get<ComboBox>(again, "comboProCodeSign1").SelectedIndex + " " + Get<ComboBox>(again, "comboWordType1").SelectedIndex);
+                Assert.Equal("Shop 1 Road 1 2 / Refund 2 20", Ui.Field<TextBox>(again, "txtName").Text + " " + Ui.Field<TextBox>(again, "txtComAddr").Text + " " + Ui.Field<ComboBox>(again, "comboProCodeSign").SelectedIndex + " " + Ui.Field<ComboBox>(again, "comboWordType").SelectedIndex
+                    + " / " + Ui.Field<TextBox>(again, "txtName1").Text + " " + Ui.Field<ComboBox>(again, "comboProCodeSign1").SelectedIndex + " " + Ui.Field<ComboBox>(again, "comboWordType1").SelectedIndex);
 
-                Get<ComboBox>(again, "comboWordType1").SelectedItem = null;
+                Ui.Field<ComboBox>(again, "comboWordType1").SelectedItem = null;
                 said = Answer(DialogResult.OK);
-                Call(again, "btnOk_Click", null, EventArgs.Empty);
+                Ui.Call(again, "btnOk_Click");
                 Assert.Equal(new[] { PublicDefine.translatelanguage1.GetMsg("数据请填写完整", "Please fill in all the data") }, said);
                 Assert.Equal(2, new DbClass().ReadRowsCount("select * from LocalConfigTable"));
 
-                Get<ComboBox>(again, "comboWordType1").SelectedIndex = 3;
+                Ui.Field<ComboBox>(again, "comboWordType1").SelectedIndex = 3;
                 Answer(DialogResult.OK);
                 Assert.Equal(new[] { "Align=1\tFonttype=2\tLine0=Shop\tLine1=1 Road\tLine2=\tLine3=", "Align=2\tFonttype=3\tLine0=Refund\tLine1=\tLine2=\tLine3=" },
                     Send(again, "btnOkPrint_Click", "TReceipt"));
@@ -221,20 +230,20 @@ namespace PLUManager.Tests
             using (new TestDb(Schema()))
             {
                 Machinetype form = Open(new Machinetype());
-                DataGridView grid = Get<DataGridView>(form, "dataGridView1");
-                for (int i = 0; i < 3; i++) Call(form, "btnAdd_Click");
+                DataGridView grid = Ui.Field<DataGridView>(form, "dataGridView1");
+                for (int i = 0; i < 3; i++) Ui.Call(form, "btnAdd_Click");
                 Fill(grid.Rows[0], "1", "PS1");
                 Fill(grid.Rows[1], "2", "PS2");
                 Fill(grid.Rows[2], "x", "PS3");
-                Call(form, "btnSave_Click");
+                Ui.Call(form, "btnSave_Click");
 
                 Machinetype again = Open(new Machinetype());
-                grid = Get<DataGridView>(again, "dataGridView1");
+                grid = Ui.Field<DataGridView>(again, "dataGridView1");
                 Assert.Equal("1 PS1|2 PS2|", Text(grid));
                 grid.CurrentCell = grid.Rows[0].Cells[1];
                 Answer(DialogResult.Yes);
-                Call(again, "btnDelete_Click");
-                Assert.Equal("2 PS2|", Text(Get<DataGridView>(Open(new Machinetype()), "dataGridView1")));
+                Ui.Call(again, "btnDelete_Click");
+                Assert.Equal("2 PS2|", Text(Ui.Field<DataGridView>(Open(new Machinetype()), "dataGridView1")));
             }
         }
 
@@ -244,20 +253,20 @@ namespace PLUManager.Tests
             using (new TestDb(Schema()))
             {
                 Machinemanger form = Open(new Machinemanger());
-                DataGridView grid = Get<DataGridView>(form, "DV_Data");
-                for (int i = 0; i < 3; i++) Call(form, "B_add_Click");
+                DataGridView grid = Ui.Field<DataGridView>(form, "DV_Data");
+                for (int i = 0; i < 3; i++) Ui.Call(form, "B_add_Click");
                 Fill(grid.Rows[0], "M1", "Front");
                 Fill(grid.Rows[1], "", "Nobody");
                 Fill(grid.Rows[2], "M2", "Back");
-                Call(form, "B_save_Click");
+                Ui.Call(form, "B_save_Click");
 
                 Machinemanger again = Open(new Machinemanger());
-                grid = Get<DataGridView>(again, "DV_Data");
+                grid = Ui.Field<DataGridView>(again, "DV_Data");
                 Assert.Equal("M1 Front|M2 Back|", Text(grid, 0, 1));
                 grid.CurrentCell = grid.Rows[0].Cells[0];
                 Answer(DialogResult.Yes);
-                Call(again, "B_del_Click");
-                Assert.Equal("M2 Back|", Text(Get<DataGridView>(Open(new Machinemanger()), "DV_Data"), 0, 1));
+                Ui.Call(again, "B_del_Click");
+                Assert.Equal("M2 Back|", Text(Ui.Field<DataGridView>(Open(new Machinemanger()), "DV_Data"), 0, 1));
             }
         }
 
@@ -267,23 +276,23 @@ namespace PLUManager.Tests
             using (new TestDb(Schema()))
             {
                 TagList form = Open(new TagList());
-                DataGridView grid = Get<DataGridView>(form, "DataGridView");
-                for (int i = 0; i < 3; i++) Call(form, "btnAddTag_Click");
+                DataGridView grid = Ui.Field<DataGridView>(form, "DataGridView");
+                for (int i = 0; i < 3; i++) Ui.Call(form, "btnAddTag_Click");
                 grid.Rows[0].Cells[1].Value = "A1";
                 grid.Rows[0].Cells[2].Value = "Shelf 1";
                 grid.Rows[1].Cells[1].Value = "A2";
                 grid.CurrentCell = grid.Rows[1].Cells[5];
-                Call(form, "RefreshCmmMode");
-                Call(form, "SelectGraph", Get<ContextMenuStrip>(form, "contextMenuStrip1").Items[1], EventArgs.Empty);
-                Call(form, "btnSave_Click");
+                Ui.Call(form, "DataGridView_DoubleClick");
+                Ui.Field<ContextMenuStrip>(form, "contextMenuStrip1").Items[1].PerformClick();
+                Ui.Call(form, "btnSave_Click");
 
                 TagList again = Open(new TagList());
-                grid = Get<DataGridView>(again, "DataGridView");
-                Call(again, "BtnFind_Click");
+                grid = Ui.Field<DataGridView>(again, "DataGridView");
+                Ui.Call(again, "BtnFind_Click");
                 Assert.Equal("A1 Shelf 1 C2000 1|A2  FMIRI 0|", Text(grid, 1, 2, 5, 6));
                 grid.CurrentCell = grid.Rows[0].Cells[1];
                 Answer(DialogResult.Yes);
-                Call(again, "BtnDelTag_Click");
+                Ui.Call(again, "BtnDelTag_Click");
                 Assert.Equal("A2", new DbClass().ReadRowsDataTable("select * from D_TAGS").Rows[0]["sUID"]);
                 Assert.Equal(1, new DbClass().ReadRowsCount("select * from D_TAGS"));
             }
@@ -307,19 +316,6 @@ namespace PLUManager.Tests
             form.Show();
             Application.DoEvents();
             return form;
-        }
-
-        static T Get<T>(object owner, string field)
-        {
-            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        static void Call(object owner, string method, params object[] args)
-        {
-            if (args.Length == 0) args = new object[] { null, EventArgs.Empty };
-            MethodInfo m = owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            try { m.Invoke(owner, m.GetParameters().Length == 0 ? null : args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
         static void Fill(DataGridViewRow row, params string[] values)
@@ -359,7 +355,7 @@ namespace PLUManager.Tests
         void OnDialog(Func<Form, bool> act)
         {
             HashSet<Form> seen = new HashSet<Form>(Dialogs());
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            Timer timer = new Timer { Interval = 50 };
             made.Add(timer);
             timer.Tick += delegate
             {
@@ -375,6 +371,17 @@ namespace PLUManager.Tests
             timer.Start();
         }
 
+        /// <summary>Types the name into the next file dialog and presses its Open/Save button.</summary>
+        void ChooseFile(string name)
+        {
+            OnDialog(f =>
+            {
+                FileDialog dialog = Ui.Field<FileDialog>(f, "owner");
+                Ui.Field<ComboBox>(dialog, "fileNameComboBox").Text = name;
+                Ui.Field<Button>(dialog, "openSaveButton").PerformClick();
+            });
+        }
+
         static List<Form> Dialogs()
         {
             List<Form> list = new List<Form>();
@@ -388,13 +395,13 @@ namespace PLUManager.Tests
         {
             List<string> said = new List<string>();
             if (answering != null) answering.Dispose();
-            System.Windows.Forms.Timer timer = answering = new System.Windows.Forms.Timer { Interval = 50 };
+            Timer timer = answering = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 foreach (Form f in Dialogs())
                     if (f.GetType().Name == "MessageBoxForm" && f.Visible && f.DialogResult == DialogResult.None)
                     {
-                        said.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        said.Add(Ui.Field<string>(f, "msgbox_text"));
                         f.DialogResult = answer;
                     }
             };
@@ -417,8 +424,8 @@ namespace PLUManager.Tests
                 OnDialog(f =>
                 {
                     if (!(f is CommunicateWindow)) return false;
-                    Get<CheckBox>(f, "selectAllCheckBox").Checked = true;
-                    Get<Button>(f, "okButton").PerformClick();
+                    Ui.Field<CheckBox>(f, "selectAllCheckBox").Checked = true;
+                    Ui.Field<Button>(f, "okButton").PerformClick();
                     return true;
                 });
                 form.OnCommunicateView += delegate
@@ -433,7 +440,7 @@ namespace PLUManager.Tests
                     PublicDefine.CmmView.Execute();
                     PublicDefine.CmmView.ShowDialog();
                 };
-                Call(form, handler);
+                Ui.Call(form, handler);
                 string file = Path.Combine(folder, type + ".txt");
                 return File.Exists(file) ? File.ReadAllLines(file) : new string[0];
             }

@@ -48,8 +48,6 @@ namespace velveRex.Controls
             upFont = new Font("DefaultFont", 12f, FontStyle.Regular);
             upFontColor = Color.Black;
             upTypeIndex = 0;
-            // Texts start empty, not null, so a key never given a PLU can still be saved.
-            upCaption = upCode = downCaption = downCode = backBmp = "";
         }
 
         #region 属性
