@@ -69,12 +69,22 @@ CREATE TABLE LocalConfigTable (IsRefundInvoice integer, ProCodeSign1 integer, Wo
     Line0 text AS (InvoiceName1), Line1 text AS (InvoiceAddr1), Line2 text AS (InvoiceTel1), Line3 text AS (InvoiceBarCode1));
 
 -- PLUEdit: product is written by position (insert into product values(...)), in this order.
+-- The PLU grid shows product and reads its rows by the names PLUPACK has (the print pack copies a
+-- grid row into PLUPACK name by name): code, name and price are plu, name1 and price; the other
+-- names hold nothing here, 0 where the copy writes the value bare.
 CREATE TABLE product (plu integer, shortname text, port text, code integer, name1 text, name2 text, price real,
     season real, categoryindex integer, categoryno integer, dept integer, groupno integer, barcode text, days integer,
     created text, modified text, cost real, namecode integer, pricetype integer, active integer,
     kds1 integer, kds2 integer, kds3 integer, limitprice real, discount real, codeno integer, hidden integer,
     tax integer, isdiscount integer, isprint integer, islabel integer, activeonly integer, groupcode integer,
-    searchcode integer, scope integer, brand integer, action integer, usebarcode integer, categoryvalue text);
+    searchcode integer, scope integer, brand integer, action integer, usebarcode integer, categoryvalue text,
+    FLCODE integer AS (plu), NAME text AS (name1), UNITPRICE real AS (price), PRICEMODE AS (NULL),
+    MEMBERPRICE AS (NULL), COLOR AS (NULL), LINK AS (NULL), TAX1ENABLE AS (0), COLUMN09 AS (NULL), COLUMN10 AS (NULL),
+    COLUMN11 AS (NULL), COLUMN12 AS (NULL), COLUMN13 AS (NULL), COLUMN14 AS (NULL), COLUMN15 AS (NULL),
+    COLUMN16 AS (NULL), COLUMN17 AS (NULL), COLUMN18 AS (0), COLUMN19 AS (0), COLUMN20 AS (0), COLUMN21 AS (0),
+    COLUMN22 AS (0), COLUMN23 AS (NULL), COLUMN24 AS (NULL), COLUMN25 AS (NULL), COLUMN26 AS (0), COLUMN27 AS (0),
+    COLUMN28 AS (0), COLUMN29 AS (0), COLUMN30 AS (0), COLUMN31 AS (NULL), COLUMN32 AS (NULL), COLUMN33 AS (NULL),
+    COLUMN34 AS (NULL), COLUMN35 AS (NULL), COLUMN36 AS (NULL), COLUMN37 AS (NULL), COLUMN38 AS (NULL));
 CREATE TABLE kds_machine (plu integer, Groupid text, copy text);
 CREATE TABLE kds_Cshlink (GId text, Priority text);
 CREATE TABLE supplier (deptno integer, deptnaccp int, status text);

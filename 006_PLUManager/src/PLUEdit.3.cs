@@ -224,7 +224,7 @@ namespace PLUManager
                     {
                         sql += "0,";
                     }
-                    str = "select count(*) from product p,kds_machine k where p.plu=k.plu and ( k.Groupid in (select GId from kds_Cshlink where Priority='" + (string.IsNullOrEmpty(LfCodeBox.Text) ? "NULL" : LfCodeBox.Text) + "' )";
+                    str = "select count(*) from product p,kds_machine k where p.plu=k.plu and ( k.Groupid in (select GId from kds_Cshlink where Priority='" + (string.IsNullOrEmpty(LfCodeBox.Text) ? "NULL" : LfCodeBox.Text) + "' ))";
                     count = database.ReadRowsCount(str);
                     if (count > 0)
                     {

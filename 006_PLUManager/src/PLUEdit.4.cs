@@ -14,7 +14,7 @@ namespace PLUManager
 
         private void DeleteAllRows(object sender, EventArgs e)
         {
-            database.DeleteRows("SELECT * FROM PLUPACK");
+            database.DeleteRows("DELETE FROM PLUPACK");
             dataSet = database.ReadRowsDataSet("SELECT FLCODE,NAME FROM PLUPACK");
             printGrid.DataSource = dataSet.Tables[0];
         }
@@ -29,7 +29,7 @@ namespace PLUManager
                     currentRow = printGrid.SelectedRows[i];
                     if (currentRow != null)
                     {
-                        database.DeleteRows("SELECT * FROM PLUPACK WHERE FLCODE=" + currentRow.Cells["FLCODE"].Value.ToString());
+                        database.DeleteRows("DELETE FROM PLUPACK WHERE FLCODE=" + currentRow.Cells["FLCODE"].Value.ToString());
 
                         currentRow.Dispose();
                     }
@@ -54,7 +54,7 @@ namespace PLUManager
                 + "COLUMN20,COLUMN21,COLUMN22,COLUMN23,COLUMN24,COLUMN25,COLUMN26,COLUMN27,COLUMN28,COLUMN29,COLUMN30,"
                 + "COLUMN31,COLUMN32,COLUMN33,COLUMN34,COLUMN35,COLUMN36,COLUMN37,COLUMN38) VALUES(";
 
-            database.DeleteRows("SELECT * FROM PLUPACK WHERE FLCODE=" + value.Cells["FLCODE"].Value.ToString());
+            database.DeleteRows("DELETE FROM PLUPACK WHERE FLCODE=" + value.Cells["FLCODE"].Value.ToString());
 
             plucmd += (string.IsNullOrEmpty(value.Cells["FLCODE"].Value.ToString()) ? "NULL" : value.Cells["FLCODE"].Value.ToString()) + ",";
             plucmd += PublicDefine.QuotedStr(value.Cells["NAME"].Value.ToString()) + ",";      //NAME
@@ -196,7 +196,7 @@ namespace PLUManager
                 }
                 PrintCommunicateView();
 
-                database.DeleteRows("SELECT * FROM PLUPACK");
+                database.DeleteRows("DELETE FROM PLUPACK");
                 printGrid.DataSource = null;
             }
         }

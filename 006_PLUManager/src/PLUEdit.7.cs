@@ -117,13 +117,16 @@ namespace PLUManager
             EditCurrentRow(sender, e);
         }
 
+        /// <summary>Deletes the selected PLUs and their rows in the opo_ tables.</summary>
         private void OnDeleteToolClick(object sender, EventArgs e)
         {
             ArrayList codes = new ArrayList();
             foreach (DataGridViewRow row in itemGrid.SelectedRows)
             {
-                if (!row.IsNewRow) codes.Add(row.Cells[0].Value);
+                if (!row.IsNewRow) codes.Add(row.Cells["FLCODE"].Value);
             }
+            foreach (object code in codes)
+                database.DataLayer1.ExecuteNonQuery("delete from product where plu=@plu", code);
             DeleteSelectedRows(codes);
             OnRefreshToolClick(sender, e);
         }

@@ -1,0 +1,282 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using PLUManager.FormBase;
+using ScaleStandIn;
+using velveRex.Class;
+using velveRex.Controls;
+using Xunit;
+
+namespace PLUManager.Tests
+{
+    /// <summary>
+    /// The jobs of the PLU form (PLUEdit, the window shown after login) that rest on no hidden
+    /// string, each through the form's own handler on PLUs put into the database.
+    /// </summary>
+    public class PluEditTests : IDisposable
+    {
+        const string Plus = "insert into product (plu, name1, price) values (101, 'Apple', 2.5), (102, 'Pear', 3)";
+        readonly List<IDisposable> made = new List<IDisposable>();
+
+        [Fact]
+        public void ListsThePlusAndFiltersThemByCodeOrName()
+        {
+            using (TestDb.WithSchema(Plus))
+            {
+                PLUEdit form = Open();
+                Assert.Equal("101 Apple 2.5|102 Pear 3|", Rows(Grid(form), "FLCODE", "NAME", "UNITPRICE"));
+                Ui.Field<blcTextBox>(form, "searchTextBox").Text = "pear";
+                Assert.Equal("102 Pear 3|", Rows(Grid(form), "FLCODE", "NAME", "UNITPRICE"));
+            }
+        }
+
+        [Fact]
+        public void AddsAPluFromTheFieldsAndRefusesACodeThatExists()
+        {
+            using (TestDb.WithSchema(Plus))
+            {
+                PLUEdit form = Open();
+                Ui.Call(form, "OnNewToolClick");
+                Fields(form, "201", "Plum", "4.5");
+                Assert.Empty(Ui.Answering(() => Ui.Call(form, "OnFirstToolClick")));
+                Assert.Equal("101 Apple 2.5|102 Pear 3|201 Plum 4.5|", Rows(Grid(form), "FLCODE", "NAME", "UNITPRICE"));
+
+                Ui.Call(form, "OnNewToolClick");
+                Fields(form, "101", "Cherry", "9");
+                Assert.Single(Ui.Answering(() => Ui.Call(form, "OnFirstToolClick")));
+                Assert.Equal("101 Apple|102 Pear|201 Plum|", Query("select plu, name1 from product order by plu"));
+            }
+        }
+
+        [Fact]
+        public void EditShowsTheChosenRowInTheFields()
+        {
+            using (TestDb.WithSchema(Plus))
+            {
+                PLUEdit form = Open();
+                Grid(form).CurrentCell = Grid(form).Rows[1].Cells["NAME"];
+                Ui.Call(form, "EditCurrentRow");
+                Assert.Equal("102 Pear 3", Box(form, "LfCodeBox") + " " + Box(form, "NameBox") + " " + Box(form, "PriceBox"));
+            }
+        }
+
+        [Fact]
+        public void DeletesTheSelectedPlusAndTheirRowsInTheOpoTables()
+        {
+            using (TestDb.WithSchema(Plus, "insert into opo_pludir values (101), (102)", "insert into opo_saleprice values (101)"))
+            {
+                PLUEdit form = Open();
+                Select(Grid(form), 0);
+                Ui.Call(form, "OnDeleteToolClick");
+                Assert.Equal("102 Pear|", Rows(Grid(form), "FLCODE", "NAME"));
+                Assert.Equal("102|", Query("select plu from product"));
+                Assert.Equal("102||", Query("select pluno from opo_pludir") + "|" + Query("select pluno from opo_saleprice"));
+            }
+        }
+
+        [Fact]
+        public void ExportsTheGridAsTextAndAsAnExcelSheet()
+        {
+            using (TestDb.WithSchema(Plus))
+            {
+                PLUEdit form = Open();
+                string file = Path.Combine(Path.GetTempPath(), "grid" + Guid.NewGuid().ToString("N"));
+                foreach (int type in new[] { 0, 1 })
+                {
+                    OnDialog(f => SaveAs(f, file, type));
+                    Ui.Call(form, "ExportGrid");
+                }
+                string[] lines = File.ReadAllLines(file + ".txt");
+                Assert.Equal(3, lines.Length);
+                string[] pear = lines[2].Split('\t');
+                Assert.Equal("102 Pear 3", pear[0] + " " + pear[4] + " " + pear[6]);
+                byte[] sheet = File.ReadAllBytes(file + ".xls");
+                Assert.Equal(new byte[] { 0xFF, 0xFE }, sheet.Take(2).ToArray());
+                Assert.Equal(File.ReadAllText(file + ".txt"), File.ReadAllText(file + ".xls", Encoding.Unicode));
+                File.Delete(file + ".txt");
+                File.Delete(file + ".xls");
+            }
+        }
+
+        [Fact]
+        public void CopiesTheSelectedRowsToTheClipboard()
+        {
+            using (TestDb.WithSchema(Plus))
+            {
+                PLUEdit form = Open();
+                Select(Grid(form), 1);
+                Ui.Call(form, "CopyGridToClipboard");
+                string[] cells = Clipboard.GetText().Split('\t');
+                Assert.Contains("Pear", cells);
+                Assert.DoesNotContain("Apple", cells);
+            }
+        }
+
+        [Fact]
+        public void PrintPackTakesTheSelectedPlusOnceAndDeletesSomeOrAll()
+        {
+            using (TestDb.WithSchema(Plus))
+            {
+                PLUEdit form = Open();
+                DataGridView pack = Ui.Field<DataGridView>(form, "printGrid");
+                Select(Grid(form), 0, 1);
+                Ui.Call(form, "InsertSelectedRows");
+                Ui.Call(form, "InsertSelectedRows");
+                Assert.Equal("101 Apple 2.5|102 Pear 3|", Query("select FLCODE, NAME, UNITPRICE from PLUPACK order by FLCODE"));
+                Assert.Equal(2, pack.Rows.Count);
+
+                Select(pack, pack.Rows.Cast<DataGridViewRow>().First(r => r.Cells["NAME"].Value.Equals("Apple")).Index);
+                typeof(PLUEdit).GetMethod("DeleteSelectedRows", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal("102 Pear|", Rows(pack, "FLCODE", "NAME"));
+
+                Ui.Call(form, "DeleteAllRows");
+                Assert.Equal("", Query("select * from PLUPACK") + Rows(pack));
+            }
+        }
+
+        [Fact]
+        public void PickersPutTheChosenScalePluInTheFields()
+        {
+            using (TestDb.WithSchema("insert into aPA903CH (lfcode, name1, price, vailddate) values (7, 'Kiwi', 1.5, 3), (8, 'Fig', 2, 5)"))
+            {
+                PLUEdit form = Open();
+                OnDialog(f => Pick(f, 1));
+                Ui.Call(form, "SelectFirstPlu");
+                Assert.Equal("8 Fig 2 5", Box(form, "LfCodeBox") + " " + Box(form, "NameBox") + " " + Box(form, "PriceBox") + " " + Box(form, "startTextBox"));
+                OnDialog(f => Pick(f, 0));
+                Ui.Call(form, "SelectSecondPlu");
+                Assert.Equal("7 Kiwi", Box(form, "LfCodeBox") + " " + Box(form, "SecondNameBox"));
+                OnDialog(f => Pick(f, 1));
+                Ui.Call(form, "SearchItem");
+                Assert.Equal("8", Ui.Field<TextBox>(form, "customLimitTextBox").Text);
+            }
+        }
+
+        [Fact]
+        public void ReadsThePlusOfTheStandInScaleIntoFPlu()
+        {
+            using (TestDb.WithSchema("INSERT INTO PTSMachineTable (IsUse, ROJJqLq9k, MachineName, IPAddress, ModelNumber, CommType, TimeOut, MachineID, ScaleNum) VALUES (1, '1', 'S1', '127.0.0.1', 'M', 'UDP', 3, '1', '1')"))
+            {
+                PLUEdit form = Open();
+                string folder = Path.Combine(Path.GetTempPath(), "scale" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(folder);
+                File.WriteAllLines(Path.Combine(folder, "TPLU.txt"), new[] { "lfCode=7\tname1=Kiwi\tprice=1.5", "lfCode=8\tname1=Fig\tprice=2" });
+                ScaleListener scale = new ScaleListener(5002, folder);
+                scale.Start();
+                try
+                {
+                    OnDialog(f =>
+                    {
+                        Ui.Field<CheckBox>(f, "selectAllCheckBox").Checked = true;
+                        Ui.Field<Button>(f, "okButton").PerformClick();
+                    });
+                    OnDialog(f => f is CommunicateView && PublicDefine.TaskManager1.IsCloseed, f => f.Close());
+                    Ui.Call(form, "AddDeviceTask");
+                }
+                finally
+                {
+                    scale.Stop();
+                    Directory.Delete(folder, true);
+                }
+                Assert.Equal("7 Kiwi 1.5|8 Fig 2|", Query("select lfCode, name1, price from FPlu order by lfCode"));
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (IDisposable d in made) d.Dispose();
+        }
+
+        PLUEdit Open()
+        {
+            PLUEdit form = new PLUEdit();
+            made.Add(form);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static DataGridView Grid(PLUEdit form)
+        {
+            return Ui.Field<DataGridView>(form, "itemGrid");
+        }
+
+        static string Box(PLUEdit form, string name)
+        {
+            return Ui.Field<blcTextBox>(form, name).Text;
+        }
+
+        static void Fields(PLUEdit form, string code, string name, string price)
+        {
+            Ui.Field<blcTextBox>(form, "LfCodeBox").Text = code;
+            Ui.Field<blcTextBox>(form, "NameBox").Text = name;
+            Ui.Field<blcTextBox>(form, "PriceBox").Text = price;
+        }
+
+        static void Select(DataGridView grid, params int[] rows)
+        {
+            grid.ClearSelection();
+            foreach (int row in rows) grid.Rows[row].Selected = true;
+        }
+
+        static string Rows(DataGridView grid, params string[] columns)
+        {
+            string text = "";
+            foreach (DataGridViewRow row in grid.Rows)
+                if (!row.IsNewRow) text += string.Join(" ", columns.Select(c => Convert.ToString(row.Cells[c].Value))) + "|";
+            return text;
+        }
+
+        static string Query(string sql)
+        {
+            string text = "";
+            foreach (DataRow row in new DbClass().ReadRowsDataTable(sql).Rows)
+                text += string.Join(" ", row.ItemArray.Select(Convert.ToString)) + "|";
+            return text;
+        }
+
+        /// <summary>Chooses row of a picker's PLU list and presses its OK button.</summary>
+        static void Pick(Form picker, int row)
+        {
+            DataGridView grid = Ui.Field<DataGridView>(picker, "pluGrid");
+            grid.CurrentCell = grid.Rows[row].Cells[0];
+            Ui.Field<Button>(picker, "okButton").PerformClick();
+        }
+
+        /// <summary>Fills the save dialog with a file name and a file type and presses Save.</summary>
+        static void SaveAs(Form dialog, string file, int type)
+        {
+            ComboBox[] boxes = dialog.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ToArray();
+            boxes.First(c => c.Items.Count == 2).SelectedIndex = type;
+            boxes.First(c => c.Items.Count != 2).Text = file;
+            dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+        }
+
+        void OnDialog(Action<Form> act)
+        {
+            OnDialog(f => true, act);
+        }
+
+        /// <summary>Runs act on the first new modal window that is shown and that wanted accepts.</summary>
+        void OnDialog(Func<Form, bool> wanted, Action<Form> act)
+        {
+            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>().Where(f => f.Modal));
+            Timer timer = new Timer { Interval = 50 };
+            made.Add(timer);
+            timer.Tick += delegate
+            {
+                Form found = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !seen.Contains(f) && wanted(f));
+                if (found == null) return;
+                timer.Stop();
+                act(found);
+            };
+            timer.Start();
+        }
+    }
+}
