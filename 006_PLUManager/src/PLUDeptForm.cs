@@ -268,8 +268,8 @@ namespace PLUManager
             this.dt_Report.Clear();
             this.dt_Report = this.getdata(false);
 
-            // With an empty result the old data source is kept, so the refreshed report still
-            // shows the previous rows.
+            // With an empty result the old data source is kept: it is the table cleared above, so
+            // the refreshed report shows no rows.
             if (this.dt_Report.Rows.Count > 0)
             {
                 // Clearing first leaves exactly one "ReportDataSet2" source bound to the report.
