@@ -564,8 +564,8 @@ namespace PLUManager
                                     var db = new DbClass();
                                     try
                                     {
-                                        // The completion message is shown only when at least one
-                                        // row was deleted. No rows means no message at all.
+                                        // DeleteRows gives 1 when the statement ran (even on an
+                                        // empty table) and -1 when it failed, with no message then.
                                         if (db.DeleteRows(deleteSql) > 0)
                                             MessageBox.Show("SQLITEDB");
                                     }
@@ -648,43 +648,43 @@ namespace PLUManager
                 DialogResult.Yes)
             {
                 // The statements are joined into one string and run by a single DeleteRows call.
-                // The spaces between them are needed so the statements do not run together.
+                // Each ends with ';' so the statements do not run together.
                 string deleteSql = string.Empty;
-                deleteSql += "Delete From Department ";
-                deleteSql += " Delete From Report ";
-                deleteSql += " Delete From Plu ";
-                deleteSql += " Delete From EQ ";
-                deleteSql += " Delete From AD ";
-                deleteSql += " Delete From Center ";
-                deleteSql += " Delete From Bonvalue ";
-                deleteSql += " Delete From STrLe ";
-                deleteSql += " Delete From Message ";
-                deleteSql += " Delete From Scale";
-                deleteSql += " Delete From SystemParameter ";
-                deleteSql += " Delete From SysItem ";
-                deleteSql += " Delete From LogInfo ";
-                deleteSql += " Delete From RceLine ";
-                deleteSql += " Delete From Receipt ";
-                deleteSql += " Delete From PluDeptList ";
-                deleteSql += " Delete From PluDeptList2 ";
-                deleteSql += " Delete From PluDeptList3 ";
-                deleteSql += " Delete From PluSale ";
-                deleteSql += " Delete From MachineType ";
-                deleteSql += " Delete From Machine ";
-                deleteSql += " Delete From DeviceSet ";
-                deleteSql += " Delete From HotKey ";
-                deleteSql += " Delete From PosInfo ";
-                deleteSql += " Delete From PosSf ";
-                deleteSql += " Delete From LfInfo ";
-                deleteSql += " Delete From LfInfo2 ";
-                deleteSql += " Delete From LfInfo3 ";
+                deleteSql += "Delete From Department; ";
+                deleteSql += " Delete From Report; ";
+                deleteSql += " Delete From Plu; ";
+                deleteSql += " Delete From EQ; ";
+                deleteSql += " Delete From AD; ";
+                deleteSql += " Delete From Center; ";
+                deleteSql += " Delete From Bonvalue; ";
+                deleteSql += " Delete From STrLe; ";
+                deleteSql += " Delete From Message; ";
+                deleteSql += " Delete From Scale;";
+                deleteSql += " Delete From SystemParameter; ";
+                deleteSql += " Delete From SysItem; ";
+                deleteSql += " Delete From LogInfo; ";
+                deleteSql += " Delete From RceLine; ";
+                deleteSql += " Delete From Receipt; ";
+                deleteSql += " Delete From PluDeptList; ";
+                deleteSql += " Delete From PluDeptList2; ";
+                deleteSql += " Delete From PluDeptList3; ";
+                deleteSql += " Delete From PluSale; ";
+                deleteSql += " Delete From MachineType; ";
+                deleteSql += " Delete From Machine; ";
+                deleteSql += " Delete From DeviceSet; ";
+                deleteSql += " Delete From HotKey; ";
+                deleteSql += " Delete From PosInfo; ";
+                deleteSql += " Delete From PosSf; ";
+                deleteSql += " Delete From LfInfo; ";
+                deleteSql += " Delete From LfInfo2; ";
+                deleteSql += " Delete From LfInfo3; ";
                 deleteSql += " Delete From BarCodeSet ";
                 var db = new DbClass();
 
                 try
                 {
-                    // The restart happens only when some rows were reported deleted. An already
-                    // empty database leaves the program running.
+                    // DeleteRows gives 1 when the statements ran, even on empty tables, and -1
+                    // when one failed, which leaves the program running.
                     if (db.DeleteRows(deleteSql) > 0)
                     {
                         saleHourForm.Close();
@@ -699,7 +699,7 @@ namespace PLUManager
                         // up on an emptied database. Environment.Exit ends it at once, without the
                         // closing handler or its prompt.
                         var restartProcess = new Process();
-                        restartProcess.StartInfo.FileName = Application.StartupPath + "\\RestartWs.exe";
+                        restartProcess.StartInfo.FileName = Path.Combine(Application.StartupPath, "RestartWs.exe");
                         restartProcess.Start();
                         Environment.Exit(Environment.ExitCode);
                     }
@@ -797,7 +797,9 @@ namespace PLUManager
                 driveInfo = new System.IO.DriveInfo(str);
 
                 //判断是否为移动设备
-                if (driveInfo.DriveType == DriveType.Removable)
+                // Mono reports no drive as removable on Linux, which mounts removable drives
+                // under /media (or /run/media).
+                if (driveInfo.DriveType == DriveType.Removable || driveInfo.Name.StartsWith("/media/") || driveInfo.Name.StartsWith("/run/media/"))
                 {
                     string[] path = System.IO.Directory.GetFiles(driveInfo.RootDirectory.ToString());
 
