@@ -6,10 +6,12 @@
 //   records put there as input (e.g. TUpRe.txt) are what a read task brings back.
 // - TIME keeps the clock sent in <folder>/Time.txt; PING is answered.
 // - Any other (binary) packet is a set-up packet: a 275-byte settings frame (first byte 03,
-//   payload at 17) replaces the settings, a 12-byte frame (IP, baud rate, scale number, CRC) sets
-//   those three; the settings are kept in <folder>/Settings.bin. Every such packet, the search
-//   request among them, is answered with the 133-byte settings frame Machineedit reads: byte 0 is
-//   03, bytes 5-6 "OK", the 114-byte settings from 17 and their CRC-16 (Modbus, low byte first).
+//   payload at 17) replaces the settings, a 12-byte frame (IP, baud rate, scale number, CRC) and
+//   EMachineedit's 26-byte frame (FF 00, a 10-byte header, IP, baud rate, scale number, AA AA,
+//   CRC) set those three; the settings are kept in <folder>/Settings.bin. Every such packet, the
+//   search request among them, is answered with the 133-byte settings frame Machineedit reads:
+//   byte 0 is 03, bytes 5-6 "OK", the 114-byte settings from 17 and their CRC-16 (Modbus, low
+//   byte first).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -157,6 +159,8 @@ namespace ScaleStandIn
                 Array.Copy(data, 17, settings, 0, SettingsLength);
             else if (data.Length == 12)
                 Array.Copy(data, 0, settings, 68, 10);
+            else if (data.Length == 26 && data[0] == 0xFF)
+                Array.Copy(data, 12, settings, 68, 10);
             File.WriteAllBytes(Path.Combine(Folder, "Settings.bin"), settings);
             byte[] frame = new byte[133];
             frame[0] = 0x03;

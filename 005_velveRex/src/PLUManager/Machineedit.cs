@@ -1588,11 +1588,11 @@ namespace PLUManager
                 byte[] respData = new byte[respDataLen];
                 comsyn.Read(respData, 0, respDataLen);
                 bool tt = false;
-                byte[] val = new byte[4];
-                // The 4 bytes at offset 5 decide the reply type. Only the matching case parses a
-                // record; any other reply just refreshes the grid and closes the port.
+                byte[] val = new byte[2];
+                // The 2 bytes at offset 5 ("OK") decide the reply type. Only the matching case parses
+                // a record; any other reply just refreshes the grid and closes the port.
                 Array.Copy(respData, 5, val, 0, val.Length);
-                string rtnStr = ScaleConverter.ByteArr2HexStr(val).Replace("", "");
+                string rtnStr = ScaleConverter.ByteArr2HexStr(val);
                 switch (rtnStr)
                 {
                     case "4F 4B ": //收到OK：4F 4B
