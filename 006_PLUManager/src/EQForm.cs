@@ -7,7 +7,8 @@ namespace PLUManager
 {
     /// <summary>
     /// Edits the QR code text of the scales. Main fills EqMessage from the EQ table before the
-    /// dialog opens and writes it back when the dialog returns OK.
+    /// dialog opens and writes it back when the dialog returns OK. AdForm is the same dialog for
+    /// the advertising text.
     /// </summary>
     public class EQForm : PLUManager.FormBase.basegform
     {
@@ -35,12 +36,18 @@ namespace PLUManager
             if (cw.ShowDialog() == DialogResult.OK)
             {
                 // The text in the box is sent, whether or not it has been saved yet.
-                DataPackageClass.EqPackage(
-                    PublicDefine.TaskManager1.AddTask(cw.Items, TaskOption.toWrite,
-                        new DeviceInterfaceOption[] { DeviceInterfaceOption.diOTEQMessage }),
-                    EqMessage);
+                AddSendTask(cw.Items);
                 PrintCommunicateView();
             }
+        }
+
+        /// <summary>Queues the text for the chosen scales; AdForm queues it as the advertisement.</summary>
+        protected virtual void AddSendTask(MachineItems items)
+        {
+            DataPackageClass.EqPackage(
+                PublicDefine.TaskManager1.AddTask(items, TaskOption.toWrite,
+                    new DeviceInterfaceOption[] { DeviceInterfaceOption.diOTEQMessage }),
+                EqMessage);
         }
 
         protected override void Dispose(bool disposing)

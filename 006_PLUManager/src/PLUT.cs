@@ -21,31 +21,40 @@ namespace PLUManager
             pluGrid = new DataGridView();
             okButton = new Button();
             cancelButton = new Button();
+            LayOutList(this, pluGrid, okButton, cancelButton);
+            pluGrid.MultiSelect = false;
+            pluGrid.DoubleClick += new EventHandler(OkButton_Click);
+            okButton.Click += new EventHandler(OkButton_Click);
+            Text = PublicDefine.translatelanguage1.TrMsg("PLUT", "PLU");
+            Load += new EventHandler(PLUT_Load);
+        }
+
+        /// <summary>
+        /// Lays out a PLU list window as PLUT, Select and PLUSelect show it: the list above OK and
+        /// Cancel, Cancel closing the window. The caller sets what OK does.
+        /// </summary>
+        internal static void LayOutList(Form form, DataGridView pluGrid, Button okButton, Button cancelButton)
+        {
             pluGrid.Location = new Point(12, 12);
             pluGrid.Size = new Size(460, 300);
             pluGrid.ReadOnly = true;
             pluGrid.AllowUserToAddRows = false;
             pluGrid.AllowUserToDeleteRows = false;
             pluGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            pluGrid.MultiSelect = false;
-            pluGrid.DoubleClick += new EventHandler(OkButton_Click);
             okButton.Location = new Point(316, 322);
             okButton.Text = PublicDefine.translatelanguage1.TrMsg("OK", "OK");
-            okButton.Click += new EventHandler(OkButton_Click);
             cancelButton.Location = new Point(397, 322);
             cancelButton.Text = PublicDefine.translatelanguage1.TrMsg("Cancel", "Cancel");
             cancelButton.DialogResult = DialogResult.Cancel;
-            ClientSize = new Size(484, 357);
-            Controls.Add(pluGrid);
-            Controls.Add(okButton);
-            Controls.Add(cancelButton);
-            CancelButton = cancelButton;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            Text = PublicDefine.translatelanguage1.TrMsg("PLUT", "PLU");
-            Load += new EventHandler(PLUT_Load);
+            form.ClientSize = new Size(484, 357);
+            form.Controls.Add(pluGrid);
+            form.Controls.Add(okButton);
+            form.Controls.Add(cancelButton);
+            form.CancelButton = cancelButton;
+            form.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form.MaximizeBox = false;
+            form.MinimizeBox = false;
+            form.StartPosition = FormStartPosition.CenterParent;
         }
 
         /// <summary>The PLU picked last.</summary>

@@ -12,7 +12,7 @@ namespace PLUManager
     /// <summary>
     /// Day sales report: the FReport_Day rows that the scales' day reports were saved into
     /// (SavePackageClass.DayReSave), for a date range and optionally one scale. Read asks the
-    /// chosen scales for their day reports.
+    /// chosen scales for their day reports. SaleHour is the same window over the hour reports.
     /// </summary>
     public class SaleDayForm : PLUManager.FormBase.basegform
     {
@@ -28,11 +28,20 @@ namespace PLUManager
         private Button btn_read;
         private ReportViewer reportViewer1;
         private DbClass myClass = new DbClass();
+        private string reportTable = "FReport_Day";
+        private DeviceInterfaceOption readOption = DeviceInterfaceOption.dioTDayRe;
 
         public SaleDayForm()
         {
             InitializeComponent();
             Text = PublicDefine.translatelanguage1.TrMsg("Day sales report", "日交易报表");
+        }
+
+        /// <summary>For SaleHour: the report of another table, whose rows Read gets with readOption.</summary>
+        protected SaleDayForm(string reportTable, DeviceInterfaceOption readOption) : this()
+        {
+            this.reportTable = reportTable;
+            this.readOption = readOption;
         }
 
         /// <summary>
@@ -41,7 +50,7 @@ namespace PLUManager
         /// </summary>
         private DataTable GetTable()
         {
-            string sql = "SELECT * FROM FReport_Day WHERE ParDate1 >= @day1 AND ParDate1 < @day2";
+            string sql = "SELECT * FROM " + reportTable + " WHERE ParDate1 >= @day1 AND ParDate1 < @day2";
             List<object> parameters = new List<object>();
             parameters.Add(new DBParameter("@day1", dTP_day1.Value.ToString("yyyy-MM-dd")));
             parameters.Add(new DBParameter("@day2", dTP_day2.Value.AddDays(1).ToString("yyyy-MM-dd")));
@@ -84,10 +93,10 @@ namespace PLUManager
             CommunicateWindow cw = new CommunicateWindow(true, false);
             if (cw.ShowDialog() == DialogResult.OK)
             {
-                // The communication view saves each report it reads into FReport_Day; Query shows
-                // them afterwards.
+                // The communication view saves each report it reads into the report table; Query
+                // shows them afterwards.
                 PublicDefine.TaskManager1.AddTask(cw.Items, TaskOption.toRead,
-                    new DeviceInterfaceOption[] { DeviceInterfaceOption.dioTDayRe });
+                    new DeviceInterfaceOption[] { readOption });
                 PrintCommunicateView();
             }
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using velveRex.Class;
 
@@ -21,29 +20,10 @@ namespace PLUManager
             pluGrid = new DataGridView();
             okButton = new Button();
             cancelButton = new Button();
-            pluGrid.Location = new Point(12, 12);
-            pluGrid.Size = new Size(460, 300);
-            pluGrid.ReadOnly = true;
-            pluGrid.AllowUserToAddRows = false;
-            pluGrid.AllowUserToDeleteRows = false;
-            pluGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            PLUT.LayOutList(this, pluGrid, okButton, cancelButton);
             pluGrid.MultiSelect = false;
             pluGrid.DoubleClick += new EventHandler(OkButton_Click);
-            okButton.Location = new Point(316, 322);
-            okButton.Text = PublicDefine.translatelanguage1.TrMsg("OK", "OK");
             okButton.Click += new EventHandler(OkButton_Click);
-            cancelButton.Location = new Point(397, 322);
-            cancelButton.Text = PublicDefine.translatelanguage1.TrMsg("Cancel", "Cancel");
-            cancelButton.DialogResult = DialogResult.Cancel;
-            ClientSize = new Size(484, 357);
-            Controls.Add(pluGrid);
-            Controls.Add(okButton);
-            Controls.Add(cancelButton);
-            CancelButton = cancelButton;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
         }
 
         /// <summary>

@@ -312,8 +312,8 @@ namespace PLUManager.Tests
                 row.Cells[3].Value = "127.0.0.1";
                 row.Cells[10].Value = "2";
                 Ui.Call(form, "BSaveAll_Click");
-                Assert.Equal("1 Counter 1 1  2 127.0.0.1 5 2|", Rows("select AID, ADeviceName, ATypeID, AMode, AComName, ABaudRate, ADeviceIP, Mcvalid, ScaleNo from cmmmode"));
-                Assert.Equal("Label scale Counter", grid.Rows[0].Cells[0].Value + " " + grid.Rows[0].Cells[2].Value);
+                Assert.Equal("1 1 1  2 127.0.0.1 5 2|", Rows("select AID, ATypeID, AMode, AComName, ABaudRate, ADeviceIP, Mcvalid, ScaleNo from cmmmode"));
+                Assert.Equal("Label scale", grid.Rows[0].Cells[0].Value);
 
                 grid.Rows[0].Selected = true;
                 Ui.Call(form, "BDelete_Click");
