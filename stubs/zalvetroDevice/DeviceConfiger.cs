@@ -84,12 +84,13 @@ namespace velveRex.Class
             }
         }
 
-        /// <summary>Searches for scales at ip (all on the network when ip is empty).</summary>
+        /// <summary>Searches for scales at ip (all on the network when ip is empty: the address in the
+        /// SearchBroadcast setting, 255.255.255.255 when none is set).</summary>
         public void Search(string ip, bool board, int type)
         {
             Init();
             searching = true;
-            IPEndPoint target = new IPEndPoint(string.IsNullOrEmpty(ip) ? IPAddress.Broadcast : IPAddress.Parse(ip), ScalePort);
+            IPEndPoint target = new IPEndPoint(IPAddress.Parse(string.IsNullOrEmpty(ip) ? System.Configuration.ConfigurationManager.AppSettings["SearchBroadcast"] ?? "255.255.255.255" : ip), ScalePort);
             Thread t = new Thread(delegate ()
             {
                 try { udp.Send(SearchCmd, SearchCmd.Length, target); }

@@ -36,9 +36,6 @@ namespace PLUManager.Tests
 
         public ScaleTests()
         {
-            // The program keeps these connections for its lifetime: here they open this test's database.
-            if (PublicDefine.CmmView != null) typeof(CommunicateView).GetField("Save1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(PublicDefine.CmmView, new SavePackageClass());
-            typeof(PLUImportFromU).GetField("DB", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new DbClass());
             Directory.CreateDirectory(folder);
             answering.Tick += Answer;
             answering.Start();

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using velveRex.Class;
 
 namespace PLUManager.Tests
@@ -14,6 +15,11 @@ namespace PLUManager.Tests
         public TestDb(params string[] statements)
         {
             DbClass.connectionString = "Data Source=" + File;
+            // The program keeps these connections for its lifetime: here they open this test's database.
+            if (PublicDefine.CmmView != null)
+                typeof(velveRex.Controls.CommunicateView).GetField("Save1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(PublicDefine.CmmView, new SavePackageClass());
+            typeof(PLUImportFromU).GetField("DB", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new DbClass());
+            typeof(DataPackageClass).GetField("dbc", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new DbClass());
             DbClass db = new DbClass();
             foreach (string sql in statements)
                 db.PostRow(sql);
