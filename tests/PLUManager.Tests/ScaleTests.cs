@@ -289,6 +289,24 @@ namespace PLUManager.Tests
             }
         }
 
+        [Fact]
+        public void SearchWithNoAddressFindsTheScaleAtTheSearchSettingsAddress()
+        {
+            using (TestDb.WithSchema())
+            {
+                Scale(5002);
+                SearchProgressForm search = new SearchProgressForm("", false);
+                search.Show();
+                for (int i = 0; i < 100 && Ui.Field<int>(search, "foundCount") == 0; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.Equal(1, Ui.Field<int>(search, "foundCount"));
+                search.Close();
+            }
+        }
+
         const string LabelTypes = "INSERT INTO LabelType VALUES (1, 'Label scale')";
         const string StoredLabelScale = "INSERT INTO cmmmode VALUES (1, 'Counter 1', 1, 0, '', 9600, '127.0.0.1', 1, 1, 0, 1, 3, 1, 10, 1, 0, 2, 3, 0, 0, " +
             "'00:11:22:33:44:55', '255.0.0.0', '127.0.0.1', 1, 2, 2, 0, 0, 5, 80, 0, 0, 0, 30, '', '127.0.0.1')";
