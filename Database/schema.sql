@@ -70,21 +70,32 @@ CREATE TABLE LocalConfigTable (IsRefundInvoice integer, ProCodeSign1 integer, Wo
 
 -- PLUEdit: product is written by position (insert into product values(...)), in this order.
 -- The PLU grid shows product and reads its rows by the names PLUPACK has (the print pack copies a
--- grid row into PLUPACK name by name): code, name and price are plu, name1 and price; the other
--- names hold nothing here, 0 where the copy writes the value bare.
+-- grid row into PLUPACK name by name): code, name and price are plu, name1 and price, COLUMN09 and
+-- COLUMN11-13 and 18-20 carry the limit price, code, second name, barcode, department, price type and
+-- group to the send; the other names hold nothing here, 0 where the copy writes the value bare.
+-- The USB export (PLUImportFromU.GetPluList) reads the grid by the scale PLU's names: lfCode and the
+-- names from barcode1 on; what the PLU record doesn't hold is 0.
 CREATE TABLE product (plu integer, shortname text, port text, code integer, name1 text, name2 text, price real,
-    season real, categoryindex integer, categoryno integer, dept integer, groupno integer, barcode text, days integer,
-    created text, modified text, cost real, namecode integer, pricetype integer, active integer,
-    kds1 integer, kds2 integer, kds3 integer, limitprice real, discount real, codeno integer, hidden integer,
+    season real, categoryindex integer, categoryno integer, dept integer, groupvalue integer, barcode text,
+    days integer, created text, modified text, cost real, namecode integer, pricetype integer, active integer,
+    kds1 integer, kds2 integer, kds3 integer, maxprice real, discountvalue real, codeno integer, hidden integer,
     tax integer, isdiscount integer, isprint integer, islabel integer, activeonly integer, groupcode integer,
     searchcode integer, scope integer, brand integer, action integer, usebarcode integer, categoryvalue text,
     FLCODE integer AS (plu), NAME text AS (name1), UNITPRICE real AS (price), PRICEMODE AS (NULL),
-    MEMBERPRICE AS (NULL), COLOR AS (NULL), LINK AS (NULL), TAX1ENABLE AS (0), COLUMN09 AS (NULL), COLUMN10 AS (NULL),
-    COLUMN11 AS (NULL), COLUMN12 AS (NULL), COLUMN13 AS (NULL), COLUMN14 AS (NULL), COLUMN15 AS (NULL),
-    COLUMN16 AS (NULL), COLUMN17 AS (NULL), COLUMN18 AS (0), COLUMN19 AS (0), COLUMN20 AS (0), COLUMN21 AS (0),
+    MEMBERPRICE AS (NULL), COLOR AS (NULL), LINK AS (NULL), TAX1ENABLE AS (0), COLUMN09 AS (maxprice),
+    COLUMN10 AS (NULL), COLUMN11 AS (code), COLUMN12 AS (name2), COLUMN13 AS (barcode), COLUMN14 AS (NULL),
+    COLUMN15 AS (NULL), COLUMN16 AS (NULL), COLUMN17 AS (NULL), COLUMN18 AS (ifnull(dept, 0)),
+    COLUMN19 AS (ifnull(pricetype, 0)), COLUMN20 AS (ifnull(groupvalue, 0)), COLUMN21 AS (0),
     COLUMN22 AS (0), COLUMN23 AS (NULL), COLUMN24 AS (NULL), COLUMN25 AS (NULL), COLUMN26 AS (0), COLUMN27 AS (0),
     COLUMN28 AS (0), COLUMN29 AS (0), COLUMN30 AS (0), COLUMN31 AS (NULL), COLUMN32 AS (NULL), COLUMN33 AS (NULL),
-    COLUMN34 AS (NULL), COLUMN35 AS (NULL), COLUMN36 AS (NULL), COLUMN37 AS (NULL), COLUMN38 AS (NULL));
+    COLUMN34 AS (NULL), COLUMN35 AS (NULL), COLUMN36 AS (NULL), COLUMN37 AS (NULL), COLUMN38 AS (NULL),
+    lfCode AS (plu), barcode1 AS (0), barcode2 AS (0), packagedate AS (0), vailddate AS (0), saledate AS (0),
+    label1 AS (0), label2 AS (0), unitweight AS (0), overprice AS (0), printvailddate AS (0),
+    printpackagedate AS (0), printpackagetime AS (0), printsaledate AS (0), printsaletime AS (0),
+    tareweight AS (0), icetbl AS (0), ishour AS (0), limitprice AS (ifnull(maxprice, 0)),
+    overdiscountCheck AS (0), fixweight AS (0), tareindex AS (0), tarechk AS (0), fixprice AS (0),
+    ingredients AS (0), othermsg AS (0), discount AS (ifnull(isdiscount, 0)), groupno AS (ifnull(groupvalue, 0)),
+    tracemsg AS (NULL));
 CREATE TABLE kds_machine (plu integer, Groupid text, copy text);
 CREATE TABLE kds_Cshlink (GId text, Priority text);
 CREATE TABLE supplier (deptno integer, deptnaccp int, status text);
@@ -92,12 +103,20 @@ CREATE TABLE opo_pludir (pluno integer);
 CREATE TABLE opo_pludis (pluno integer);
 CREATE TABLE opo_saleprice (pluno integer);
 CREATE TABLE opo_nandir (pluno integer);
+-- The send (DataPackageClass.PLUPackage) reads the pack by the scale PLU's names.
 CREATE TABLE PLUPACK (FLCODE integer, NAME text, UNITPRICE real, PRICEMODE text, MEMBERPRICE real, COLOR integer,
     LINK integer, TAX1ENABLE integer, COLUMN09 real, COLUMN10 real, COLUMN11 text, COLUMN12 text, COLUMN13 text,
     COLUMN14 text, COLUMN15 text, COLUMN16 real, COLUMN17 real, COLUMN18 integer, COLUMN19 integer,
     COLUMN20 integer, COLUMN21 integer, COLUMN22 integer, COLUMN23 real, COLUMN24 real, COLUMN25 real,
     COLUMN26 integer, COLUMN27 integer, COLUMN28 integer, COLUMN29 integer, COLUMN30 integer, COLUMN31 real,
-    COLUMN32 real, COLUMN33 real, COLUMN34 real, COLUMN35 real, COLUMN36 real, COLUMN37 real, COLUMN38 text);
+    COLUMN32 real, COLUMN33 real, COLUMN34 real, COLUMN35 real, COLUMN36 real, COLUMN37 real, COLUMN38 text,
+    plucode AS (FLCODE), PLUNO AS (COLUMN11), dept AS (COLUMN18), name1 AS (NAME), name2 AS (COLUMN12),
+    barcode AS (COLUMN13), Price AS (ifnull(UNITPRICE, 0)), pricetype AS (COLUMN19), barcode1 AS (0), barcode2 AS (0),
+    PackageDate AS (0), GuaranteedDate AS (0), Saledate AS (0), Label1 AS (0), Label2 AS (0), UnitWeight AS (0),
+    OverPrice AS (0), PrintVaildDate AS (0), PrintPackageDate AS (0), PrintPackageTime AS (0), PrintSaleDate AS (0),
+    PrintSaleTime AS (0), tareValue AS (0), Glaze AS (0), IsHour AS (0), LimtMaxPrice AS (ifnull(COLUMN09, 0)),
+    OverDiscountCheck AS (0), FixWeight AS (0), tareidx AS (0), tarechk AS (0), FixPrice AS (0), Ingredients AS (0),
+    OtherMsg AS (0), Discount AS (0), "group" AS (COLUMN20), Tracemsg AS (0));
 -- DataPackageClass.OtherMessagePackage, IngredientsPackage, DiscountPackage.
 CREATE TABLE SYSTEMPLU (FLCODE integer, plucode integer, OtherMessage text);
 CREATE TABLE INGREDIENTSPLU (FLCODE integer, plucode integer, IngredientsText text);
@@ -118,8 +137,8 @@ CREATE TABLE hPA902CYM (CRC integer, SaleTime text, lfCode integer, OrgPrice rea
     isback integer);
 CREATE TABLE aPA903CH (lfcode integer, code text, barcode text, dept integer, name1 text, name2 text, price real,
     pricetype integer, barcode1 integer, barcode2 integer, packagedate integer, vailddate integer, saledate integer,
-    label1 integer, label2 integer, unitweight integer, overprice integer, ingredients integer, othermsg integer,
-    discount integer, tareweight real, icetbl real, ishour integer, limitprice real, printVailddate integer,
+    created text, modified text, label1 integer, label2 integer, unitweight integer, overprice integer,
+    ingredients integer, othermsg integer, discount integer, tareweight real, icetbl real, ishour integer, limitprice real, printVailddate integer,
     printPackagedate integer, printPackagetime integer, printSaledate integer, printSaletime integer,
     overdiscountCheck integer, fixweight real, tareidx integer, tarechk integer, fixprice real, groupno integer);
 CREATE INDEX aPA903CH_lfCode ON aPA903CH (lfcode);

@@ -1045,6 +1045,8 @@ namespace PLUManager
                 PLUImportFromU.OnPosition += new OnEventPosition(ImportProgress);
 
                 PLUImportFromU.SaleImport();
+                // Detached again: OnPosition is shared by the sales and the PLU import.
+                PLUImportFromU.OnPosition -= new OnEventPosition(ImportProgress);
                 progressForm.Close();
                 progressForm = null;
                 MessageBox.Show( PublicDefine.translatelanguage1.GetMsg("COMPLETEIMPORTDATA", "COMPLETEIMPORTDATA"));

@@ -168,7 +168,7 @@ namespace PLUManager
                 package = new PackageWd();
                 package.execute();
                 velveRex.Class.DataPackageClass.OnProgress += new velveRex.Class.DataPackageOnProgress(this.OnPackageProgress);
-                bool flag = velveRex.Class.DataPackageClass.PLUPackage(task, (DataTable)printGrid.DataSource);
+                bool flag = velveRex.Class.DataPackageClass.PLUPackage(task, database.ReadRowsDataTable("SELECT * FROM PLUPACK"));
                 if (!flag)
                     return;
 

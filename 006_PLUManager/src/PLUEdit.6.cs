@@ -195,7 +195,7 @@ namespace PLUManager
             foreach (string drive in drives)
             {
                 CurrentDrive = new DriveInfo(drive);
-                if (CurrentDrive.DriveType == DriveType.Removable)
+                if (CurrentDrive.DriveType == DriveType.Removable || CurrentDrive.Name.StartsWith("/media/") || CurrentDrive.Name.StartsWith("/run/media/"))
                 {
                     string[] files = Directory.GetFiles(CurrentDrive.RootDirectory.ToString());
                     foreach (string file in files)
@@ -408,6 +408,8 @@ namespace PLUManager
                 // during the import.
                 PLUImportFromU.OnPosition += new OnEventPosition(ImportProgress);
                 PLUImportFromU.Import();
+                // Detached again: OnPosition is shared by the sales and the PLU import.
+                PLUImportFromU.OnPosition -= new OnEventPosition(ImportProgress);
                 ProgressDialog.Close();
                 // The dialog is released so the next import builds a fresh one.
                 ProgressDialog = null;
@@ -425,9 +427,9 @@ namespace PLUManager
             foreach (string drive in drives)
             {
                 CurrentDrive = new DriveInfo(drive);
-                if (CurrentDrive.DriveType == DriveType.Removable)
+                if (CurrentDrive.DriveType == DriveType.Removable || CurrentDrive.Name.StartsWith("/media/") || CurrentDrive.Name.StartsWith("/run/media/"))
                 {
-                    UsbFilePath = CurrentDrive.RootDirectory.ToString() + "Label.plu";
+                    UsbFilePath = Path.Combine(CurrentDrive.RootDirectory.ToString(), "Label.plu");
                     break;
                 }
             }

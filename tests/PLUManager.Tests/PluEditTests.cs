@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Text;
 using System.Windows.Forms;
 using PLUManager.FormBase;
@@ -20,6 +21,7 @@ namespace PLUManager.Tests
     /// </summary>
     public class PluEditTests : IDisposable
     {
+        const string ScaleRow = "INSERT INTO PTSMachineTable (IsUse, ROJJqLq9k, MachineName, IPAddress, ModelNumber, CommType, TimeOut, MachineID, ScaleNum) VALUES (1, '1', 'S1', '127.0.0.1', 'M', 'UDP', 3, '1', '1')";
         const string Plus = "insert into product (plu, name1, price) values (101, 'Apple', 2.5), (102, 'Pear', 3)";
         readonly List<IDisposable> made = new List<IDisposable>();
 
@@ -161,30 +163,74 @@ namespace PLUManager.Tests
         [Fact]
         public void ReadsThePlusOfTheStandInScaleIntoFPlu()
         {
-            using (TestDb.WithSchema("INSERT INTO PTSMachineTable (IsUse, ROJJqLq9k, MachineName, IPAddress, ModelNumber, CommType, TimeOut, MachineID, ScaleNum) VALUES (1, '1', 'S1', '127.0.0.1', 'M', 'UDP', 3, '1', '1')"))
+            using (TestDb.WithSchema(ScaleRow))
             {
                 PLUEdit form = Open();
-                string folder = Path.Combine(Path.GetTempPath(), "scale" + Guid.NewGuid().ToString("N"));
+                OnScale(folder => File.WriteAllLines(Path.Combine(folder, "TPLU.txt"), new[] { "lfCode=7\tname1=Kiwi\tprice=1.5", "lfCode=8\tname1=Fig\tprice=2" }),
+                    () => Ui.Call(form, "AddDeviceTask"), folder => { });
+                Assert.Equal("7 Kiwi 1.5|8 Fig 2|", Query("select lfCode, name1, price from FPlu order by lfCode"));
+            }
+        }
+
+        [Fact]
+        public void SendsThePrintPackWithItsMessagesIngredientsAndDiscountsToTheScale()
+        {
+            using (TestDb.WithSchema("insert into product (plu, code, name1, name2, price, dept, maxprice) values (101, 11, 'Apple', 'Red', 2.5, 3, 9), (102, 12, 'Pear', '', 3, 4, NULL), (103, 13, 'Plum', '', 1, 4, NULL)",
+                ScaleRow,
+                "insert into SYSTEMPLU values (101, 101, 'Keep cool'), (103, 103, 'Not packed')", "insert into INGREDIENTSPLU values (101, 101, 'Apple, sugar')",
+                "insert into DISCOUNTPLU values (102, 102, 1, 2.25, '2024-05-06', '08:00:00', '12:30:00', 'Morning')"))
+            {
+                PLUEdit form = Open();
+                // As the main window joins a form it shows: its communication view runs the queued tasks.
+                form.OnCommunicateView += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), FormatterServices.GetUninitializedObject(typeof(Main)), "ShowCommunicateView");
+                Select(Grid(form), 0, 1);
+                Ui.Call(form, "InsertSelectedRows");
+                string[] plus = null, kept = null;
+                OnScale(folder => { }, () => Ui.Call(form, "SendPackages"), folder =>
+                {
+                    plus = File.ReadAllLines(Path.Combine(folder, "TPLU.txt"))
+                        .Select(r => string.Join(" ", r.Split('\t').Where(f => new[] { "lfCode", "code", "dept", "name1", "name2", "price", "limtMaxPrice" }.Contains(f.Split('=')[0]))))
+                        .OrderBy(r => r).ToArray();
+                    kept = new[] { "TOtherMsg", "TIngredient", "TDiscount" }.Select(t => File.ReadAllText(Path.Combine(folder, t + ".txt"))).ToArray();
+                });
+                Assert.Equal(new[] { "lfCode=101 dept=3 code=11 name1=Apple name2=Red price=2.5 limtMaxPrice=9", "lfCode=102 dept=4 code=12 name1=Pear name2= price=3 limtMaxPrice=0" }, plus);
+                Assert.Equal(new[] { "lfCode=101\ttext=Keep cool\n", "lfCode=101\ttext=Apple, sugar\n",
+                    "lfCode=102\titype=1\tbargainprice=2.25\tbargainstarttime=2024-05-06 08:00:00\tbargainendtime=2024-05-06 12:30:00\tName=Morning\n" }, kept);
+                Assert.Equal("", Query("select * from PLUPACK"));
+            }
+        }
+
+        [Fact]
+        public void ExportsThePlusToAUsbDriveAndImportsThemBack()
+        {
+            using (TestDb.WithSchema())
+            {
+                PLUEdit form = Open();
+                foreach (string[] plu in new[] { new[] { "101", "Apple", "2.5" }, new[] { "102", "Pear", "3" } })
+                {
+                    Ui.Call(form, "OnNewToolClick");
+                    Fields(form, plu[0], plu[1], plu[2]);
+                    Ui.Call(form, "OnFirstToolClick");
+                }
+                // The folder, mounted under /media, stands for the removable drive.
+                string folder = Path.Combine(Path.GetTempPath(), "usb" + Guid.NewGuid().ToString("N"));
+                string drive = "/media/plu" + Guid.NewGuid().ToString("N");
                 Directory.CreateDirectory(folder);
-                File.WriteAllLines(Path.Combine(folder, "TPLU.txt"), new[] { "lfCode=7\tname1=Kiwi\tprice=1.5", "lfCode=8\tname1=Fig\tprice=2" });
-                ScaleListener scale = new ScaleListener(5002, folder);
-                scale.Start();
+                Directory.CreateDirectory(drive);
+                ScaleTests.Command("mount", "--bind " + folder + " " + drive);
                 try
                 {
-                    OnDialog(f =>
-                    {
-                        Ui.Field<CheckBox>(f, "selectAllCheckBox").Checked = true;
-                        Ui.Field<Button>(f, "okButton").PerformClick();
-                    });
-                    OnDialog(f => f is CommunicateView && PublicDefine.TaskManager1.IsCloseed, f => f.Close());
-                    Ui.Call(form, "AddDeviceTask");
+                    Ui.Answering(() => Ui.Call(form, "ExportPluToUsb"));
+                    Assert.Equal(1024, new FileInfo(Path.Combine(folder, "Label.plu")).Length);
+                    Ui.Answering(() => Ui.Call(form, "ImportPluFromUsb"));
                 }
                 finally
                 {
-                    scale.Stop();
+                    ScaleTests.Command("umount", drive);
+                    Directory.Delete(drive);
                     Directory.Delete(folder, true);
                 }
-                Assert.Equal("7 Kiwi 1.5|8 Fig 2|", Query("select lfCode, name1, price from FPlu order by lfCode"));
+                Assert.Equal("101 Apple 2.5|102 Pear 3|", Query("select lfcode, name1, price from aPA903CH order by lfcode"));
             }
         }
 
@@ -256,6 +302,36 @@ namespace PLUManager.Tests
             boxes.First(c => c.Items.Count == 2).SelectedIndex = type;
             boxes.First(c => c.Items.Count != 2).Text = file;
             dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+        }
+
+        /// <summary>
+        /// Runs step against the stand-in scale on its folder (given first by give), every scale ticked in the
+        /// communication window and the communication view closed once its jobs are done; read sees the folder after.
+        /// </summary>
+        void OnScale(Action<string> give, Action step, Action<string> read)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "scale" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            give(folder);
+            ScaleListener scale = new ScaleListener(5002, folder);
+            scale.Start();
+            try
+            {
+                OnDialog(f =>
+                {
+                    Ui.Field<CheckBox>(f, "selectAllCheckBox").Checked = true;
+                    Ui.Field<Button>(f, "okButton").PerformClick();
+                });
+                OnDialog(f => f is CommunicateView && PublicDefine.TaskManager1.IsCloseed, f => f.Close());
+                step();
+                scale.Stop();
+                read(folder);
+            }
+            finally
+            {
+                scale.Stop();
+                Directory.Delete(folder, true);
+            }
         }
 
         void OnDialog(Action<Form> act)

@@ -211,7 +211,7 @@ namespace PLUManager.Tests
             return sale;
         }
 
-        static void Command(string name, string arguments)
+        internal static void Command(string name, string arguments)
         {
             System.Diagnostics.Process p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(name, arguments) { UseShellExecute = false });
             p.WaitForExit();

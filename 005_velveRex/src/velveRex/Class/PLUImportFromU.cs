@@ -122,7 +122,7 @@ namespace velveRex.Class
                     foreach (PLUClass PluCls in PublicDefine.PluList)
                     {
                         pos++;
-                        SQLCMD = "INSERT INTO aPA903CH(lfcode,code,barcode,dept,name1,name2,price,pricetype,barcode1,barcode2,packagedate,vailddate,saledate,label1,label2,unitweight,overprice,ingredients,othermsg,discount,tareweight,icetbl,ishour,limitprice,printVailddate,printPackagedate,printPackagetime,printSaledate,printSaletime,overdiscountCheck,fixweight,tareidx,tarechk,fixprice,groupno)"
+                        SQLCMD = "INSERT INTO aPA903CH(lfcode,code,barcode,dept,name1,name2,price,pricetype,barcode1,barcode2,packagedate,vailddate,saledate,created,modified,label1,label2,unitweight,overprice,ingredients,othermsg,discount,tareweight,icetbl,limitprice,printVailddate,printPackagedate,printPackagetime,printSaledate,printSaletime,overdiscountCheck,fixweight,tareidx,tarechk,fixprice,groupno,ishour)"
                                    + " VALUES("
                                    + (string.IsNullOrEmpty(PluCls.lfcode.ToString()) ? PublicDefine.NullInt : PluCls.lfcode.ToString()) + ","
                                    + PublicDefine.QuotedStr(PluCls.code == null ? "" : PluCls.code.ToString()) + ","

@@ -157,10 +157,10 @@ namespace velveRex.Class
         {
             string recvStr = string.Empty;
 
-            recvStr = System.Text.Encoding.Default.GetString(bytes);
+            recvStr = System.Text.Encoding.Default.GetString(bytes).TrimEnd('\0');
 
-            // '#' marks the end of the text field, and anything after it is dropped. Decoding uses
-            // the system default code page.
+            // '#' or the zero padding marks the end of the text field, and anything after it is
+            // dropped. Decoding uses the system default code page.
             int endIndex = recvStr.IndexOf("#");
             if (endIndex > -1)
                 recvStr = recvStr.Substring(0, endIndex);
