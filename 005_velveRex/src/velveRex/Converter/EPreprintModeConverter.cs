@@ -6,21 +6,11 @@ namespace velveRex.Converter
     /// <summary>
     /// Preprint modes of EDeviceInfo, in the order of their stored codes 0, 1, 2.
     /// </summary>
-    public class EPreprintModeConverter : StringConverter
+    public class EPreprintModeConverter : ChoiceConverter
     {
-        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
+        protected override string[] Choices(ITypeDescriptorContext context)
         {
-            return true;
-        }
-
-        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
-        {
-            return true;
-        }
-
-        public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
-        {
-            return new StandardValuesCollection(new string[] { "不预印", "预印", "自动" });
+            return new string[] { "不预印", "预印", "自动" };
         }
     }
 }

@@ -5,21 +5,11 @@ namespace velveRex.Converter
     /// <summary>
     /// Decimal places of the unit price, like AmountDotConverter for the total.
     /// </summary>
-    public class InputDotConverter : Int16Converter
+    public class InputDotConverter : NumberChoiceConverter
     {
-        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
+        protected override int[] Choices(ITypeDescriptorContext context)
         {
-            return true;
-        }
-
-        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
-        {
-            return true;
-        }
-
-        public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
-        {
-            return new StandardValuesCollection(new int[] { 0, 1, 2, 3 });
+            return new int[] { 0, 1, 2, 3 };
         }
     }
 }

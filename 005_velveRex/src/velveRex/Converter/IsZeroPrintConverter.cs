@@ -6,25 +6,15 @@ namespace velveRex.Converter
     /// <summary>
     /// Yes or No for printing at zero weight (DeviceInfo), as Machineedit saves it.
     /// </summary>
-    public class IsZeroPrintConverter : StringConverter
+    public class IsZeroPrintConverter : ChoiceConverter
     {
-        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
+        protected override string[] Choices(ITypeDescriptorContext context)
         {
-            return true;
-        }
-
-        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
-        {
-            return true;
-        }
-
-        public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
-        {
-            return new StandardValuesCollection(new string[]
+            return new string[]
             {
                 PublicDefine.translatelanguage1.TrMsg("Yes", "是"),
                 PublicDefine.translatelanguage1.TrMsg("No", "否")
-            });
+            };
         }
     }
 }

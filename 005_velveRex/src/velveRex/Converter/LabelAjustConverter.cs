@@ -6,24 +6,14 @@ namespace velveRex.Converter
     /// <summary>
     /// Label position adjustments; the position is the stored code (see Machineedit.GetLabelAjustTexts and EMachineedit).
     /// </summary>
-    public class LabelAjustConverter : StringConverter
+    public class LabelAjustConverter : ChoiceConverter
     {
-        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
-        {
-            return true;
-        }
-
-        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
-        {
-            return true;
-        }
-
-        public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
+        protected override string[] Choices(ITypeDescriptorContext context)
         {
             // EDeviceInfo keeps its own texts (EMachineedit); DeviceInfo uses Machineedit's.
             if (context != null && context.Instance is EDeviceInfo)
-                return new StandardValuesCollection(new string[] { "0mm", "1mm", "2mm", "3mm", "4mm", "5mm", "6mm", "7mm", "8mm", "9mm", "10mm" });
-            return new StandardValuesCollection(new string[]
+                return new string[] { "0mm", "1mm", "2mm", "3mm", "4mm", "5mm", "6mm", "7mm", "8mm", "9mm", "10mm" };
+            return new string[]
             {
                 PublicDefine.translatelanguage1.TrMsg("Up 4", "上调4"),
                 PublicDefine.translatelanguage1.TrMsg("Up 5", "上调5"),
@@ -36,7 +26,7 @@ namespace velveRex.Converter
                 PublicDefine.translatelanguage1.TrMsg("D 3", "下调3"),
                 PublicDefine.translatelanguage1.TrMsg("Left", "左调"),
                 PublicDefine.translatelanguage1.TrMsg("Left 2", "左上调")
-            });
+            };
         }
     }
 }

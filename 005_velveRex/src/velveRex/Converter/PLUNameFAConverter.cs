@@ -6,29 +6,19 @@ namespace velveRex.Converter
     /// <summary>
     /// PLU name alignment types, in the order of their stored codes 0, 1, 2.
     /// </summary>
-    public class PLUNameFAConverter : StringConverter
+    public class PLUNameFAConverter : ChoiceConverter
     {
-        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
-        {
-            return true;
-        }
-
-        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
-        {
-            return true;
-        }
-
-        public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
+        protected override string[] Choices(ITypeDescriptorContext context)
         {
             // EDeviceInfo keeps its own texts (EMachineedit); DeviceInfo uses Machineedit's.
             if (context != null && context.Instance is EDeviceInfo)
-                return new StandardValuesCollection(new string[] { "小字体", "中字体", "大字体" });
-            return new StandardValuesCollection(new string[]
+                return new string[] { "小字体", "中字体", "大字体" };
+            return new string[]
             {
                 PublicDefine.translatelanguage1.TrMsg("First", "完整字符"),
                 PublicDefine.translatelanguage1.TrMsg("Only", "前5个字符"),
                 PublicDefine.translatelanguage1.TrMsg("Last", "后5个字符")
-            });
+            };
         }
     }
 }

@@ -6,46 +6,26 @@ namespace velveRex.Converter
     /// <summary>
     /// Paper types of DeviceInfo, in the texts Machineedit shows and saves.
     /// </summary>
-    public class PaperTypeConverter : StringConverter
+    public class PaperTypeConverter : ChoiceConverter
     {
-        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
+        protected override string[] Choices(ITypeDescriptorContext context)
         {
-            return true;
-        }
-
-        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
-        {
-            return true;
-        }
-
-        public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
-        {
-            return new StandardValuesCollection(new string[]
+            return new string[]
             {
                 PublicDefine.translatelanguage1.TrMsg("Gap Paper", "间隔纸"),
                 PublicDefine.translatelanguage1.TrMsg("Universal Paper", "整张纸")
-            });
+            };
         }
     }
 
     /// <summary>
     /// Paper types of EDeviceInfo, as EMachineedit saves them (label paper is 0).
     /// </summary>
-    public class EPaperTypeConverter : StringConverter
+    public class EPaperTypeConverter : ChoiceConverter
     {
-        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
+        protected override string[] Choices(ITypeDescriptorContext context)
         {
-            return true;
-        }
-
-        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
-        {
-            return true;
-        }
-
-        public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
-        {
-            return new StandardValuesCollection(new string[] { "标签纸", "连续纸" });
+            return new string[] { "标签纸", "连续纸" };
         }
     }
 }

@@ -6,21 +6,11 @@ namespace velveRex.Converter
     /// <summary>
     /// Rounding ways of DeviceInfo; the position is the stored code 0..9 (see Machineedit.GetRoundTypeTexts).
     /// </summary>
-    public class RoundTypeConverter : StringConverter
+    public class RoundTypeConverter : ChoiceConverter
     {
-        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
+        protected override string[] Choices(ITypeDescriptorContext context)
         {
-            return true;
-        }
-
-        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
-        {
-            return true;
-        }
-
-        public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
-        {
-            return new StandardValuesCollection(new string[]
+            return new string[]
             {
                 PublicDefine.translatelanguage1.TrMsg("Under", "舍弃"),
                 PublicDefine.translatelanguage1.TrMsg("Five", "五舍六入"),
@@ -32,28 +22,18 @@ namespace velveRex.Converter
                 PublicDefine.translatelanguage1.TrMsg("Eleven", "十一舍十二入"),
                 PublicDefine.translatelanguage1.TrMsg("Twelve", "十二舍十三入"),
                 PublicDefine.translatelanguage1.TrMsg("Thirteen", "十三舍十四入")
-            });
+            };
         }
     }
 
     /// <summary>
     /// Rounding ways of EDeviceInfo; "方式N" is stored as code N.
     /// </summary>
-    public class ERoundTypeConverter : StringConverter
+    public class ERoundTypeConverter : ChoiceConverter
     {
-        public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
+        protected override string[] Choices(ITypeDescriptorContext context)
         {
-            return true;
-        }
-
-        public override bool GetStandardValuesExclusive(ITypeDescriptorContext context)
-        {
-            return true;
-        }
-
-        public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
-        {
-            return new StandardValuesCollection(new string[] { "方式0", "方式1", "方式2", "方式3", "方式4", "方式5", "方式6", "方式7", "方式8", "方式9" });
+            return new string[] { "方式0", "方式1", "方式2", "方式3", "方式4", "方式5", "方式6", "方式7", "方式8", "方式9" };
         }
     }
 }
