@@ -19,8 +19,6 @@ namespace PLUManager
         private object fieldFormatId;
         private System.ComponentModel.IContainer components;
         private ToolStrip funcToolStrip;
-        private ToolStripButton reloadToolStripButton;
-        private ToolStripButton saveToolStripButton;
         private SplitContainer splitContainer;
         private DataGridView formatView;
         private DataGridView fieldView;
@@ -167,49 +165,16 @@ namespace PLUManager
 
         private void InitializeComponent()
         {
-            this.funcToolStrip = new System.Windows.Forms.ToolStrip();
-            this.reloadToolStripButton = new System.Windows.Forms.ToolStripButton();
-            this.saveToolStripButton = new System.Windows.Forms.ToolStripButton();
+            this.funcToolStrip = FormBase.SettingToolStrip.Create(this.reloadToolStripButton_Click, this.saveToolStripButton_Click, null);
             this.splitContainer = new System.Windows.Forms.SplitContainer();
             this.formatView = new System.Windows.Forms.DataGridView();
             this.fieldView = new System.Windows.Forms.DataGridView();
-            this.funcToolStrip.SuspendLayout();
             this.splitContainer.Panel1.SuspendLayout();
             this.splitContainer.Panel2.SuspendLayout();
             this.splitContainer.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.formatView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.fieldView)).BeginInit();
             this.SuspendLayout();
-            // 
-            // funcToolStrip
-            // 
-            this.funcToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.reloadToolStripButton,
-            this.saveToolStripButton});
-            this.funcToolStrip.Location = new System.Drawing.Point(0, 0);
-            this.funcToolStrip.Name = "funcToolStrip";
-            this.funcToolStrip.Size = new System.Drawing.Size(627, 40);
-            this.funcToolStrip.TabIndex = 5;
-            // 
-            // reloadToolStripButton
-            // 
-            this.reloadToolStripButton.Image = PLUManager.Properties.Resources.Reload;
-            this.reloadToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.reloadToolStripButton.Name = "reloadToolStripButton";
-            this.reloadToolStripButton.Size = new System.Drawing.Size(36, 37);
-            this.reloadToolStripButton.Text = "Reload";
-            this.reloadToolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.reloadToolStripButton.Click += new System.EventHandler(this.reloadToolStripButton_Click);
-            // 
-            // saveToolStripButton
-            // 
-            this.saveToolStripButton.Image = PLUManager.Properties.Resources.Save;
-            this.saveToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.saveToolStripButton.Name = "saveToolStripButton";
-            this.saveToolStripButton.Size = new System.Drawing.Size(36, 37);
-            this.saveToolStripButton.Text = "Save";
-            this.saveToolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.saveToolStripButton.Click += new System.EventHandler(this.saveToolStripButton_Click);
             // 
             // splitContainer
             // 
@@ -250,8 +215,6 @@ namespace PLUManager
             this.Name = "ConvertSetting";
             this.Text = "ConvertSetting";
             this.Load += new System.EventHandler(this.ConvertSetting_Load);
-            this.funcToolStrip.ResumeLayout(false);
-            this.funcToolStrip.PerformLayout();
             this.splitContainer.Panel1.ResumeLayout(false);
             this.splitContainer.Panel2.ResumeLayout(false);
             this.splitContainer.ResumeLayout(false);

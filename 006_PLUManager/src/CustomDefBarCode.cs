@@ -18,10 +18,6 @@ namespace PLUManager
         private barcodeitems items;
         private System.ComponentModel.IContainer components;
         private ToolStrip funcToolStrip;
-        private ToolStripButton reloadToolStripButton;
-        private ToolStripButton saveToolStripButton;
-        private ToolStripSeparator toolStripSeparator1;
-        private ToolStripButton communicateToolStripButton;
         private DataGridView barCodeView;
         private DataGridViewTextBoxColumn itemColumn;
         private DataGridViewTextBoxColumn lenColumn;
@@ -161,11 +157,7 @@ namespace PLUManager
 
         private void InitializeComponent()
         {
-            this.funcToolStrip = new System.Windows.Forms.ToolStrip();
-            this.reloadToolStripButton = new System.Windows.Forms.ToolStripButton();
-            this.saveToolStripButton = new System.Windows.Forms.ToolStripButton();
-            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.communicateToolStripButton = new System.Windows.Forms.ToolStripButton();
+            this.funcToolStrip = FormBase.SettingToolStrip.Create(this.reloadToolStripButton_Click, this.saveToolStripButton_Click, this.communicateToolStripButton_Click);
             this.barCodeView = new System.Windows.Forms.DataGridView();
             this.itemColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lenColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -173,56 +165,8 @@ namespace PLUManager
             this.chkSumColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.valueColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.commandColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.funcToolStrip.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.barCodeView)).BeginInit();
             this.SuspendLayout();
-            // 
-            // funcToolStrip
-            // 
-            this.funcToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.reloadToolStripButton,
-            this.saveToolStripButton,
-            this.toolStripSeparator1,
-            this.communicateToolStripButton});
-            this.funcToolStrip.Location = new System.Drawing.Point(0, 0);
-            this.funcToolStrip.Name = "funcToolStrip";
-            this.funcToolStrip.Size = new System.Drawing.Size(627, 40);
-            this.funcToolStrip.TabIndex = 5;
-            // 
-            // reloadToolStripButton
-            // 
-            this.reloadToolStripButton.Image = PLUManager.Properties.Resources.Reload;
-            this.reloadToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.reloadToolStripButton.Name = "reloadToolStripButton";
-            this.reloadToolStripButton.Size = new System.Drawing.Size(36, 37);
-            this.reloadToolStripButton.Text = "Reload";
-            this.reloadToolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.reloadToolStripButton.Click += new System.EventHandler(this.reloadToolStripButton_Click);
-            // 
-            // saveToolStripButton
-            // 
-            this.saveToolStripButton.Image = PLUManager.Properties.Resources.Save;
-            this.saveToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.saveToolStripButton.Name = "saveToolStripButton";
-            this.saveToolStripButton.Size = new System.Drawing.Size(36, 37);
-            this.saveToolStripButton.Text = "Save";
-            this.saveToolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.saveToolStripButton.Click += new System.EventHandler(this.saveToolStripButton_Click);
-            // 
-            // toolStripSeparator1
-            // 
-            this.toolStripSeparator1.Name = "toolStripSeparator1";
-            this.toolStripSeparator1.Size = new System.Drawing.Size(6, 40);
-            // 
-            // communicateToolStripButton
-            // 
-            this.communicateToolStripButton.Image = PLUManager.Properties.Resources.communication;
-            this.communicateToolStripButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.communicateToolStripButton.Name = "communicateToolStripButton";
-            this.communicateToolStripButton.Size = new System.Drawing.Size(60, 37);
-            this.communicateToolStripButton.Text = "Write";
-            this.communicateToolStripButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.communicateToolStripButton.Click += new System.EventHandler(this.communicateToolStripButton_Click);
             // 
             // barCodeView
             // 
@@ -294,8 +238,6 @@ namespace PLUManager
             this.Name = "CustomDefBarCode";
             this.Text = "CustomDefBarCode";
             this.Load += new System.EventHandler(this.CustomDefBarCode_Load);
-            this.funcToolStrip.ResumeLayout(false);
-            this.funcToolStrip.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.barCodeView)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
