@@ -797,9 +797,7 @@ namespace PLUManager
                 driveInfo = new System.IO.DriveInfo(str);
 
                 //判断是否为移动设备
-                // Mono reports no drive as removable on Linux, which mounts removable drives
-                // under /media (or /run/media).
-                if (driveInfo.DriveType == DriveType.Removable || driveInfo.Name.StartsWith("/media/") || driveInfo.Name.StartsWith("/run/media/"))
+                if (IOHelper.IsRemovable(driveInfo))
                 {
                     string[] path = System.IO.Directory.GetFiles(driveInfo.RootDirectory.ToString());
 

@@ -195,7 +195,7 @@ namespace PLUManager
             foreach (string drive in drives)
             {
                 CurrentDrive = new DriveInfo(drive);
-                if (CurrentDrive.DriveType == DriveType.Removable || CurrentDrive.Name.StartsWith("/media/") || CurrentDrive.Name.StartsWith("/run/media/"))
+                if (IOHelper.IsRemovable(CurrentDrive))
                 {
                     string[] files = Directory.GetFiles(CurrentDrive.RootDirectory.ToString());
                     foreach (string file in files)
@@ -427,7 +427,7 @@ namespace PLUManager
             foreach (string drive in drives)
             {
                 CurrentDrive = new DriveInfo(drive);
-                if (CurrentDrive.DriveType == DriveType.Removable || CurrentDrive.Name.StartsWith("/media/") || CurrentDrive.Name.StartsWith("/run/media/"))
+                if (IOHelper.IsRemovable(CurrentDrive))
                 {
                     UsbFilePath = Path.Combine(CurrentDrive.RootDirectory.ToString(), "Label.plu");
                     break;

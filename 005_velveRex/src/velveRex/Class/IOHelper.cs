@@ -16,5 +16,14 @@ namespace velveRex.Class
         {
             Directory.CreateDirectory(path);
         }
+
+        /// <summary>
+        /// A removable drive. Mono reports no drive as removable on Linux, which mounts removable
+        /// drives under /media (or /run/media).
+        /// </summary>
+        public static bool IsRemovable(DriveInfo drive)
+        {
+            return drive.DriveType == DriveType.Removable || drive.Name.StartsWith("/media/") || drive.Name.StartsWith("/run/media/");
+        }
     }
 }
