@@ -111,17 +111,17 @@ namespace PLUManager.Tests
                 PanelLayout keys = Ui.Field<PanelLayout>(form, "priAutoAlignBtn");
                 keys.SelectedButtons.Add(keys.Buttons[0]);
                 keys.SelectedButtons.Add(keys.Buttons[1]);
-                OnDialog(f => { DataGridView g = Ui.Field<DataGridView>(f, "pluGrid"); g.ClearSelection(); g.Rows[0].Selected = g.Rows[1].Selected = true; Ui.Field<Button>(f, "okButton").PerformClick(); });
+                Ui.OnDialog(f => { DataGridView g = Ui.Field<DataGridView>(f, "pluGrid"); g.ClearSelection(); g.Rows[0].Selected = g.Rows[1].Selected = true; Ui.Field<Button>(f, "okButton").PerformClick(); });
                 Ui.Call(form, "MenuStripMouseHover", Ui.Field<ToolStripItem>(form, "tmPLUs"), EventArgs.Empty);
                 keys.SelectedButtons.RemoveAt(1);
-                OnDialog(f => { DataGridView g = Ui.Field<DataGridView>(f, "pluGrid"); g.ClearSelection(); g.Rows[2].Selected = true; Ui.Field<Button>(f, "okButton").PerformClick(); });
+                Ui.OnDialog(f => { DataGridView g = Ui.Field<DataGridView>(f, "pluGrid"); g.ClearSelection(); g.Rows[2].Selected = true; Ui.Field<Button>(f, "okButton").PerformClick(); });
                 Ui.Call(form, "MenuStripMouseHover", Ui.Field<ToolStripItem>(form, "tmDownPLUs"), EventArgs.Empty);
                 Ui.Field<FontDialog>(form, "fd").Font = new Font("DejaVu Sans", 14, FontStyle.Bold);
                 Ui.Field<FontDialog>(form, "fd").Color = Color.Red;
-                OnDialog(f => f.DialogResult = DialogResult.OK);
+                Ui.OnDialog(f => f.DialogResult = DialogResult.OK);
                 Ui.Call(form, "MenuStripMouseHover", Ui.Field<ToolStripItem>(form, "tmUpCaptionFont"), EventArgs.Empty);
                 Ui.Field<ColorDialog>(form, "cd").Color = Color.Yellow;
-                OnDialog(f => f.DialogResult = DialogResult.OK);
+                Ui.OnDialog(f => f.DialogResult = DialogResult.OK);
                 Ui.Call(form, "MenuStripMouseHover", Ui.Field<ToolStripItem>(form, "tmUpBackColor"), EventArgs.Empty);
                 List<string> said = Answer(DialogResult.OK);
                 Ui.Call(form, "SaveToolStripButtonClick");
@@ -170,12 +170,12 @@ namespace PLUManager.Tests
                 Assert.Equal("Pear", keys.Buttons[1].UpCaption);
 
                 string other = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dat");
-                ChooseFile(other);
+                Ui.OnDialog(f => Ui.Choose(f, other));
                 Ui.Call(form, "ToolStripButton11Click");
                 Assert.Equal(142, new DbClass().ReadRowsCount("select * from PLU_Hotkey"));
                 Ui.Call(form, "ToolStripButton9Click");
                 Assert.Equal("", keys.Buttons[1].UpCaption + keys.Buttons[1].UpCode);
-                ChooseFile(other);
+                Ui.OnDialog(f => Ui.Choose(f, other));
                 Ui.Call(form, "OpenToolStripButtonClick");
                 Assert.Equal("Pear 102", keys.Buttons[1].UpCaption + " " + keys.Buttons[1].UpCode);
                 File.Delete(other);
@@ -345,43 +345,6 @@ namespace PLUManager.Tests
             return text;
         }
 
-        /// <summary>Runs act on the next modal window once it shows; act closes it.</summary>
-        void OnDialog(Action<Form> act)
-        {
-            OnDialog(f => { act(f); return true; });
-        }
-
-        /// <summary>Offers each modal window to act until act says it is done with it.</summary>
-        void OnDialog(Func<Form, bool> act)
-        {
-            HashSet<Form> seen = new HashSet<Form>(Dialogs());
-            Timer timer = new Timer { Interval = 50 };
-            made.Add(timer);
-            timer.Tick += delegate
-            {
-                foreach (Form f in Dialogs())
-                    if (!seen.Contains(f) && f.Visible && act(f))
-                    {
-                        seen.Add(f);
-                        timer.Stop();
-                        timer.Dispose();
-                        return;
-                    }
-            };
-            timer.Start();
-        }
-
-        /// <summary>Types the name into the next file dialog and presses its Open/Save button.</summary>
-        void ChooseFile(string name)
-        {
-            OnDialog(f =>
-            {
-                FileDialog dialog = Ui.Field<FileDialog>(f, "owner");
-                Ui.Field<ComboBox>(dialog, "fileNameComboBox").Text = name;
-                Ui.Field<Button>(dialog, "openSaveButton").PerformClick();
-            });
-        }
-
         static List<Form> Dialogs()
         {
             List<Form> list = new List<Form>();
@@ -421,22 +384,15 @@ namespace PLUManager.Tests
             scale.Start();
             try
             {
-                OnDialog(f =>
+                Ui.OnDialog(f => f is CommunicateWindow, f =>
                 {
-                    if (!(f is CommunicateWindow)) return false;
                     Ui.Field<CheckBox>(f, "selectAllCheckBox").Checked = true;
                     Ui.Field<Button>(f, "okButton").PerformClick();
-                    return true;
                 });
                 form.OnCommunicateView += delegate
                 {
                     if (PublicDefine.CmmView == null) PublicDefine.CmmView = new CommunicateView();
-                    OnDialog(f =>
-                    {
-                        if (!(f is CommunicateView) || !PublicDefine.TaskManager1.IsCloseed) return false;
-                        f.Close();
-                        return true;
-                    });
+                    Ui.OnDialog(f => f is CommunicateView && PublicDefine.TaskManager1.IsCloseed, f => f.Close());
                     PublicDefine.CmmView.Execute();
                     PublicDefine.CmmView.ShowDialog();
                 };

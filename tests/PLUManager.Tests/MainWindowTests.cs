@@ -70,7 +70,7 @@ namespace PLUManager.Tests
         {
             TestDb chosen = Db("INSERT INTO Department (SN, Name) VALUES (1, 'chosen')");
             Main main = Start(Db("INSERT INTO Department (SN, Name) VALUES (1, 'first')"));
-            answers[typeof(OpenFileDialog)] = f => Pick(f, chosen.File);
+            answers[typeof(OpenFileDialog)] = f => Ui.Choose(f, chosen.File);
             Ui.Call(main, "SelectAccessDb_Click");
 
             Assert.Equal(chosen.File, new inifiles(ini).IniReadValue("postmanconfig", "dbpath", ""));
@@ -235,13 +235,6 @@ namespace PLUManager.Tests
             for (int i = 0; i < boxes.Length; i += 2)
                 Ui.Field<TextBox>(dialog, boxes[i]).Text = boxes[i + 1];
             Ui.Call(dialog, "okButton_Click");
-        }
-
-        static void Pick(Form dialogForm, string file)
-        {
-            FileDialog dialog = Ui.Field<FileDialog>(dialogForm, "owner");
-            Ui.Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
-            Ui.Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
         }
 
         /// <summary>

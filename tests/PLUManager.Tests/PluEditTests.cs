@@ -90,7 +90,7 @@ namespace PLUManager.Tests
                 string file = Path.Combine(Path.GetTempPath(), "grid" + Guid.NewGuid().ToString("N"));
                 foreach (int type in new[] { 0, 1 })
                 {
-                    OnDialog(f => SaveAs(f, file, type));
+                    Ui.OnDialog(f => Ui.Choose(f, file, type));
                     Ui.Call(form, "ExportGrid");
                 }
                 string[] lines = File.ReadAllLines(file + ".txt");
@@ -148,13 +148,13 @@ namespace PLUManager.Tests
             using (TestDb.WithSchema("insert into aPA903CH (lfcode, name1, price, vailddate) values (7, 'Kiwi', 1.5, 3), (8, 'Fig', 2, 5)"))
             {
                 PLUEdit form = Open();
-                OnDialog(f => Pick(f, 1));
+                Ui.OnDialog(f => Pick(f, 1));
                 Ui.Call(form, "SelectFirstPlu");
                 Assert.Equal("8 Fig 2 5", Box(form, "LfCodeBox") + " " + Box(form, "NameBox") + " " + Box(form, "PriceBox") + " " + Box(form, "startTextBox"));
-                OnDialog(f => Pick(f, 0));
+                Ui.OnDialog(f => Pick(f, 0));
                 Ui.Call(form, "SelectSecondPlu");
                 Assert.Equal("7 Kiwi", Box(form, "LfCodeBox") + " " + Box(form, "SecondNameBox"));
-                OnDialog(f => Pick(f, 1));
+                Ui.OnDialog(f => Pick(f, 1));
                 Ui.Call(form, "SearchItem");
                 Assert.Equal("8", Ui.Field<TextBox>(form, "customLimitTextBox").Text);
             }
@@ -295,15 +295,6 @@ namespace PLUManager.Tests
             Ui.Field<Button>(picker, "okButton").PerformClick();
         }
 
-        /// <summary>Fills the save dialog with a file name and a file type and presses Save.</summary>
-        static void SaveAs(Form dialog, string file, int type)
-        {
-            ComboBox[] boxes = dialog.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ToArray();
-            boxes.First(c => c.Items.Count == 2).SelectedIndex = type;
-            boxes.First(c => c.Items.Count != 2).Text = file;
-            dialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-        }
-
         /// <summary>
         /// Runs step against the stand-in scale on its folder (given first by give), every scale ticked in the
         /// communication window and the communication view closed once its jobs are done; read sees the folder after.
@@ -317,12 +308,12 @@ namespace PLUManager.Tests
             scale.Start();
             try
             {
-                OnDialog(f =>
+                Ui.OnDialog(f =>
                 {
                     Ui.Field<CheckBox>(f, "selectAllCheckBox").Checked = true;
                     Ui.Field<Button>(f, "okButton").PerformClick();
                 });
-                OnDialog(f => f is CommunicateView && PublicDefine.TaskManager1.IsCloseed, f => f.Close());
+                Ui.OnDialog(f => f is CommunicateView && PublicDefine.TaskManager1.IsCloseed, f => f.Close());
                 step();
                 scale.Stop();
                 read(folder);
@@ -332,27 +323,6 @@ namespace PLUManager.Tests
                 scale.Stop();
                 Directory.Delete(folder, true);
             }
-        }
-
-        void OnDialog(Action<Form> act)
-        {
-            OnDialog(f => true, act);
-        }
-
-        /// <summary>Runs act on the first new modal window that is shown and that wanted accepts.</summary>
-        void OnDialog(Func<Form, bool> wanted, Action<Form> act)
-        {
-            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>().Where(f => f.Modal));
-            Timer timer = new Timer { Interval = 50 };
-            made.Add(timer);
-            timer.Tick += delegate
-            {
-                Form found = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !seen.Contains(f) && wanted(f));
-                if (found == null) return;
-                timer.Stop();
-                act(found);
-            };
-            timer.Start();
         }
     }
 }

@@ -467,11 +467,7 @@ namespace PLUManager.Tests
                     if (PublicDefine.TaskManager1.IsCloseed) f.Close();
                 }
                 else if (f.GetType().Name == "DialogForm")
-                {
-                    FileDialog dialog = Ui.Field<FileDialog>(f, "owner");
-                    Ui.Field<ComboBox>(dialog, "fileNameComboBox").Text = pick;
-                    Ui.Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
-                }
+                    Ui.Choose(f, pick);
             }
         }
     }
