@@ -195,6 +195,9 @@ CREATE TABLE customer_Scale (ID integer, DeviceName text, ConnectType integer, C
     IsContinueClean integer, DisplayTimeOut integer, Memo text, OldDeviceIP text);
 CREATE TABLE PLU_ConnectType (ID integer, Name text);
 CREATE TABLE PLU_DepartmentType (IndexID integer, IndexName text);
+-- The scale type: the type menu lists PLU_DepartmentType and the save looks the name up in PLU_ConnectType.
+INSERT INTO PLU_ConnectType VALUES (1, '条码秤');
+INSERT INTO PLU_DepartmentType VALUES (1, '条码秤');
 
 -- Label scales: EMachineedit.cs writes cmmmode and lists T_CMMMode.
 CREATE TABLE cmmmode (AID integer, ADeviceName text, ATypeID integer, AMode integer, AComName text,

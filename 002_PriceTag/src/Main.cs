@@ -997,7 +997,7 @@ namespace PriceTag
                                                         if (!(string.IsNullOrEmpty(ba.UpCaption)))
                                                         {
                                                             flags = true;
-                                                            sendBytes = Encoding.Default.GetBytes(BuildUpLabelPacket(drs[0]["Num"].ToString(), drs[0]["UpCode"].ToString(), drs[0]["Uppric"].ToString(), drs[0]["upMemPric"].ToString(), da.Unit, drs[0]["UPUnitweight"].ToString(), drs[0]["DownpPric"].ToString()));
+                                                            sendBytes = Encoding.Default.GetBytes(BuildUpLabelPacket(drs[0]["Num"].ToString(), drs[0]["UpCode"].ToString(), drs[0]["Uppric"].ToString(), drs[0]["upMemPric"].ToString(), da.Unit, drs[0]["UPUnitweight"].ToString(), drs[0]["UpName"].ToString()));
                                                             SendUdp(sendBytes, da.IP); rb_ReceivOK = BuildAck(drs[0]["Num"].ToString(), "b");
                                                             m = 0; while (true)
                                                             {
@@ -1393,12 +1393,12 @@ namespace PriceTag
                                                     {
                                                         if (!(string.IsNullOrEmpty(ba.UpCaption)))
                                                         {
-                                                            com.Write(BuildUpLabelPacket(drs[0]["Num"].ToString(), drs[0]["UpCode"].ToString(), drs[0]["Uppric"].ToString(), drs[0]["upMemPric"].ToString(), da.Unit, drs[0]["UPUnitweight"].ToString(), drs[0]["UpBcolor"].ToString()));
+                                                            com.Write(BuildUpLabelPacket(drs[0]["Num"].ToString(), drs[0]["UpCode"].ToString(), drs[0]["Uppric"].ToString(), drs[0]["upMemPric"].ToString(), da.Unit, drs[0]["UPUnitweight"].ToString(), drs[0]["UpName"].ToString()));
                                                             Thread.Sleep(200);
                                                         }
                                                         if (!(string.IsNullOrEmpty(ba.DownCaption)))
                                                         {
-                                                            com.Write(BuildDownLabelPacket(drs[0]["Num"].ToString(), drs[0]["DownCode"].ToString(), drs[0]["Downpric"].ToString(), drs[0]["DownmemPric"].ToString(), da.Unit, drs[0]["DwonUnitweight"].ToString(), drs[0]["DwonFcolor"].ToString()));
+                                                            com.Write(BuildDownLabelPacket(drs[0]["Num"].ToString(), drs[0]["DownCode"].ToString(), drs[0]["Downpric"].ToString(), drs[0]["DownmemPric"].ToString(), da.Unit, drs[0]["DwonUnitweight"].ToString(), drs[0]["DownName"].ToString()));
                                                             Thread.Sleep(200);
                                                         }
                                                     }
@@ -1669,7 +1669,7 @@ namespace PriceTag
                                                 if (!(string.IsNullOrEmpty(dt.Rows[k]["UpName"].ToString())))
                                                 {
                                                     flags = true;
-                                                    sendBytes = Encoding.Default.GetBytes(BuildUpLabelPacket(dt.Rows[k]["Num"].ToString(), dt.Rows[k]["UpCode"].ToString(), dt.Rows[k]["Uppric"].ToString(), dt.Rows[k]["upMemPric"].ToString(), da.Unit, dt.Rows[k]["UPUnitweight"].ToString(), dt.Rows[k]["UpBcolor"].ToString()));
+                                                    sendBytes = Encoding.Default.GetBytes(BuildUpLabelPacket(dt.Rows[k]["Num"].ToString(), dt.Rows[k]["UpCode"].ToString(), dt.Rows[k]["Uppric"].ToString(), dt.Rows[k]["upMemPric"].ToString(), da.Unit, dt.Rows[k]["UPUnitweight"].ToString(), dt.Rows[k]["UpName"].ToString()));
                                                     SendUdp(sendBytes, da.IP); rb_ReceivOK = BuildAck(dt.Rows[k]["Num"].ToString(), "b");
                                                     m = 0;
                                                     while (true)
@@ -1792,7 +1792,7 @@ namespace PriceTag
                                             IntemCurrCount = IntemCurrCount + 1;
                                             if (!(string.IsNullOrEmpty(dt.Rows[k]["UpName"].ToString())))
                                             {
-                                                com.Write(BuildUpLabelPacket(dt.Rows[k]["Num"].ToString(), dt.Rows[k]["UpCode"].ToString(), dt.Rows[k]["Uppric"].ToString(), dt.Rows[k]["upMemPric"].ToString(), da.Unit, dt.Rows[k]["UPUnitweight"].ToString(), dt.Rows[k]["UpBcolor"].ToString()));
+                                                com.Write(BuildUpLabelPacket(dt.Rows[k]["Num"].ToString(), dt.Rows[k]["UpCode"].ToString(), dt.Rows[k]["Uppric"].ToString(), dt.Rows[k]["upMemPric"].ToString(), da.Unit, dt.Rows[k]["UPUnitweight"].ToString(), dt.Rows[k]["UpName"].ToString()));
                                                 Thread.Sleep(200);
                                             }
                                             if (!(string.IsNullOrEmpty(dt.Rows[k]["DownName"].ToString())))

@@ -230,8 +230,9 @@ namespace PLUManager
         }
 
         /// <summary>
-        /// Login runs inside Load. If it is cancelled, Close runs while isLoggedIn is still false,
-        /// so the closing handler skips the quit prompt.
+        /// Login runs inside Load. If it is cancelled, Close is posted to run once the window is
+        /// shown (a form closed inside Load is disposed before Application.Run shows it), while
+        /// isLoggedIn is still false, so the closing handler skips the quit prompt.
         /// </summary>
         private void Main_Load(object sender, EventArgs e)
         {
@@ -247,7 +248,7 @@ namespace PLUManager
             }
             else
             {
-                Close();
+                BeginInvoke(new MethodInvoker(Close));
             }
 
             // These view items start checked to match the toolbar and status bar, which start
@@ -457,7 +458,7 @@ namespace PLUManager
             if (CmmWind.ShowDialog() == DialogResult.OK)
             {
                 var tasklist = PublicDefine.TaskManager1.AddTask(CmmWind.Items, TaskOption.toRead,
-                                                                 DeviceInterfaceOption.diOTReport);
+                                                                 DeviceInterfaceOption.diOTPLU);
                 if (tasklist.Count == 0) return;
 
                 ShowCommunicateView(sender, e);

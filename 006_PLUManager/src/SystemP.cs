@@ -64,14 +64,28 @@ namespace PLUManager
                 fileTextBox.Text = openDialog.FileName;
         }
 
+        /// <summary>
+        /// False, with the message the other forms show for a missing field, when the label index
+        /// is empty or not a number.
+        /// </summary>
+        private bool IndexGiven()
+        {
+            int index;
+            if (int.TryParse(indexTextBox.Text, out index)) return true;
+            MessageBox.Show(PublicDefine.translatelanguage1.GetMsg("数据请填写完整", "Please fill in all the data"));
+            return false;
+        }
+
         private void okButton_Click(object sender, EventArgs e)
         {
+            if (!IndexGiven()) return;
             SaveData();
             DialogResult = DialogResult.OK;
         }
 
         private void sendButton_Click(object sender, EventArgs e)
         {
+            if (!IndexGiven()) return;
             CommunicateWindow cw = new CommunicateWindow(true, false);
             if (cw.ShowDialog() == DialogResult.OK)
             {

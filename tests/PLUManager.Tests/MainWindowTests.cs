@@ -105,6 +105,15 @@ namespace PLUManager.Tests
         }
 
         [Fact]
+        public void CancelAtTheLoginClosesTheWindowWithoutAsking()
+        {
+            answers[typeof(Login)] = f => f.DialogResult = DialogResult.Cancel;
+            Main main = Start(Db());
+            Assert.True(main.IsDisposed);
+            Assert.Empty(said);
+        }
+
+        [Fact]
         public void CancelledDialogsAndANoChangeNothing()
         {
             TestDb db = Db("INSERT INTO Scale (ID) VALUES (1)", "INSERT INTO Department (SN, Name) VALUES (1, 'Meat')");

@@ -78,14 +78,14 @@ namespace PLUManager.Tests
                 string.Concat(slots.Cast<MButtonLayout>().Take(3).Select(b => b.UpCaption + " " + b.UpCode + " " + b.UpPrice + " / " + b.DownCaption + " " + b.DownCode + " " + b.DownPrice + "|")));
             Select(tag, 0, 1, 2);
             Ui.Call(tag, "URightMenu_Click", Ui.Field<ToolStripItem>(tag, "miSendPage"), EventArgs.Empty);
-            string[] page = { "1b 1001 12.5 0", "1d 0 0 0", "2b 1002 3.2 0", "2d 1003 7 0" };
+            string[] page = { "1b 1001 12.5 0 Apple", "1d 0 0 0 ", "2b 1002 3.2 0 Pear", "2d 1003 7 0 Plum" };
             Assert.Equal(page.Concat(page), Received());
             Assert.Empty(said);
 
             new DbClass().PostRow("INSERT INTO Tags (name, ip) VALUES ('silent', '127.0.0.2')");
             Select(tag, 0);
             Ui.Call(tag, "URightMenu_Click", Ui.Field<ToolStripItem>(tag, "miSendPage"), EventArgs.Empty);
-            Assert.Equal(new[] { "1b 1001 12.5 0", "1d 0 0 0", "1b 1001 12.5 0", "1d 0 0 0" }, Received());
+            Assert.Equal(new[] { "1b 1001 12.5 0 Apple", "1d 0 0 0 ", "1b 1001 12.5 0 Apple", "1d 0 0 0 " }, Received());
             Assert.Equal(new[] { "127.0.0.2" }, (IList<string>)typeof(PriceTag.Main).GetField("failedIps", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
             Assert.Contains("127.0.0.2", Assert.Single(said));
         }
@@ -128,8 +128,8 @@ namespace PLUManager.Tests
 
             Assert.False(File.Exists(csv));
             Assert.Equal("1001 1001 Apple 15.5 14 1|1002 1002 Pear 4.8 4.4 0|", Rows("select * from Labels"));
-            Assert.Equal(new[] { "1b 1001 15.5 14", "1d 0 0 0", "2b 1002 4.8 4.4", "2d 0 0 0",
-                                 "1b 1001 15.5 14", "1d 0 0 0", "2b 1002 2.4 2.2", "2d 0 0 0" }, Received());
+            Assert.Equal(new[] { "1b 1001 15.5 14 Apple", "1d 0 0 0 ", "2b 1002 4.8 4.4 Pear", "2d 0 0 0 ",
+                                 "1b 1001 15.5 14 Apple", "1d 0 0 0 ", "2b 1002 2.4 2.2 Pear", "2d 0 0 0 " }, Received());
             Assert.Empty(said);
         }
 
@@ -182,7 +182,7 @@ namespace PLUManager.Tests
 
         /// <summary>
         /// The frames the stand-in display acknowledged since the last call, each read as slot and
-        /// half ('b' upper, 'd' lower), item code, price and member price.
+        /// half ('b' upper, 'd' lower), item code, price, member price and the half's text.
         /// </summary>
         string[] Received()
         {
@@ -196,7 +196,8 @@ namespace PLUManager.Tests
                     labels.Add(Convert.ToInt32(s.Substring(0, zero).Replace(" ", ""), 16) + s.Substring(zero + 1, 1) + " "
                         + Convert.ToInt32(s.Substring(zero + 2, 12).Replace(" ", ""), 16) + " "
                         + (Convert.ToInt64(s.Substring(zero + 14, 8), 16) / 100.0).ToString(CultureInfo.InvariantCulture) + " "
-                        + (Convert.ToInt64(s.Substring(zero + 22, 8), 16) / 100.0).ToString(CultureInfo.InvariantCulture));
+                        + (Convert.ToInt64(s.Substring(zero + 22, 8), 16) / 100.0).ToString(CultureInfo.InvariantCulture) + " "
+                        + s.Substring(zero + 32, s.Length - zero - 35));
                 }
                 display.Frames.Clear();
             }

@@ -100,10 +100,22 @@ namespace PLUManager.Tests
                     "lfCode=13\tsaletime=2024-05-06 10:12:00\tprice=8\tWeightPcs=0",
                     "lfCode=14\tsaletime=2024-05-07 09:00:01\tprice=2\tsumprice=6\tWeightPcs=3\tIsPcsFlag=1\tIsBack=1\tcrc=78");
                 Ui.Call(MainWindow(), "DownloadSaleRecord_Click");
+                Ui.Call(MainWindow(), "DownloadSaleRecord_Click");
 
                 Assert.Equal("12 2024-05-06  10:11:12 2000012 3.5 3 3.75 1.25 0.05   1  2 0 0 77|" +
                              "14 2024-05-07  09:00:01  0 2 6 3000 0     0 1 1 78|",
                     Rows("select FLU, Sdate, Stime, Barcode, ItemPrice, ItemPrice2, SaleMoney, SaleNumber, tareweight, Labelno, Pos, ScaleId, Kwd, Discount, IsPrice, IsBack, crc from FReport"));
+            }
+        }
+
+        [Fact]
+        public void TransferToDbSavesTheScalesPluEntriesInFPlu()
+        {
+            using (TestDb.WithSchema(ScaleRow))
+            {
+                Scale(5002, "TPLU", "lfCode=7\tname1=Kiwi\tprice=1.5");
+                Ui.Call(MainWindow(), "TransferToDb_Click");
+                Assert.Equal("7 Kiwi 1.5|", Rows("select lfCode, name1, price from FPlu"));
             }
         }
 
@@ -117,6 +129,7 @@ namespace PLUManager.Tests
                 Scale(0, "TDanRe", "PluNum=12\tTotalPrice=7.5\tWeightPcs=2.5\tSaleTimes=3");
                 Scale(0, "TLinRe", "WSaleTimes=1\tWTotalPrice=2\tWeight=0.5\tPSaleTimes=3\tPTotalPrice=4\tPCS=6");
                 Scale(0, "TTotalRe", "Ptime=9\tSaleTotal=100\tWeightTotal=20\tPluDis=1\tTotalDis=2\tTimes=30\tBuyernum=10\tCancelTime=1\tItemTime=40");
+                Scale(0, "TMonthRe", "Ptime=5\tSaleTotal=80");
                 Scale(0, "THourRe", "Hour0=1\tHour23=24");
                 Scale(0, "TMarpro", "barcode=1\tdept=2\tlabel1=3\tgroup=4\tIsdiscount=1\tIsRecom=0\tIsQuality=1\tIsPackage=0\tIsprice=1");
                 Scale(0, "TPLU", "lfCode=101\tname1=Apple\tprice=2.5");
@@ -124,16 +137,20 @@ namespace PLUManager.Tests
                 machines.AddDevice().Set(scale.Port, 9600, "1", "Scale 1", "127.0.0.1", deviceoption.doUDP, "", "");
                 machines[0].ID = "7";
                 PublicDefine.TaskManager1.AddTask(machines, TaskOption.toRead, DeviceInterfaceOption.diOTBuRe, DeviceInterfaceOption.diOTZuRe, DeviceInterfaceOption.diOTDanRe,
-                    DeviceInterfaceOption.diOTLinRe, DeviceInterfaceOption.dioTTotalRe, DeviceInterfaceOption.dioTHourRe, DeviceInterfaceOption.diOTMarpro, DeviceInterfaceOption.diOTPLU);
+                    DeviceInterfaceOption.diOTLinRe, DeviceInterfaceOption.dioTTotalRe, DeviceInterfaceOption.dioTHourRe, DeviceInterfaceOption.diOTMarpro, DeviceInterfaceOption.diOTPLU, DeviceInterfaceOption.dioTMonthRe);
+                Ui.Call(MainWindow(), "ShowCommunicateView", null, EventArgs.Empty);
+                // Read again, the scale's rows replace the ones kept for it.
+                PublicDefine.TaskManager1.AddTask(machines, TaskOption.toRead, DeviceInterfaceOption.diOTBuRe, DeviceInterfaceOption.dioTMonthRe);
                 Ui.Call(MainWindow(), "ShowCommunicateView", null, EventArgs.Empty);
 
-                Assert.Equal(" 6 1.5 1 2 7|4 5 1 2 7 |", Rows("select Gru, Amount, weight, Sale, Flu, Logno from FReport_SortDetail"));
+                Assert.Equal("4 5 1 2 7 | 6 1.5 1 2 7|", Rows("select Gru, Amount, weight, Sale, Flu, Logno from FReport_SortDetail order by Logno"));
                 Assert.Equal("12 7.5 2.5 3 7|", Rows("select Flu, Amount, weight, Sale, Scaleid from FReport_DT"));
                 Assert.Equal("1 2 0.5 3 4 6   7|", Rows("select * from FReport_LinS"));
                 Assert.Equal("9 100 20 1 2 30 10 1 40|", Rows("select * from FReport_Total"));
                 Assert.Equal("7 1 0 24 7|", Rows("select Flu, T0, T12, T23, Scaleid from FReport_Hour"));
                 Assert.Equal("2 4 3 1 1 1 0 1 0|", Rows("select * from Fmarpro"));
                 Assert.Equal("101 Apple 2.5|", Rows("select lfCode, name1, price from FPlu"));
+                Assert.Equal("5 80 7 " + DateTime.Now.Month + "|", Rows("select Flu, Amount, Scaleid, Mo from FReport_Month"));
             }
         }
 
@@ -218,14 +235,13 @@ namespace PLUManager.Tests
             Assert.Equal(0, p.ExitCode);
         }
 
-        const string Types = "INSERT INTO PLU_DepartmentType VALUES (1, 'Label scale'); INSERT INTO PLU_ConnectType VALUES (1, 'Label scale')";
         const string StoredScale = "INSERT INTO customer_Scale VALUES (1, 'Counter 1', 1, 0, '', 9600, '127.0.0.1', 1, 1, 0, 1, 3, 1, 10, 1, 0, 2, 3, 0, 0, " +
             "'00-11-22-33-44-55', '255.0.0.0', '127.0.0.1', 1, 2, 2, 0, 0, 5, 80, 0, 0, 0, 30, '', '127.0.0.1')";
 
         [Fact]
         public void MachineeditSavesANewScaleRowAndDeletesIt()
         {
-            using (TestDb.WithSchema(Types))
+            using (TestDb.WithSchema())
             {
                 Machineedit form = OpenMachineedit();
                 DataGridView grid = Ui.Field<DataGridView>(form, "dataGridView1");
@@ -239,7 +255,7 @@ namespace PLUManager.Tests
                 row.Cells[10].Value = "2";
                 Ui.Call(form, "btnSaveSetting_Click");
                 Assert.Equal("1 Counter 1 0  115200 127.0.0.1 5 2|", Rows("select ID, DeviceName, ConnectType, ConnectMode, CommonPortName, BaudRate, DeviceIP, Mcvalid, ScaleNo from customer_Scale"));
-                Assert.Equal("Label scale Counter", grid.Rows[0].Cells[0].Value + " " + grid.Rows[0].Cells[2].Value);
+                Assert.Equal("条码秤 Counter", grid.Rows[0].Cells[0].Value + " " + grid.Rows[0].Cells[2].Value);
 
                 grid.Rows[0].Selected = true;
                 Ui.Call(form, "toolStripbuttondeletesetting_Click");
@@ -251,7 +267,7 @@ namespace PLUManager.Tests
         [Fact]
         public void MachineeditCopyEditsAStoredScaleAndSyncSetsItsSettingsOnTheScale()
         {
-            using (TestDb.WithSchema(Types, StoredScale))
+            using (TestDb.WithSchema(StoredScale))
             {
                 Scale(5002);
                 Machineedit form = OpenMachineedit();
@@ -273,7 +289,7 @@ namespace PLUManager.Tests
         [Fact]
         public void MachineeditSetIpSendsAddressBaudRateAndNumberAndReadsTheScaleBackBySearchingItsAddress()
         {
-            using (TestDb.WithSchema(Types, StoredScale))
+            using (TestDb.WithSchema(StoredScale))
             {
                 Scale(5002);
                 Machineedit form = OpenMachineedit();
@@ -327,7 +343,7 @@ namespace PLUManager.Tests
                 row.Cells[3].Value = "127.0.0.1";
                 row.Cells[10].Value = "2";
                 Ui.Call(form, "BSaveAll_Click");
-                Assert.Equal("1 1 1  2 127.0.0.1 5 2|", Rows("select AID, ATypeID, AMode, AComName, ABaudRate, ADeviceIP, Mcvalid, ScaleNo from cmmmode"));
+                Assert.Equal("1 1 0  2 127.0.0.1 5 2|", Rows("select AID, ATypeID, AMode, AComName, ABaudRate, ADeviceIP, Mcvalid, ScaleNo from cmmmode"));
                 Assert.Equal("Label scale", grid.Rows[0].Cells[0].Value);
 
                 grid.Rows[0].Selected = true;

@@ -157,10 +157,14 @@ namespace PLUManager.Tests
             string label = Path.Combine(folder, "shelf.lb7");
             File.WriteAllBytes(label, new byte[] { 1, 2, 3, 250 });
             Main main = Start("INSERT INTO SystemParameter VALUES (2, 'old.lb7')");
-            string shown = null;
+            string shown = null, refused = null;
             answers[typeof(SystemP)] = f =>
             {
                 shown = Ui.Field<TextBox>(f, "indexTextBox").Text + " " + Ui.Field<TextBox>(f, "fileTextBox").Text;
+                Ui.Field<TextBox>(f, "indexTextBox").Text = "";
+                Ui.Call(f, "sendButton_Click");
+                Ui.Call(f, "okButton_Click");
+                refused = Rows("select LabelIndex, LabelFile from SystemParameter") + f.DialogResult;
                 Ui.Field<TextBox>(f, "indexTextBox").Text = "3";
                 Ui.Field<TextBox>(f, "fileTextBox").Text = label;
                 Ui.Call(f, "sendButton_Click");
@@ -168,6 +172,7 @@ namespace PLUManager.Tests
             };
             Ui.Call(main, "PrintSetting_Click");
             Assert.Equal("2 old.lb7", shown);
+            Assert.Equal("2 old.lb7|None", refused);
             Assert.Equal(new[] { "LabelIndex=3\tFileName=" + label + "\tPart=0\tData=AQID+g==" }, Kept("TXcLabel"));
 
             answers[typeof(SystemP)] = f =>
@@ -192,6 +197,7 @@ namespace PLUManager.Tests
             {
                 Ui.Call(main, "DataMenu_Click", Ui.Field<ToolStripItem>(main, job[0]), EventArgs.Empty);
                 Form form = Shown(main);
+                Ui.Call(form, "btn_read_Click");
                 Ui.Call(form, "btn_read_Click");
                 Assert.Equal(job[2] + "|", Rows(job[1]));
                 Ui.Call(form, "btn_cx_Click");

@@ -1430,12 +1430,12 @@ namespace PLUManager
             row.Cells[2].Value = "";
             row.Cells[3].Value = "";
             row.Cells[4].Value = "";
-            // New rows start as TCP with mode code "1" in hidden column 8 and "006" in the AID
+            // New rows start as TCP with its mode code "0" in hidden column 8 and "006" in the AID
             // column. ExecLabelItem updates an existing row if that AID is already stored.
             row.Cells[5].Value = "2";
             row.Cells[6].Value = "TCP";
             row.Cells[7].Value = "";
-            row.Cells[8].Value = "1";
+            row.Cells[8].Value = "0";
             row.Cells[9].Value = "006";
             dataGridView1.Rows.Add(row);
             OperateMode(DevInOut.Input);

@@ -143,7 +143,7 @@ namespace velveRex.Class
                     {
                     
 
-                        str = "select id from FReport where ParDate1='" + ee.saletime.ToString("yyyy-MM-dd ") + "' and crc='" + ee.crc + "'";
+                        str = "select id from FReport where Sdate='" + ee.saletime.ToString("yyyy-MM-dd ") + "' and crc='" + ee.crc + "'";
                         dtID = _db.ReadRowsDataTable(str);
                         if (dtID.Rows.Count > 0)
                         {
@@ -270,7 +270,7 @@ namespace velveRex.Class
             _db.DataLayer1.BeginTransaction();
             try
             {
-                _db.DeleteRows("Delete From FReport_SortDetail where Flu = '" + (ScaleID ?? "").Replace("'", "''") + "'");
+                _db.DeleteRows("Delete From FReport_SortDetail where Logno = '" + (ScaleID ?? "").Replace("'", "''") + "'");
 
                 for (int i = ee.Count, j = 0; j < i; j++)
                 {
@@ -436,7 +436,7 @@ namespace velveRex.Class
             _db.DataLayer1.BeginTransaction();
             try
             {
-                _db.DeleteRows("delete From FReport_Month where  Flu = '" + (ScaleID ?? "").Replace("'", "''") + "'and Mo = " + nowmo);
+                _db.DeleteRows("delete From FReport_Month where  Scaleid = '" + (ScaleID ?? "").Replace("'", "''") + "'and Mo = " + nowmo);
                 int i = ee.Count;
                 for (int j = 0; j < i; j++)
                 {
@@ -489,7 +489,7 @@ namespace velveRex.Class
             _db.DataLayer1.BeginTransaction();
             try
             {
-                _db.DeleteRows("delete From FReport_Day where  Flu = '" + (ScaleID ?? "").Replace("'", "''") + "' and ParDate1 <= '" + ssss + "'");
+                _db.DeleteRows("delete From FReport_Day where  Scaleid = '" + (ScaleID ?? "").Replace("'", "''") + "' and ParDate1 <= '" + ssss + "'");
                 int i = ee.Count;
                 for (int j = 0; j < i; j++)
                 {
