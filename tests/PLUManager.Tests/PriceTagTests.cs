@@ -31,7 +31,6 @@ namespace PLUManager.Tests
         readonly System.Windows.Forms.Timer answering = new System.Windows.Forms.Timer { Interval = 50 };
         readonly Dictionary<Type, Action<Form>> answers = new Dictionary<Type, Action<Form>>();
         readonly HashSet<Form> answered = new HashSet<Form>();
-        readonly Dictionary<Form, DateTime> opened = new Dictionary<Form, DateTime>();
         readonly List<string> said = new List<string>();
         readonly List<Form> made = new List<Form>();
 
@@ -213,16 +212,14 @@ namespace PLUManager.Tests
         }
 
         /// <summary>
-        /// Answers the modal windows the program shows. One still open after a minute is
-        /// cancelled, so a fault ends the test instead of hanging it.
+        /// Answers the modal windows the program shows; one left unanswered is cancelled by the
+        /// assembly's window watch (Ui.cs).
         /// </summary>
         void Answer(object sender, EventArgs e)
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (!f.Visible || !f.Modal) continue;
-                if (!opened.ContainsKey(f)) opened[f] = DateTime.Now;
-                if (DateTime.Now - opened[f] > TimeSpan.FromMinutes(1)) f.DialogResult = DialogResult.Cancel;
                 if (f.DialogResult != DialogResult.None || answered.Contains(f)) continue;
                 if (f.GetType().Name == "MessageBoxForm")
                 {

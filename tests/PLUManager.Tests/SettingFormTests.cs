@@ -284,8 +284,9 @@ namespace PLUManager.Tests
         }
 
         /// <summary>
-        /// Answers the modal windows the program shows. One still open after a minute is
-        /// cancelled (the communication view stopped), so a fault ends the test instead of hanging it.
+        /// Answers the modal windows the program shows. A communication view still open after a
+        /// minute is stopped; any other window left unanswered is cancelled by the assembly's
+        /// window watch (Ui.cs).
         /// </summary>
         void Answer(object sender, EventArgs e)
         {
@@ -301,7 +302,6 @@ namespace PLUManager.Tests
                     else if (late) Ui.Call(f, "Button1_Click");
                     continue;
                 }
-                if (late) f.DialogResult = DialogResult.Cancel;
                 if (f.DialogResult != DialogResult.None || answered.Contains(f)) continue;
                 if (f.GetType().Name == "MessageBoxForm")
                     f.DialogResult = DialogResult.OK;

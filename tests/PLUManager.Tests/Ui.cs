@@ -99,7 +99,7 @@ namespace PLUManager.Tests
     /// Set on the assembly, so it runs around every test. While the test runs, the message boxes of
     /// Mono's own file dialog are answered as the program's are (Yes or OK), and a modal window still
     /// open after Bound is cancelled and fails the test instead of holding the run; after the test,
-    /// the windows it left open are closed.
+    /// the windows it left open are hidden.
     /// </summary>
     public class WatchWindowsAttribute : BeforeAfterTestAttribute
     {
