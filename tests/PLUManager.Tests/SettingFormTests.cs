@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
@@ -186,6 +188,33 @@ namespace PLUManager.Tests
         }
 
         [Fact]
+        public void ReceiptSendStoppedWhileTheReceiptHasTheFocusClosesTheView()
+        {
+            Main main = Start();
+            answers[typeof(Receipt)] = f =>
+            {
+                foreach (string box in new[] { "comboProCodeSign", "comboWordType", "comboProCodeSign1", "comboWordType1" })
+                    Ui.Field<ComboBox>(f, box).SelectedIndex = 1;
+                Ui.Field<TextBox>(f, "txtName").Text = "Shop";
+                Ui.Call(f, "btnOkPrint_Click");
+                Ui.Call(f, "btnExit_Click");
+            };
+            // A window manager gives the X input focus to the receipt window; Mono takes the
+            // window that has it as the active form.
+            answers[typeof(CommunicateView)] = f =>
+            {
+                IntPtr display = (IntPtr)typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("DisplayHandle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                XSetInputFocus(display, Application.OpenForms.OfType<Receipt>().Single().Handle, 1, IntPtr.Zero);
+                Ui.Call(f, "Button1_Click");
+            };
+            Ui.Call(main, "Receipt_Click");
+            Assert.Equal(new[] { "Align=1\tFonttype=1\tLine0=Shop\tLine1=\tLine2=\tLine3=", "Align=1\tFonttype=1\tLine0=\tLine1=\tLine2=\tLine3=" }, Kept("TReceipt"));
+        }
+
+        [DllImport("libX11")]
+        static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+
+        [Fact]
         public void DayAndHourReportsReadFromTheScaleAreSavedAndShownByTheQuery()
         {
             File.WriteAllLines(Path.Combine(folder, "TDayRe.txt"), new[] { "Ptime=7\tTimes=3\tBuyernum=2\tCancelTime=1\tItemTime=5\tSaleTotal=12.5\tWeightTotal=1.25\tPluDis=0.5\tTotalDis=0" });
@@ -297,8 +326,10 @@ namespace PLUManager.Tests
                 bool late = DateTime.Now - opened[f] > TimeSpan.FromMinutes(1);
                 if (f is CommunicateView)
                 {
-                    // The one view is shown again for every send; it closes once its jobs are done.
-                    if (PublicDefine.TaskManager1.IsCloseed) { f.Close(); opened.Remove(f); }
+                    // The one view is shown again for every send; it closes once its jobs are done,
+                    // or the test's answer stops it then.
+                    if (PublicDefine.TaskManager1.IsCloseed && answers.ContainsKey(f.GetType())) { if (answered.Add(f)) answers[f.GetType()](f); }
+                    else if (PublicDefine.TaskManager1.IsCloseed) { f.Close(); opened.Remove(f); }
                     else if (late) Ui.Call(f, "Button1_Click");
                     continue;
                 }

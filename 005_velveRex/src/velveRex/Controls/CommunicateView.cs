@@ -659,9 +659,11 @@ namespace velveRex.Controls
                 {
                     // Pending messages are pumped before closing so that any UI work already
                     // queued is processed first; the FormClosing handler would cancel the close if
-                    // IsCloseed were still false.
+                    // IsCloseed were still false. The view is always shown with ShowDialog: its
+                    // DialogResult ends it even while the dialog that opened it (Receipt) is the
+                    // active window, where Mono drops Close.
                     System.Windows.Forms.Application.DoEvents();
-                    this.Close();
+                    this.DialogResult = DialogResult.OK;
                 }
             }
             finally
