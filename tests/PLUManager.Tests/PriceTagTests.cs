@@ -126,7 +126,7 @@ namespace PLUManager.Tests
                 Application.DoEvents();
 
             Assert.False(File.Exists(csv));
-            Assert.Equal("1001 1001 Apple 15.5 14 1|1002 1002 Pear 4.8 4.4 0|", Rows("select * from Labels"));
+            Assert.Equal("1001 1001 Apple 15.5 14 1|1002 1002 Pear 4.8 4.4 0|", TestDb.Rows("select * from Labels"));
             Assert.Equal(new[] { "1b 1001 15.5 14 Apple", "1d 0 0 0 ", "2b 1002 4.8 4.4 Pear", "2d 0 0 0 ",
                                  "1b 1001 15.5 14 Apple", "1d 0 0 0 ", "2b 1002 2.4 2.2 Pear", "2d 0 0 0 " }, Received());
             Assert.Empty(said);
@@ -201,14 +201,6 @@ namespace PLUManager.Tests
                 display.Frames.Clear();
             }
             return labels.ToArray();
-        }
-
-        static string Rows(string sql)
-        {
-            StringBuilder text = new StringBuilder();
-            foreach (System.Data.DataRow row in new DbClass().ReadRowsDataTable(sql).Rows)
-                text.Append(string.Join(" ", row.ItemArray.Select(v => Convert.ToString(v, CultureInfo.InvariantCulture)))).Append("|");
-            return text.ToString();
         }
 
         /// <summary>

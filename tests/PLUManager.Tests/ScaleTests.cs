@@ -104,7 +104,7 @@ namespace PLUManager.Tests
 
                 Assert.Equal("12 2024-05-06  10:11:12 2000012 3.5 3 3.75 1.25 0.05   1  2 0 0 77|" +
                              "14 2024-05-07  09:00:01  0 2 6 3000 0     0 1 1 78|",
-                    Rows("select FLU, Sdate, Stime, Barcode, ItemPrice, ItemPrice2, SaleMoney, SaleNumber, tareweight, Labelno, Pos, ScaleId, Kwd, Discount, IsPrice, IsBack, crc from FReport"));
+                    TestDb.Rows("select FLU, Sdate, Stime, Barcode, ItemPrice, ItemPrice2, SaleMoney, SaleNumber, tareweight, Labelno, Pos, ScaleId, Kwd, Discount, IsPrice, IsBack, crc from FReport"));
             }
         }
 
@@ -115,7 +115,7 @@ namespace PLUManager.Tests
             {
                 Scale(5002, "TPLU", "lfCode=7\tname1=Kiwi\tprice=1.5");
                 Ui.Call(MainWindow(), "TransferToDb_Click");
-                Assert.Equal("7 Kiwi 1.5|", Rows("select lfCode, name1, price from FPlu"));
+                Assert.Equal("7 Kiwi 1.5|", TestDb.Rows("select lfCode, name1, price from FPlu"));
             }
         }
 
@@ -143,14 +143,14 @@ namespace PLUManager.Tests
                 PublicDefine.TaskManager1.AddTask(machines, TaskOption.toRead, DeviceInterfaceOption.diOTBuRe, DeviceInterfaceOption.dioTMonthRe);
                 Ui.Call(MainWindow(), "ShowCommunicateView", null, EventArgs.Empty);
 
-                Assert.Equal("4 5 1 2 7 | 6 1.5 1 2 7|", Rows("select Gru, Amount, weight, Sale, Flu, Logno from FReport_SortDetail order by Logno"));
-                Assert.Equal("12 7.5 2.5 3 7|", Rows("select Flu, Amount, weight, Sale, Scaleid from FReport_DT"));
-                Assert.Equal("1 2 0.5 3 4 6   7|", Rows("select * from FReport_LinS"));
-                Assert.Equal("9 100 20 1 2 30 10 1 40|", Rows("select * from FReport_Total"));
-                Assert.Equal("7 1 0 24 7|", Rows("select Flu, T0, T12, T23, Scaleid from FReport_Hour"));
-                Assert.Equal("2 4 3 1 1 1 0 1 0|", Rows("select * from Fmarpro"));
-                Assert.Equal("101 Apple 2.5|", Rows("select lfCode, name1, price from FPlu"));
-                Assert.Equal("5 80 7 " + DateTime.Now.Month + "|", Rows("select Flu, Amount, Scaleid, Mo from FReport_Month"));
+                Assert.Equal("4 5 1 2 7 | 6 1.5 1 2 7|", TestDb.Rows("select Gru, Amount, weight, Sale, Flu, Logno from FReport_SortDetail order by Logno"));
+                Assert.Equal("12 7.5 2.5 3 7|", TestDb.Rows("select Flu, Amount, weight, Sale, Scaleid from FReport_DT"));
+                Assert.Equal("1 2 0.5 3 4 6   7|", TestDb.Rows("select * from FReport_LinS"));
+                Assert.Equal("9 100 20 1 2 30 10 1 40|", TestDb.Rows("select * from FReport_Total"));
+                Assert.Equal("7 1 0 24 7|", TestDb.Rows("select Flu, T0, T12, T23, Scaleid from FReport_Hour"));
+                Assert.Equal("2 4 3 1 1 1 0 1 0|", TestDb.Rows("select * from Fmarpro"));
+                Assert.Equal("101 Apple 2.5|", TestDb.Rows("select lfCode, name1, price from FPlu"));
+                Assert.Equal("5 80 7 " + DateTime.Now.Month + "|", TestDb.Rows("select Flu, Amount, Scaleid, Mo from FReport_Month"));
             }
         }
 
@@ -206,7 +206,7 @@ namespace PLUManager.Tests
 
                 Assert.Equal("20240506101112 12 3.5 3.5 4.375 4.375 1.25 0.05 2000012 1 0 0 0 77|" +
                              "20240506101112 14 2 2 4.375 4.375 3 0.05 2000012 1 0 1 1 78|",
-                    Rows("select SaleTime, lfCode, OrgPrice, Price, OrgSumPrice, SumPrice, Weightpcs, Tare, Code, ScaleNo, DiscountPrice, ispcsflag, isback, CRC from aPA902CYM"));
+                    TestDb.Rows("select SaleTime, lfCode, OrgPrice, Price, OrgSumPrice, SumPrice, Weightpcs, Tare, Code, ScaleNo, DiscountPrice, ispcsflag, isback, CRC from aPA902CYM"));
             }
         }
 
@@ -254,12 +254,12 @@ namespace PLUManager.Tests
                 row.Cells[3].Value = "127.0.0.1";
                 row.Cells[10].Value = "2";
                 Ui.Call(form, "btnSaveSetting_Click");
-                Assert.Equal("1 Counter 1 0  115200 127.0.0.1 5 2|", Rows("select ID, DeviceName, ConnectType, ConnectMode, CommonPortName, BaudRate, DeviceIP, Mcvalid, ScaleNo from customer_Scale"));
+                Assert.Equal("1 Counter 1 0  115200 127.0.0.1 5 2|", TestDb.Rows("select ID, DeviceName, ConnectType, ConnectMode, CommonPortName, BaudRate, DeviceIP, Mcvalid, ScaleNo from customer_Scale"));
                 Assert.Equal("条码秤 Counter", grid.Rows[0].Cells[0].Value + " " + grid.Rows[0].Cells[2].Value);
 
                 grid.Rows[0].Selected = true;
                 Ui.Call(form, "toolStripbuttondeletesetting_Click");
-                Assert.Equal("", Rows("select ID from customer_Scale"));
+                Assert.Equal("", TestDb.Rows("select ID from customer_Scale"));
                 Assert.Equal(0, grid.Rows.Count);
             }
         }
@@ -279,7 +279,7 @@ namespace PLUManager.Tests
                 setting.ScaleNo = "4";
                 Ui.Call(form, "toolStripButton14_Click");
 
-                Assert.Equal("1 Counter 2 4 127.0.0.1|", Rows("select ID, DeviceName, ScaleNo, OldDeviceIP from customer_Scale"));
+                Assert.Equal("1 Counter 2 4 127.0.0.1|", TestDb.Rows("select ID, DeviceName, ScaleNo, OldDeviceIP from customer_Scale"));
                 byte[] settings = Settings();
                 Assert.Equal("Counter 2", Encoding.ASCII.GetString(settings, 8, 60).TrimEnd('\0'));
                 Assert.Equal(new byte[] { 127, 0, 0, 1, 0, 0, 0x25, 0x80, 0, 4 }, settings.Skip(68).Take(10));
@@ -343,12 +343,12 @@ namespace PLUManager.Tests
                 row.Cells[3].Value = "127.0.0.1";
                 row.Cells[10].Value = "2";
                 Ui.Call(form, "BSaveAll_Click");
-                Assert.Equal("1 1 0  2 127.0.0.1 5 2|", Rows("select AID, ATypeID, AMode, AComName, ABaudRate, ADeviceIP, Mcvalid, ScaleNo from cmmmode"));
+                Assert.Equal("1 1 0  2 127.0.0.1 5 2|", TestDb.Rows("select AID, ATypeID, AMode, AComName, ABaudRate, ADeviceIP, Mcvalid, ScaleNo from cmmmode"));
                 Assert.Equal("Label scale", grid.Rows[0].Cells[0].Value);
 
                 grid.Rows[0].Selected = true;
                 Ui.Call(form, "BDelete_Click");
-                Assert.Equal("", Rows("select AID from cmmmode"));
+                Assert.Equal("", TestDb.Rows("select AID from cmmmode"));
                 Assert.Equal(0, grid.Rows.Count);
             }
         }
@@ -367,7 +367,7 @@ namespace PLUManager.Tests
                 device.DeviceName = "Counter 2";
                 device.ScaleNo = "6";
                 Ui.Call(form, "BSaveAll_Click");
-                Assert.Equal("1 Counter 2 0 9600 6 127.0.0.1|", Rows("select AID, ADeviceName, AMode, ABaudRate, ScaleNo, OldDeviceIP from cmmmode"));
+                Assert.Equal("1 Counter 2 0 9600 6 127.0.0.1|", TestDb.Rows("select AID, ADeviceName, AMode, ABaudRate, ScaleNo, OldDeviceIP from cmmmode"));
 
                 grid.CurrentCell = grid.Rows[0].Cells[1];
                 Ui.Call(form, "m_Item_Click");
@@ -449,14 +449,6 @@ namespace PLUManager.Tests
         byte[] Sent(string type)
         {
             return Kept(type).SelectMany(r => Convert.FromBase64String(r.Substring(r.IndexOf("\tData=") + 6))).ToArray();
-        }
-
-        static string Rows(string sql)
-        {
-            StringBuilder text = new StringBuilder();
-            foreach (DataRow row in new DbClass().ReadRowsDataTable(sql).Rows)
-                text.Append(string.Join(" ", row.ItemArray.Select(Convert.ToString))).Append("|");
-            return text.ToString();
         }
 
         /// <summary>Answers the modal windows the program shows.</summary>

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Text;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using ScaleStandIn;
@@ -92,7 +91,7 @@ namespace PLUManager.Tests
                 };
                 Ui.Call(main, job[0]);
                 Assert.Equal(new[] { "last " + job[5], "Tom's " + job[5] }, shown);
-                Assert.Equal("Tom's " + job[5] + "|", Rows("select eqmessage from " + job[2]));
+                Assert.Equal("Tom's " + job[5] + "|", TestDb.Rows("select eqmessage from " + job[2]));
             }
         }
 
@@ -166,7 +165,7 @@ namespace PLUManager.Tests
                 Ui.Field<TextBox>(f, "indexTextBox").Text = "";
                 Ui.Call(f, "sendButton_Click");
                 Ui.Call(f, "okButton_Click");
-                refused = Rows("select LabelIndex, LabelFile from SystemParameter") + f.DialogResult;
+                refused = TestDb.Rows("select LabelIndex, LabelFile from SystemParameter") + f.DialogResult;
                 Ui.Field<TextBox>(f, "indexTextBox").Text = "3";
                 Ui.Field<TextBox>(f, "fileTextBox").Text = label;
                 Ui.Call(f, "sendButton_Click");
@@ -184,7 +183,7 @@ namespace PLUManager.Tests
             };
             Ui.Call(Start(), "Settings_Click");
             Assert.Equal("3 " + label, shown);
-            Assert.Equal("3 " + label + "|", Rows("select LabelIndex, LabelFile from SystemParameter"));
+            Assert.Equal("3 " + label + "|", TestDb.Rows("select LabelIndex, LabelFile from SystemParameter"));
         }
 
         [Fact]
@@ -228,7 +227,7 @@ namespace PLUManager.Tests
                 Form form = Shown(main);
                 Ui.Call(form, "btn_read_Click");
                 Ui.Call(form, "btn_read_Click");
-                Assert.Equal(job[2] + "|", Rows(job[1]));
+                Assert.Equal(job[2] + "|", TestDb.Rows(job[1]));
                 Ui.Call(form, "btn_cx_Click");
                 DataTable report = (DataTable)Ui.Field<ReportViewer>(form, "reportViewer1").LocalReport.DataSources.Single().Value;
                 Assert.Equal(new object[] { job[2].Split(' ')[0] }, report.Rows.Cast<DataRow>().Select(r => r["Flu"].ToString()));
@@ -292,14 +291,6 @@ namespace PLUManager.Tests
         {
             string file = Path.Combine(folder, type + ".txt");
             return File.Exists(file) ? File.ReadAllLines(file) : new string[0];
-        }
-
-        static string Rows(string sql)
-        {
-            StringBuilder text = new StringBuilder();
-            foreach (DataRow row in new DbClass().ReadRowsDataTable(sql).Rows)
-                text.Append(string.Join(" ", row.ItemArray.Select(Convert.ToString))).Append("|");
-            return text.ToString();
         }
 
         static string Text(DataGridViewRow row)

@@ -1,6 +1,10 @@
 using System;
+using System.Data;
+using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Text;
 using velveRex.Class;
 
 namespace PLUManager.Tests
@@ -35,6 +39,15 @@ namespace PLUManager.Tests
             all[0] = schema;
             statements.CopyTo(all, 1);
             return new TestDb(all);
+        }
+
+        /// <summary>The rows a query gives, each as its values joined by spaces and ended by "|".</summary>
+        public static string Rows(string sql)
+        {
+            StringBuilder text = new StringBuilder();
+            foreach (DataRow row in new DbClass().ReadRowsDataTable(sql).Rows)
+                text.Append(string.Join(" ", row.ItemArray.Select(v => Convert.ToString(v, CultureInfo.InvariantCulture)))).Append("|");
+            return text.ToString();
         }
 
         public void Dispose()
