@@ -96,9 +96,11 @@ namespace PLUManager.Tests
     }
 
     /// <summary>
-    /// Set on the assembly, so it runs around every test. While the test runs, the message boxes of
-    /// Mono's own file dialog are answered as the program's are (Yes or OK), and a modal window still
-    /// open after Bound is cancelled and fails the test instead of holding the run; after the test,
+    /// Set on the assembly, so it runs around every test. Before the test, Mono's file dialog forgets
+    /// what it keeps from earlier dialogs and runs (~/.mono/mwf_config): it opens on the current folder,
+    /// as on a fresh machine, not on a remembered folder that is gone. While the test runs, the message
+    /// boxes of Mono's own file dialog are answered as the program's are (Yes or OK), and a modal window
+    /// still open after Bound is cancelled and fails the test instead of holding the run; after the test,
     /// the windows it left open are hidden.
     /// </summary>
     public class WatchWindowsAttribute : BeforeAfterTestAttribute
@@ -114,6 +116,7 @@ namespace PLUManager.Tests
         {
             opened.Clear();
             late.Clear();
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("RemoveClass").Invoke(null, new object[] { "FileDialog" });
             timer = new Timer { Interval = 100 };
             timer.Tick += Watch;
             timer.Start();
