@@ -147,7 +147,10 @@ namespace ConnectionStrings
                 // The provider key name is looked up once and cached; a null lookup makes ToString
                 // throw NullReferenceException.
                 if (_ParameterProviderName == null)
-                    _ParameterProviderName = GetValueBy(ParameterKeyProvider, out _provider);
+                {
+                    GetValueBy(ParameterKeyProvider, out _provider);
+                    _ParameterProviderName = ParameterKeyProvider;
+                }
 
                 return _ParameterProviderName.ToString();
             }
@@ -168,7 +171,7 @@ namespace ConnectionStrings
 
         public string ServerParameter
         {
-            get { return GetValueBy(ParameterKeyServer, out _server).ToString(); }
+            get { GetValueBy(ParameterKeyServer, out _server); return ParameterKeyServer; }
         }
 
         public string Server
@@ -184,7 +187,7 @@ namespace ConnectionStrings
 
         public string DatabaseParameter
         {
-            get { return GetValueBy(ParameterKeyDatabase, out _database).ToString(); }
+            get { GetValueBy(ParameterKeyDatabase, out _database); return ParameterKeyDatabase; }
         }
 
         public string Database
@@ -200,7 +203,7 @@ namespace ConnectionStrings
 
         public string UserParameter
         {
-            get { return GetValueBy(ParameterKeyUser, out _user).ToString(); }
+            get { GetValueBy(ParameterKeyUser, out _user); return ParameterKeyUser; }
         }
 
         public string User
@@ -209,7 +212,7 @@ namespace ConnectionStrings
             {
                 object o;
                 IsChanged(GetValueBy(ParameterKeyUser, out o) != null);
-                return o.ToString();
+                return Convert.ToString(o);
             }
             set
             {
@@ -222,7 +225,7 @@ namespace ConnectionStrings
 
         public string PasswordParameter
         {
-            get { return GetValueBy(ParameterKeyPassword, out _password).ToString(); }
+            get { GetValueBy(ParameterKeyPassword, out _password); return ParameterKeyPassword; }
         }
 
         public string Password
@@ -231,7 +234,7 @@ namespace ConnectionStrings
             {
                 object o;
                 IsChanged(GetValueBy(ParameterKeyPassword, out o) != null);
-                return o.ToString();
+                return Convert.ToString(o);
             }
             set
             {
@@ -311,7 +314,7 @@ namespace ConnectionStrings
                         if (string.IsNullOrEmpty(_InitalCatalogName))
                             throw new ParameterException("IDBConnectionString.Text : Database is null");
                         else
-                            Database = _InitalCatalogName;
+                            value[2] = Database = _InitalCatalogName;
                     }
 
                     // Without credentials, the user and password pairs are left out of the text.
@@ -426,7 +429,8 @@ namespace ConnectionStrings
                         //搜尋 key start index
                         int Sindex = text.LastIndexOf(key.ToString(), StringComparison.CurrentCultureIgnoreCase) + key.ToString().Length + "=".Length;
                         //搜尋 key end index
-                        int Eindex = text.IndexOf(";", Sindex) - Sindex;
+                        int Eindex = text.IndexOf(";", Sindex);
+                        Eindex = (Eindex < 0 ? text.Length : Eindex) - Sindex;
 
                         text = text.Remove(Sindex, Eindex);
                         text = text.Insert(Sindex, value.ToString());
@@ -489,8 +493,8 @@ namespace ConnectionStrings
             string[] s = text.Split(';');
 
             foreach (string o in s)
-                if (o.ToUpper().StartsWith(key.ToString().ToUpper()))
-                    return o.Replace(key.ToString() + "=", "");
+                if (o.StartsWith(key.ToString() + "=", StringComparison.OrdinalIgnoreCase))
+                    return o.Substring(key.ToString().Length + 1);
 
             return null;
         }
