@@ -240,10 +240,10 @@ namespace ClassLibrary
                 _zoomtag++;
                 if ((_label != null) && (_ruleandgridleft != null) && (_ruleandgridtop != null))
                 {
-                    // Width and height are multiplied by the new step, not by the ratio to the old
-                    // one, so going 1→2→3 on a 100-wide label gives 200, then 600.
-                    _label.Width = _label.Width * _zoomtag;
-                    _label.Height = _label.Height * _zoomtag;
+                    // Width and height are scaled by the ratio of the new step to the old one, so
+                    // going 1→2→3 on a 100-wide label gives 200, then 300.
+                    _label.Width = _label.Width * _zoomtag / (_zoomtag - 1);
+                    _label.Height = _label.Height * _zoomtag / (_zoomtag - 1);
                 }
                 // The rulers and canvas always take the new step, even when the size update above
                 // was skipped.
@@ -263,14 +263,14 @@ namespace ClassLibrary
             {
                 if ((_label != null) && (_ruleandgridleft != null) && (_ruleandgridtop != null))
                 {
-                    // Division uses the current step before it is lowered, undoing the matching
-                    // multiply in Zoom; integer division truncates, so odd sizes may not return
+                    // Scaling uses the current step before it is lowered, undoing the matching
+                    // ratio in Zoom; integer division truncates, so odd sizes may not return
                     // exactly.
-                    _label.Width = _label.Width / _zoomtag;
-                    _label.Height = _label.Height / _zoomtag;
+                    _label.Width = _label.Width * (_zoomtag - 1) / _zoomtag;
+                    _label.Height = _label.Height * (_zoomtag - 1) / _zoomtag;
                 }
-                // The step is lowered only after the size is divided, so the divisor matches the
-                // multiplier used to reach this step.
+                // The step is lowered only after the size is scaled, so the ratio matches the
+                // one used to reach this step.
                 _zoomtag--;
                 _ruleandgridleft.Coefficient = _zoomtag;
                 _ruleandgridtop.Coefficient = _zoomtag;
