@@ -11,6 +11,7 @@ using blc定义;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Globalization;
 using ThoughtWorks.QRCode.Codec;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
@@ -1548,7 +1549,7 @@ namespace ClassLibrary
             result += GetImageData(imagefile) + "";
             result += islabelcorneritemuse ? "" : "";
             result += ((int)ft.Style).ToString() + "";
-            result += ft.Size.ToString() + "";
+            result += ft.Size.ToString(CultureInfo.InvariantCulture) + "";
             result += ft.Name + "";
             result += linesize.ToString() + "";
             result += ((int)filloption).ToString() + "";
@@ -1648,7 +1649,7 @@ namespace ClassLibrary
 
                 islabelcorneritemuse = Convert.ToInt32(values[26], 10) == 1;
                 int fontstyle = Convert.ToInt32(values[27], 10);
-                double fontsize = Convert.ToDouble(values[28]);
+                double fontsize = Convert.ToDouble(values[28], CultureInfo.InvariantCulture);
                 string fontname = values[29];
                 // A font name the system lacks is silently replaced by GDI+ with a default family.
                 ft = new System.Drawing.Font(fontname, (float)fontsize, (FontStyle)fontstyle);
@@ -1797,7 +1798,7 @@ namespace ClassLibrary
                 }
                 if (item.Visibles.IndexOf("Shapeeddy") == true)
                 {
-                    pds.Add(pdc["Shapeeddy"]);
+                    pds.Add(pdc["ShapeEddy"]);
                 }
                 if (item.Visibles.IndexOf("Twodimensioncode") == true)
                 {
