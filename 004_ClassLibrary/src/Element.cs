@@ -169,7 +169,7 @@ namespace ClassLibrary
 
             // connectionString is assigned through the type name, so the value is shared by
             // DbClass rather than held per instance, and it stays set after this method returns.
-            DbClass.connectionString = "Microsoft.Jet.OLEDB.4.0;Data Source=" + strPathFile + ";Persist Security Info=False";
+            DbClass.connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + strPathFile + ";Persist Security Info=False";
             DbClass dbClass = new DbClass();
             DataTable dt = dbClass.ReadRowsDataTable("select * from logo_2");
             if (dt.Rows.Count > 0)
