@@ -23,10 +23,10 @@ namespace ClassLibrary
         public byte lfQuality = 0;
         public byte lfPitchAndFamily = 0;
         /// <summary>
-        /// Face names are limited to 30 characters here, shorter than the native 32; a longer name
+        /// Face names occupy 32 characters here, matching the native size; a longer name
         /// is cut off.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 30)]
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 32)]
         public string lfFaceName = null;
     }
 
