@@ -45,10 +45,15 @@ namespace LabelConvertInterop
         public static extern int LabelH();
 
         /// <summary>
-        /// The returned string is marshalled by the default rules for a native string return value.
+        /// The returned string is copied from the native buffer, which stays owned by the library.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("Labelconvert.dll", EntryPoint = "LabelBmpfile")]
-        public static extern String LabelBmpfile();
+        private static extern IntPtr LabelBmpfileNative();
+
+        public static String LabelBmpfile()
+        {
+            return System.Runtime.InteropServices.Marshal.PtrToStringAnsi(LabelBmpfileNative());
+        }
     }
 }
 
