@@ -33,6 +33,7 @@ namespace ClassLibrary
             ourFont.lfHeight = height;
             // A width of zero lets GDI choose a width that keeps the font's own aspect ratio.
             ourFont.lfWidth = width;
+            ourFont.lfFaceName = fontname;
                         
             hFont = NativeMethods.CreateFontIndirect(ourFont);
             font = System.Drawing.Font.FromHfont(hFont);
