@@ -124,14 +124,21 @@ namespace ClassLibrary
                 int Y = e.Y;
                 mousePoint.X = e.X;
                 mousePoint.Y = e.Y;
-                // closeRect is the close box of the tab drawn most recently, in control
+                // Each tab's close box is placed as HandleDrawTabItem draws it, in control
                 // coordinates.
-                if (X > closeRect.X && X < closeRect.Right
-                    && Y > closeRect.Y && Y < closeRect.Bottom)
+                for (int i = 0; i < TabCount; i++)
                 {
-                    OnTabStripItemClosed(EventArgs.Empty);
-                    pageList.RemoveAt(SelectedIndex);
-                    TabPages.Remove(SelectedTab);
+                    Rectangle r = GetTabRect(i);
+                    Rectangle cr = new Rectangle(r.X + r.Width - 18, 3, 15, 15);
+                    if (X > cr.X && X < cr.Right
+                        && Y > cr.Y && Y < cr.Bottom)
+                    {
+                        SelectedIndex = i;
+                        OnTabStripItemClosed(EventArgs.Empty);
+                        pageList.RemoveAt(SelectedIndex);
+                        TabPages.Remove(SelectedTab);
+                        break;
+                    }
                 }
             }
         }
