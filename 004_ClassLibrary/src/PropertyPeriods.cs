@@ -19,9 +19,9 @@ namespace ClassLibrary
             {
                 string s = strs[i];
                 // Each entry is split on commas; field 0 becomes the caption and field 1 sets the
-                // used flag. An entry without a comma throws IndexOutOfRangeException here.
+                // used flag. An entry without a comma is taken as a caption that is not used.
                 string[] strTemp = s.Split(new char[] { ',' });
-                bool bo = strTemp[1].ToString() == lj80lmC7GX2leLKWNF.v9nKZkk2W1oRAWhA18.e5YaJ4o7Q8(444);
+                bool bo = strTemp.Length > 1 && strTemp[1].ToString() == lj80lmC7GX2leLKWNF.v9nKZkk2W1oRAWhA18.e5YaJ4o7Q8(444);
                 this.Add(bo, strTemp[0]);
             }
         }
