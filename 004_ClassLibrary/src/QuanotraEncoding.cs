@@ -221,11 +221,10 @@ namespace ClassLibrary
 
 			char[] chStr = Temp.ToCharArray();
 			ii = 0;
-			// Only leading '0' characters are stripped; the hex text is lowercase, so 'f' digits
-			// stay.
+			// Leading '0' and 'f' characters are stripped; the hex text is lowercase.
 			for (; ii < chStr.Length; ii++)
 			{
-				if (chStr[ii] != '0') break;
+				if (chStr[ii] != '0' && chStr[ii] != 'f') break;
 				chStr[ii] = ' ';
 			}
 			Temp = new string(chStr);
@@ -274,7 +273,7 @@ namespace ClassLibrary
 			string tc = Convert.ToString(buf[offset + 2], 16);
 			string td = Convert.ToString(buf[offset + 3], 16);
 			string te = Convert.ToString(buf[offset + 4], 16);
-			DateTime tempdt = new DateTime(Convert.ToInt32(ta, 10), Convert.ToInt32(tb, 10),
+			DateTime tempdt = new DateTime(Convert.ToInt32(ta, 10) + 2000, Convert.ToInt32(tb, 10),
 					Convert.ToInt32(tc, 10), Convert.ToInt32(td, 10), Convert.ToInt32(te, 10), 0);
 
 			value = tempdt;
@@ -292,7 +291,7 @@ namespace ClassLibrary
 						case DataType.dtBIN:
 							// Scales to an integer by 10^idec and floors, e.g. 12.345 with idec 2
 							// gives 1234.
-							string convString = Math.Floor(Convert.ToDouble(value) * (double)System.Math.Pow(10, Convert.ToDouble(idec))).ToString();
+							string convString = Math.Floor(Convert.ToDecimal(value) * (decimal)System.Math.Pow(10, Convert.ToDouble(idec))).ToString();
 
 						   return WriteBinary(Convert.ToInt64(convString, 10), ref buf, offset, count, idec);
 
@@ -350,7 +349,7 @@ namespace ClassLibrary
 							break;
 						case DataType.dtDATETIME:
 							var dateTimeValue = new DateTime(2000, 12, 30);
-							if (ReadTime(ref dateTimeValue, buf, offset, count))
+							if (ReadDateTime(ref dateTimeValue, buf, offset, count))
 							{
 								value = (DateTime)dateTimeValue;
 
