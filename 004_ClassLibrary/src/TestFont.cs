@@ -10,7 +10,8 @@ namespace ClassLibrary
             LOGFONT lf = new LOGFONT();
             lf.lfHeight = height;
             lf.lfWidth = width;
-            // Only height and width are set, so the face name stays null and weight stays 0.
+            lf.lfFaceName = name;
+            // Height, width and face name are set; weight stays 0.
             IntPtr hfont = FontNativeMethods.CreateFontIndirect(lf);
             Font newfont = Font.FromHfont(hfont);
             // FromHfont copies the font, so the native handle can be freed right away.
