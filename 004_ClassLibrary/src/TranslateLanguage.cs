@@ -115,9 +115,9 @@ namespace ClassLibrary
                     for (int i = 0; i < menu.Items.Count; i++)
                     {
                         itemList.Add(menu.Items[i]);
-                        // This cast throws if a top-level menu item is not a ToolStripMenuItem,
-                        // which stops the whole walk.
-                        GetControlRecurse((ToolStripMenuItem)menu.Items[i]);
+                        // Only top-level ToolStripMenuItem entries are descended into.
+                        if (menu.Items[i] is ToolStripMenuItem)
+                            GetControlRecurse((ToolStripMenuItem)menu.Items[i]);
                     }
                     return;
                 case "System.Windows.Forms.ToolStrip":
