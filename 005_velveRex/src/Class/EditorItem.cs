@@ -1895,7 +1895,7 @@ namespace Class
             // The element rotation (Eddy) and the text rotation (ShapeEddy) are packed into this
             // one byte with a bitwise OR. Tunexecute reads the text rotation back from bits 0-1
             // and Eddy from bits 2-3 of the same byte.
-            buf[pos] = (Byte)(eddys | shapes);
+            buf[pos] = (Byte)((eddys << 2) | shapes);
             pos++;
             if (_strikeout)
             {
