@@ -113,12 +113,11 @@ namespace Class
             {
                 if (Label_Panel != null && Hori_RulerControl != null && VertRulerControl != null)
                 {
-                    // Divides by the old step before decrementing, e.g. 300 at step 3 gives 100,
-                    // then Coefficient becomes 2. Steps do not cancel: Zoom from 1 gives
-                    // 100*2=200, and Reduce gives 200/2=100, but going 1→2→3 gives 600 and going
-                    // back gives 200, not 100.
-                    Label_Panel.Width = Label_Panel.Width / Coefficient;
-                    Label_Panel.Height = Label_Panel.Height / Coefficient;
+                    // Rescales from the old step to the one below before decrementing, e.g. 300 at
+                    // step 3 gives 200, then Coefficient becomes 2. Zoom and Reduce cancel: going
+                    // 1→2→3 gives 300 and going back gives 200, then 100.
+                    Label_Panel.Width = Label_Panel.Width * (Coefficient - 1) / Coefficient;
+                    Label_Panel.Height = Label_Panel.Height * (Coefficient - 1) / Coefficient;
                 }
                 Coefficient--;
 
@@ -135,13 +134,13 @@ namespace Class
         {
             if (Coefficient < 5)
             {
-                // Increments before multiplying, so the size is multiplied by the new step, e.g.
-                // 100 at step 1 becomes 200 at step 2.
+                // Increments before rescaling, so the size goes from the old step to the new one,
+                // e.g. 100 at step 1 becomes 200 at step 2 and 300 at step 3.
                 Coefficient++;
                 if (Label_Panel  != null && Hori_RulerControl != null && VertRulerControl != null)
                 {
-                    Label_Panel.Width = Label_Panel.Width * Coefficient;
-                    Label_Panel.Height = Label_Panel.Height * Coefficient;
+                    Label_Panel.Width = Label_Panel.Width * Coefficient / (Coefficient - 1);
+                    Label_Panel.Height = Label_Panel.Height * Coefficient / (Coefficient - 1);
                 }
                 
                 // Ruler zoom and the label's Coefficient always follow the step value.
