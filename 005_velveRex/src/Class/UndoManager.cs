@@ -364,6 +364,7 @@ namespace Class
             // moves to this newest entry.
             EditorItems p = new EditorItems();
             p.Assign(items);
+            if (index + 1 < this.Count) RemoveRange(index + 1, this.Count - index - 1);
             Add(p);
             index = this.Count - 1;
             NotifyUndo();
