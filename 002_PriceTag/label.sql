@@ -86,8 +86,8 @@ CREATE TABLE DATAFORMAT (
   ReplaceValue text
 );
 
--- The format the import uses out of the box: comma-separated lines of code, "name" (in double
--- quotes), price, member price and unit weight.
+-- The format the import uses out of the box: comma-separated lines of code, name, price, member
+-- price and unit weight.
 INSERT INTO DbField (idx, db_type, splitter_char, header_lines, caption, ext) VALUES (1, 0, 44, 0, 'CSV', '.csv');
 INSERT INTO DATAFORMAT (ID, FIELDINDEX, EXTRIORFIELDINDEX, FIELDNAME, FIELDTYPE, FIELDVALUE, EXPRESSION, ReplaceValue) VALUES
   (1, 0, 1, 'sno', 'Numeric', '', 4, ''),

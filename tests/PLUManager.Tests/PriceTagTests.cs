@@ -121,7 +121,7 @@ namespace PLUManager.Tests
 
             Directory.CreateDirectory(watched);
             string csv = Path.Combine(watched, "prices.csv");
-            File.WriteAllText(csv, "1001,\"Apple\",15.5,14,1\r\n1002,\"Pear\",4.8,4.4,0\r\n");
+            File.WriteAllText(csv, "1001,Apple,15.5,14,1\r\n1002,Pear,4.8,4.4,0\r\n");
             for (DateTime end = DateTime.Now.AddSeconds(150); File.Exists(csv) && DateTime.Now < end; Thread.Sleep(100))
                 Application.DoEvents();
 

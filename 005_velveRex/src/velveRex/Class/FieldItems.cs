@@ -77,6 +77,7 @@ namespace velveRex.Class
         public void ImportFormText(string filename, DataTypeOption ext = DataTypeOption.dtoText)
         {
             bool Cancel = false;
+            bool isRolledBack = false;
             int IL = 0;
             bool isTelriLinToridasi = false;
 
@@ -136,10 +137,12 @@ namespace velveRex.Class
                         {
                             MessageBox.Show("Error at record No : " + IL.ToString() + " : " + ex.Message.ToString());
                             FDb.DataLayer1.RollbackTransaction();
+                            isRolledBack = true;
                         }
                         finally
                         {
-                            FDb.DataLayer1.CommitTransaction();
+                            if (!isRolledBack)
+                                FDb.DataLayer1.CommitTransaction();
                         }
 
                     }
@@ -183,10 +186,12 @@ namespace velveRex.Class
                     catch
                     {
                         FDb.DataLayer1.RollbackTransaction();
+                        isRolledBack = true;
                     }
                     finally
                     {
-                        FDb.DataLayer1.CommitTransaction();
+                        if (!isRolledBack)
+                            FDb.DataLayer1.CommitTransaction();
                     }
                     break;
                 default:
@@ -257,9 +262,12 @@ namespace velveRex.Class
                         case "System.DateTime":
 
                             DateTime dtResult;
+                            string dtValue = fItem.FieldValue;
+                            if (fItem.ExteriorFieldIndex > 0 && fItem.ExteriorFieldIndex <= strFiles.Length && strFiles[fItem.ExteriorFieldIndex - 1].Trim() != "")
+                                dtValue = strFiles[fItem.ExteriorFieldIndex - 1].Trim();
                             try
                             {
-                                dtResult = Convert.ToDateTime(fItem.FieldValue);
+                                dtResult = Convert.ToDateTime(dtValue);
                             }
                             catch
                             {
@@ -367,6 +375,8 @@ namespace velveRex.Class
                                 string itemValue = fItem.FieldValue.ToString();
                                 if (itemValue.Trim() == "")
                                     itemValue = " ";  // default blank
+                                if (fieldType == "System.String" || fieldType == "NVarChar2")
+                                    itemValue = PublicDefine.QuotedStr(itemValue);
                                 strSQL += itemValue + ",";
                             }
                             break;
@@ -380,6 +390,7 @@ namespace velveRex.Class
             }
             catch (Exception E)
             {
+                MessageBox.Show("Import row error : " + E.Message);
                 return 0;
             }
         }  /* WriteToDB */
@@ -443,7 +454,7 @@ namespace velveRex.Class
                     }
                 }
 
-                OleDbDataAdapter mycom = new OleDbDataAdapter("select * from [" + ss1 + "]", mycon);
+                OleDbDataAdapter mycom = new OleDbDataAdapter("select * from [" + ss1 + "$]", mycon);
                 DataSet ds = new DataSet();
 
                 mycom.Fill(ds, ss1);
