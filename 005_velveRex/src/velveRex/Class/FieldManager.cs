@@ -63,9 +63,9 @@ namespace velveRex.Class
                 str += item.Caption + "(*" + item.Ext.ToString() + ")|*" + item.Ext.ToString() + "|";
             }
 
-            // Drops the trailing '|' the file dialog rejects; with no formats loaded the string is
-            // empty and Substring throws.
-            return str.Substring(0, str.Length - 1);
+            // Drops the trailing '|' the file dialog rejects; with no formats loaded the empty
+            // string is returned as is.
+            return str.Length > 0 ? str.Substring(0, str.Length - 1) : str;
             }
 
         }
