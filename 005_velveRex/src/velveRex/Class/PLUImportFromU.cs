@@ -27,6 +27,7 @@ namespace velveRex.Class
             if (PublicDefine.SaleList.Count > 0)
             {
                 DB.DataLayer1.BeginTransaction();
+                bool failed = false;
                 try
                 {
                     #region work
@@ -39,7 +40,7 @@ namespace velveRex.Class
                         pos++;
                         if (SaleCls.weightpcs != 0)
                         {
-                            SQLCMD = "SELECT * FROM hPA902CYM WHERE SaleTime=" + SaleCls.saletime.ToString(PublicDefine.SQLInfo.DateTimeFormat)
+                            SQLCMD = "SELECT * FROM hPA902CYM WHERE SaleTime=" + PublicDefine.QuotedStr(SaleCls.saletime.ToString(PublicDefine.SQLInfo.DateTimeFormat))
                                 + " AND CRC=" + SaleCls.crc;
 
                             dt = DB.ReadRowsDataTable(SQLCMD);//讀取交易記錄檢察CRC是否已存在
@@ -89,13 +90,15 @@ namespace velveRex.Class
                     DB.DeleteRows(SQLCMD);
                     #endregion
                 }
-                catch
+                catch (Exception ex)
                 {
+                    failed = true;
                     DB.DataLayer1.RollbackTransaction();
+                    MessageBox.Show(ex.Message);
                 }
                 finally
                 {
-                    DB.DataLayer1.CommitTransaction();
+                    if (!failed) DB.DataLayer1.CommitTransaction();
                 }
             }
         }
@@ -109,6 +112,7 @@ namespace velveRex.Class
             if (PublicDefine.PluList.Count > 0)
             {
                 DB.DataLayer1.BeginTransaction();
+                bool failed = false;
                 try
                 {
                     #region work
@@ -172,13 +176,15 @@ namespace velveRex.Class
                     }
                     #endregion
                 }
-                catch
+                catch (Exception ex)
                 {
+                    failed = true;
                     DB.DataLayer1.RollbackTransaction();
+                    MessageBox.Show(ex.Message);
                 }
                 finally
                 {
-                    DB.DataLayer1.CommitTransaction();
+                    if (!failed) DB.DataLayer1.CommitTransaction();
                 }
             }
         }
@@ -314,7 +320,7 @@ namespace velveRex.Class
                 r = r + 6;
 
                 byteTemp = new byte[2];
-                byteTemp = ScaleConverter.SmallToMaxType(BitConverter.GetBytes(short.Parse(p.icetbl.ToString()) * 100));//uPLU.icetbl
+                byteTemp = ScaleConverter.SmallToMaxType(BitConverter.GetBytes((short)Math.Round(p.icetbl * 100)));//uPLU.icetbl
                 Array.Copy(byteTemp, 0, bArr, r, byteTemp.Length);
                 r = r + 2;
 
