@@ -494,7 +494,7 @@ namespace velveRex.Class
         public static String ToHex(string s, string charset, bool fenge)
         {
             // Pads odd-length text with a space before encoding with the given charset. Each byte
-            // is written as a decimal number.
+            // is written as two hex digits.
             if ((s.Length % 2) != 0)
             {
                 s += " ";//空格 
@@ -504,7 +504,7 @@ namespace velveRex.Class
             string str = "";
             for (int i = 0; i < bytes.Length; i++)
             {
-                str += string.Format("{0}", bytes[i]);
+                str += string.Format("{0:X2}", bytes[i]);
                 if (fenge && (i != bytes.Length - 1))
                 {
                     str += string.Format("{0}", "");
@@ -607,14 +607,14 @@ namespace velveRex.Class
                     loT1 += histogramData[i] * i;
                     loSum1 += histogramData[i];
                 }
-                int lowV = loT1 / loSum1;
+                int lowV = loSum1 == 0 ? minValue : loT1 / loSum1;
                 //thershold右边的平均值
                 for (int i = newTreshold + 1; i < maxValue; i++)
                 {
                     loT2 += histogramData[i] * i;
                     loSum2 += histogramData[i];
                 }
-                int higV = loT2 / loSum2;
+                int higV = loSum2 == 0 ? maxValue : loT2 / loSum2;
                 threshold = (lowV + higV) / 2;
             }
 
@@ -787,7 +787,7 @@ namespace velveRex.Class
                         scan[x / 8] |= (byte)(0x80 >> (x % 8));
                 }
                 // Each row is copied at its own stride offset, because rows are padded.
-                System.Runtime.InteropServices.Marshal.Copy(scan, 0, (IntPtr)((int)data.Scan0 + data.Stride * y), scan.Length);
+                System.Runtime.InteropServices.Marshal.Copy(scan, 0, new IntPtr(data.Scan0.ToInt64() + (long)data.Stride * y), scan.Length);
 
             }
             bmp.UnlockBits(data);
