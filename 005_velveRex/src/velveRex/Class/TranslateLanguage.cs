@@ -35,9 +35,9 @@ namespace velveRex.Class
                     for (int i = 0; i < htem.Items.Count; i++)
                     {
                         li_object.Add(htem.Items[i]);
-                        // A MenuStrip item that is not a ToolStripMenuItem throws here because of
-                        // the cast.
-                        Addcomponent((ToolStripMenuItem)htem.Items[i]);
+                        // Only ToolStripMenuItem entries have drop-down items to scan.
+                        if (htem.Items[i] is ToolStripMenuItem)
+                            Addcomponent((ToolStripMenuItem)htem.Items[i]);
                     }
                     break;
                 case "System.Windows.Forms.ToolStrip":
@@ -153,10 +153,6 @@ namespace velveRex.Class
         // 호출후 언어 번역 여부
         public void Execute(String name, Control control)
         {
-            // The list is cleared first so items from an earlier form are not written into this
-            // form's section.
-            li_object.Clear();
-
             // The section name is the caller's name plus the control's Name, for example
             // "Main_frmMain"; two forms with the same pair share one section.
             langName = name + "_" + control.Name.ToString();
@@ -172,6 +168,10 @@ namespace velveRex.Class
                 else
                     SetD(li_object[i]);
             }
+
+            // The list is cleared afterwards so items from this form are not written into a later
+            // form's section; context menu items collected before this call are kept for it.
+            li_object.Clear();
         }
 
         public void GetLanguageName()
@@ -263,10 +263,11 @@ namespace velveRex.Class
                     try
                     {
                         ToolStripComboBox tcob = (ToolStripComboBox)objItem;
-                        // Only the first two items are stored; with fewer than two items the
-                        // indexer throws and the catch drops the write of the second key.
-                        in_file.IniWriteValue(section, tcob.Name + "_Item0", tcob.Items[0].ToString());
-                        in_file.IniWriteValue(section, tcob.Name + "_Item1", tcob.Items[1].ToString());
+                        // Each item is stored under its own index.
+                        for (int j = 0; j < tcob.Items.Count; j++)
+                        {
+                            in_file.IniWriteValue(section, tcob.Name + "_Item" + j.ToString(), tcob.Items[j].ToString());
+                        }
                     }
                     catch
                     {
@@ -357,11 +358,11 @@ namespace velveRex.Class
                     try
                     {
                         ToolStripComboBox tcob = (ToolStripComboBox)objItem;
-                        tcob.Items.Clear();
-                        // The combo box always ends up with exactly two items, blank when the key
-                        // is missing, whatever it held before.
-                        tcob.Items.Add(in_file.IniReadValue(section, tcob.Name + "_Item0", ""));
-                        tcob.Items.Add(in_file.IniReadValue(section, tcob.Name + "_Item1", ""));
+                        // Each item keeps its place; a missing key leaves its current text.
+                        for (int j = 0; j < tcob.Items.Count; j++)
+                        {
+                            tcob.Items[j] = in_file.IniReadValue(section, tcob.Name + "_Item" + j.ToString(), tcob.Items[j].ToString());
+                        }
                     }
                     catch
                     {
