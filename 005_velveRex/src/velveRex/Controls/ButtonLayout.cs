@@ -312,8 +312,10 @@ namespace velveRex.Controls
                 // not drawn, and the image is stretched to rect.
                 if (BackBmp != "" && System.IO.File.Exists(BackBmp))//是否加载背影图
                 {
-                    Bitmap bm = new Bitmap(BackBmp);
-                    graphics.DrawImage(bm, rect);
+                    using (Bitmap bm = new Bitmap(BackBmp))
+                    {
+                        graphics.DrawImage(bm, rect);
+                    }
                 }
                 else
                 {
@@ -384,8 +386,11 @@ namespace velveRex.Controls
                 {
                     // The image is loaded through Image.FromFile and then copied into a new
                     // Bitmap, and the copy is what gets drawn.
-                    Bitmap bm = new Bitmap(Image.FromFile(BackBmp));
-                    graphics.DrawImage(bm, rect);
+                    using (Image img = Image.FromFile(BackBmp))
+                    using (Bitmap bm = new Bitmap(img))
+                    {
+                        graphics.DrawImage(bm, rect);
+                    }
                 }
                 else
                 {
