@@ -27,6 +27,13 @@ namespace velveRex.Controls
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                PublicDefine.TaskManager1.OnComplete -= Communicate1_OnComplete;
+                PublicDefine.TaskManager1.OnProgress -= Communicate1_OnProgress;
+                PublicDefine.TaskManager1.OnRefresh -= Communicate1_OnRefresh;
+                PublicDefine.TaskManager1.OnError -= Communicate1_OnError;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
@@ -232,8 +239,8 @@ namespace velveRex.Controls
             // Timer2.
             Timer1.Enabled = false;
             Timer2.Enabled = false;
-            // These subscriptions are never removed in the code here, so the shared task manager
-            // keeps a reference to this form after it closes.
+            // These subscriptions are removed in Dispose, so the shared task manager releases
+            // this form once it is disposed.
             PublicDefine.TaskManager1.OnComplete += Communicate1_OnComplete;
             PublicDefine.TaskManager1.OnProgress += Communicate1_OnProgress;
             PublicDefine.TaskManager1.OnRefresh += Communicate1_OnRefresh;
