@@ -163,11 +163,16 @@ namespace PLUManager.Tests
         [Fact]
         public void ReadsThePlusOfTheStandInScaleIntoFPlu()
         {
-            using (TestDb.WithSchema(ScaleRow))
+            // Of two scales, the one ticked in the window that allows one is read.
+            using (TestDb.WithSchema(ScaleRow.Replace("(1, '1'", "(0, '1'") + ", (0, '2', 'S2', '127.0.0.1', 'M', 'UDP', 3, '2', '2')"))
             {
                 PLUEdit form = Open();
                 OnScale(folder => File.WriteAllLines(Path.Combine(folder, "TPLU.txt"), new[] { "lfCode=7\tname1=Kiwi\tprice=1.5", "lfCode=8\tname1=Fig\tprice=2" }),
-                    () => Ui.Call(form, "AddDeviceTask"), folder => { });
+                    () => Ui.Call(form, "AddDeviceTask"), folder => { }, f =>
+                    {
+                        Ui.Field<DataGridView>(f, "machineGridView").Rows[1].Cells[0].Value = true;
+                        Ui.Field<Button>(f, "okButton").PerformClick();
+                    });
                 Assert.Equal("7 Kiwi 1.5|8 Fig 2|", Query("select lfCode, name1, price from FPlu order by lfCode"));
             }
         }
@@ -297,9 +302,10 @@ namespace PLUManager.Tests
 
         /// <summary>
         /// Runs step against the stand-in scale on its folder (given first by give), every scale ticked in the
-        /// communication window and the communication view closed once its jobs are done; read sees the folder after.
+        /// communication window (or the window filled in by choose) and the communication view closed once its
+        /// jobs are done; read sees the folder after.
         /// </summary>
-        void OnScale(Action<string> give, Action step, Action<string> read)
+        void OnScale(Action<string> give, Action step, Action<string> read, Action<Form> choose = null)
         {
             string folder = Path.Combine(Path.GetTempPath(), "scale" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -308,11 +314,11 @@ namespace PLUManager.Tests
             scale.Start();
             try
             {
-                Ui.OnDialog(f =>
+                Ui.OnDialog(choose ?? (f =>
                 {
                     Ui.Field<CheckBox>(f, "selectAllCheckBox").Checked = true;
                     Ui.Field<Button>(f, "okButton").PerformClick();
-                });
+                }));
                 Ui.OnDialog(f => f is CommunicateView && PublicDefine.TaskManager1.IsCloseed, f => f.Close());
                 step();
                 scale.Stop();

@@ -189,7 +189,8 @@ namespace velveRex.Controls
 
         private void machineGridView_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (!isNoClick)
+            if (!isNoClick && e.ColumnIndex == 0 && e.RowIndex >= 0
+                && Convert.ToString(this.machineGridView.Rows[e.RowIndex].Cells[0].Value).ToUpper() == "TRUE")
             {
                 for (int i = 0; i < this.machineGridView.Rows.Count; i++)
                 {
