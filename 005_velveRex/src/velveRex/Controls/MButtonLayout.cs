@@ -129,8 +129,10 @@ namespace velveRex.Controls
                 // falls back to text.
                 if (this.backBmp != "" && System.IO.File.Exists(this.backBmp))
                 {
-                    Bitmap _form = new Bitmap(this.backBmp);
-                    graphics.DrawImage(_form, rects);
+                    using (Bitmap _form = new Bitmap(this.backBmp))
+                    {
+                        graphics.DrawImage(_form, rects);
+                    }
                 }
                 else
                 {
@@ -220,8 +222,11 @@ namespace velveRex.Controls
                 // caption when present.
                 if (this.backBmp != "" && System.IO.File.Exists(this.backBmp))
                 {
-                    Bitmap name = new Bitmap(Image.FromFile(this.backBmp));
-                    graphics.DrawImage(name, rects);
+                    using (Image image = Image.FromFile(this.backBmp))
+                    using (Bitmap name = new Bitmap(image))
+                    {
+                        graphics.DrawImage(name, rects);
+                    }
                 }
                 else
                 {
