@@ -228,7 +228,7 @@ namespace velveRex.Controls
 				button.Paint(e.Graphics);
 			}
 
-			Pen pur = new Pen(Color.FromName("#8058FA"), 1);
+			Pen pur = new Pen(ColorTranslator.FromHtml("#8058FA"), 1);
 			for (int j = 0; j < rowsCount; j++)
 			{
 				labelRect.X = 0;
@@ -422,7 +422,7 @@ namespace velveRex.Controls
 
 		/// <summary>
 		/// Rebuilding replaces both collections, which drops any loaded captions and selection.
-		/// Callers must run LoadFormDb again afterwards. Bounds include this.Left and this.Top.
+		/// Callers must run LoadFormDb again afterwards. Bounds are in client coordinates.
 		/// </summary>
 		private void BuildButtons()
 		{
@@ -441,7 +441,7 @@ namespace velveRex.Controls
 					for (j = 0; j < columnsCount; j++)
 					{
 						//kbOffSet 默认偏移30
-						button = new ButtonLayout { Bounds = new Rectangle(this.Left + kbOffSet + ((buttonSize.Width + offSet) * j), this.Top + kbOffSet + ((buttonSize.Height + offSet) * i), buttonSize.Width, buttonSize.Height) };
+						button = new ButtonLayout { Bounds = new Rectangle(kbOffSet + ((buttonSize.Width + offSet) * j), kbOffSet + ((buttonSize.Height + offSet) * i), buttonSize.Width, buttonSize.Height) };
 						Buttons.Add(button);
 					}
 				}
@@ -459,7 +459,7 @@ namespace velveRex.Controls
 						for (j = 0; j < columnsCount; j++)
 						{
 							//kbOffSet 默认偏移30
-							button = new ButtonLayout { Bounds = new Rectangle(this.Left + kbOffSet + ((buttonSize.Width + offSet) * j), this.Top + kbOffSet + ((buttonSize.Height + offSet) * i), buttonSize.Width, buttonSize.Height) };
+							button = new ButtonLayout { Bounds = new Rectangle(kbOffSet + ((buttonSize.Width + offSet) * j), kbOffSet + ((buttonSize.Height + offSet) * i), buttonSize.Width, buttonSize.Height) };
 							Buttons.Add(button);
 						}
 					}
@@ -468,7 +468,7 @@ namespace velveRex.Controls
 						for (j = 0; j < columnsCount - 2; j++)
 						{
 							//kbOffSet 默认偏移30
-							button = new ButtonLayout { Bounds = new Rectangle(this.Left + kbOffSet + ((buttonSize.Width + offSet) * j), this.Top + kbOffSet + ((buttonSize.Height + offSet) * i), buttonSize.Width, buttonSize.Height) };
+							button = new ButtonLayout { Bounds = new Rectangle(kbOffSet + ((buttonSize.Width + offSet) * j), kbOffSet + ((buttonSize.Height + offSet) * i), buttonSize.Width, buttonSize.Height) };
 							Buttons.Add(button);
 						}
 					}
@@ -486,7 +486,7 @@ namespace velveRex.Controls
 						for (j = 0; j < columnsCount; j++)
 						{
 							//kbOffSet 默认偏移30
-							button = new ButtonLayout { Bounds = new Rectangle(this.Left + kbOffSet + ((buttonSize.Width + offSet) * j), this.Top + kbOffSet + ((buttonSize.Height + offSet) * i), buttonSize.Width, buttonSize.Height) };
+							button = new ButtonLayout { Bounds = new Rectangle(kbOffSet + ((buttonSize.Width + offSet) * j), kbOffSet + ((buttonSize.Height + offSet) * i), buttonSize.Width, buttonSize.Height) };
 							Buttons.Add(button);
 						}
 					}
@@ -495,7 +495,7 @@ namespace velveRex.Controls
 						for (j = 0; j < columnsCount - 1; j++)
 						{
 							//kbOffSet 默认偏移30
-							button = new ButtonLayout { Bounds = new Rectangle(this.Left + kbOffSet + ((buttonSize.Width + offSet) * j), this.Top + kbOffSet + ((buttonSize.Height + offSet) * i), buttonSize.Width, buttonSize.Height) };
+							button = new ButtonLayout { Bounds = new Rectangle(kbOffSet + ((buttonSize.Width + offSet) * j), kbOffSet + ((buttonSize.Height + offSet) * i), buttonSize.Width, buttonSize.Height) };
 							Buttons.Add(button);
 						}
 					}
