@@ -58,6 +58,7 @@ namespace PLUManager {
             // included in the save.
             departmentView.EndEdit();
             dbc.DataLayer1.BeginTransaction();
+            bool rolledBack = false;
             try {
                 for (int i = 0; i < departmentView.Rows.Count; i++) {
                     DataGridViewRow dataRow = departmentView.Rows[i];
@@ -85,11 +86,14 @@ namespace PLUManager {
                     }
                 }
             }
-            catch {
+            catch (Exception ex) {
                 dbc.DataLayer1.RollbackTransaction();
+                rolledBack = true;
+                MessageBox.Show(ex.Message);
             }
             finally {
-                dbc.DataLayer1.CommitTransaction();
+                if (!rolledBack)
+                    dbc.DataLayer1.CommitTransaction();
             }
         }
         private void Department_Load(object sender, System.EventArgs e) {
