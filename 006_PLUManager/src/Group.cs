@@ -76,6 +76,7 @@ namespace PLUManager
 			// typed.
 			_DataGridButton.EndEdit();
             _DbClass.DataLayer1.BeginTransaction();
+			bool rolledBack = false;
 			try
 			{
 				//資料存檔
@@ -108,13 +109,16 @@ namespace PLUManager
 					}
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
                 _DbClass.DataLayer1.RollbackTransaction();
+				rolledBack = true;
+				MessageBox.Show(ex.Message);
 			}
 			finally
 			{
-                _DbClass.DataLayer1.CommitTransaction();
+				if (!rolledBack)
+                    _DbClass.DataLayer1.CommitTransaction();
 			}
 		}
 
