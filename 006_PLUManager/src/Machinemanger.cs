@@ -79,7 +79,7 @@ namespace PLUManager
                     string m_sql = "REPLACE INTO dbmachine(cf_machine, nf_machinecode,nf_machinedesc) ";
                     m_sql += "VALUES(" + iRow.ToString() +",";
                     m_sql += PublicDefine.QuotedStr(staffcode) + ",";
-                    m_sql += PublicDefine.QuotedStr((string)dr.Cells[1].Value) + ") ;";
+                    m_sql += PublicDefine.QuotedStr(Convert.ToString(dr.Cells[1].Value)) + ") ;";
                     DataDb.PostRow(m_sql);
                     iRow += 1;
                 }                
