@@ -155,15 +155,14 @@ namespace PLUManager
                 #endregion
                 // This grows the grid so the last pasted line has a row. For example, with row 3,
                 // 4 pasted lines and 5 existing rows, it adds 3 + 4 - 5 = 2 rows, making rows 0 to
-                // 6. If that count is zero or negative, Rows.Add throws, and the handler shows the
-                // error message.
-                itemGrid.Rows.Add(row + MultiRowClipboardText.Length - itemGrid.Rows.Count);
+                // 6. If that count is zero or negative, no rows are added.
+                if (row + MultiRowClipboardText.Length - itemGrid.Rows.Count > 0)
+                    itemGrid.Rows.Add(row + MultiRowClipboardText.Length - itemGrid.Rows.Count);
                 for (int i = 0; i < MultiRowClipboardText.Length; i++)
                 {
-                    // Passing an empty array to TrimStart removes leading whitespace. A leading
-                    // tab is whitespace, so a line whose first cell is empty shifts all of its
-                    // cells one column to the left.
-                    String[] ColumnText = MultiRowClipboardText[i].TrimStart(new char[] { }).Split(sepTable);
+                    // Only leading spaces are removed, so a leading tab is kept and a line whose
+                    // first cell is empty keeps its cells in their columns.
+                    String[] ColumnText = MultiRowClipboardText[i].TrimStart(new char[] { ' ' }).Split(sepTable);
                     for (int j = 0; j < ColumnText.Length; j++)
                     {
                         // This stops the columns of a line once its target row lies past the end
@@ -175,7 +174,22 @@ namespace PLUManager
                         // Cells that fall past the last column are dropped silently instead of
                         // raising an error.
                         if (itemGrid.ColumnCount - 1 >= col + j)
+                        {
                             itemGrid.Rows[row + i].Cells[col + j].Value = ColumnText[j];
+                            // Values pasted over rows that already exist in the table are written
+                            // to that table as well.
+                            if (row + i < LastSQLInfo.Rows.Count)
+                            {
+                                try
+                                {
+                                    LastSQLInfo.Rows[row + i][itemGrid.Columns[col + j].Name] = ColumnText[j];
+                                }
+                                catch
+                                {
+                                    LastSQLInfo.Rows[row + i][itemGrid.Columns[col + j].Name] = 0;
+                                }
+                            }
+                        }
                     }
                 }
                 // Only a non-empty original table is extended and rebound. When that table had no
@@ -184,8 +198,7 @@ namespace PLUManager
                 {
                     // Grid rows with an index below the original row count already have a matching
                     // row in the table and are not copied again. Values pasted over those rows
-                    // therefore do not reach the table, because the grid is rebound to that table
-                    // just below.
+                    // were already written to the table during the paste above.
                     for (int i = LastSQLInfo.Rows.Count; i < itemGrid.Rows.Count; i++)
                     {
                         DataRow dr = LastSQLInfo.NewRow();
@@ -196,14 +209,14 @@ namespace PLUManager
                                 // A column is found in the table by the grid column's Name. A
                                 // missing column, or a value the column's type rejects, throws and
                                 // falls through to the catch.
-                                dr[itemGrid.Columns[j].Name] = this.itemGrid.Rows[i].Cells[j].Value;
+                                dr[itemGrid.Columns[j].Name] = this.itemGrid.Rows[i].Cells[j].Value ?? DBNull.Value;
                             }
                             catch
                             {
-                                // The fallback looks the column up by HeaderText instead of Name
-                                // and writes 0. If the table has no column of that name, this
-                                // throws again and ends the whole paste in the outer catch.
-                                dr[itemGrid.Columns[j].HeaderText] = 0;
+                                // The fallback looks the column up by Name and writes 0. If the
+                                // table has no column of that name, this throws again and ends
+                                // the whole paste in the outer catch.
+                                dr[itemGrid.Columns[j].Name] = 0;
                             }
                         }
                         LastSQLInfo.Rows.Add(dr);
