@@ -45,11 +45,11 @@ namespace PLUManager
             {
                 if (velveRex.Class.PublicDefine.CurrentlyLanguageId == 0)
                 {
-                    sql = "select '合计' days,depN deptn,odate shift,sum(discAmt) discAmt,sum(收入架构) 收入架构,sum(商品类) 商品类,sum(优惠不计入营业额) 优惠不计入营业额,sum(商品类不计入营业额) 商品类不计入营业额 ";
+                    sql = "select '合计' days,depN deptn,odate shift,sum(discAmt) discAmt,sum(收入架构) 收入架构,sum(商品类) 商品类,sum(优惠不计入营业额) 优惠不计入营业额,sum(商品类不计入营业额) 商品类不计入营业额 from REPORT.v_pos_动销详情 ";
                 }
                 else
                 {
-                    sql = "select '合計' days,depN deptn,odate shift,sum(discAmt) discAmt,sum(收入架构) 收入架构,sum(商品类) 商品类,sum(优惠不计入营业额) 优惠不计入营业额,sum(商品类不计入营业额) 商品类不计入营业额 ";
+                    sql = "select '合計' days,depN deptn,odate shift,sum(discAmt) discAmt,sum(收入架构) 收入架构,sum(商品类) 商品类,sum(优惠不计入营业额) 优惠不计入营业额,sum(商品类不计入营业额) 商品类不计入营业额 from REPORT.v_pos_动销详情 ";
                 }
                 if (!string.IsNullOrEmpty(dTP_day1.Value.ToString().Trim()))
                 {
@@ -60,15 +60,16 @@ namespace PLUManager
                 {
                     sql += " and dept='" + txtbardecop.Text.ToString().Trim().Replace("'", "''") + "'";
                 }
-                if (!string.IsNullOrEmpty(dTP_day2.Value.ToString().Trim()) && dTP_day2.Value > dTP_day1.Value)
+                if (!string.IsNullOrEmpty(dTP_day2.Value.ToString().Trim()) && dTP_day2.Value.Date >= dTP_day1.Value.Date)
                 {
                     DateTime _value = dTP_day2.Value;
-                    sql += " and transacttime<'" + _value.ToString("yyyy-MM-dd") + "'";
+                    sql += " and transacttime<'" + _value.Date.AddDays(1).ToString("yyyy-MM-dd") + "'";
                 }
                 if (!string.IsNullOrEmpty(txtbach.Text.ToString().Trim()))
                 {
                     sql += " and odate='" + txtbach.Text.ToString().Trim().Replace("'", "''") + "'";
                 }
+                sql += " group by depN,odate";
             }
             sql += " select '动销详情' Text1,'部門:' dept,'日期:' rq,'班次:' bc";
             dt = myClass.ReadRowsDataTable(sql);
