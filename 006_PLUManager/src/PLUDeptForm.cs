@@ -234,12 +234,12 @@ namespace PLUManager
                 }
 
                 DateTime Dt_inEndtime;
-                // The upper bound is added only when the end date is later than the start date. If
-                // both are the same day, only the lower bound applies.
-                if (!string.IsNullOrEmpty(this.dt_EndTime.Value.ToString().Trim()) && this.dt_EndTime.Value > this.dt_StartTime.Value)
+                // The upper bound is added unless the end day lies before the start day. It is the
+                // midnight after the end day, so the whole end day is included.
+                if (!string.IsNullOrEmpty(this.dt_EndTime.Value.ToString().Trim()) && this.dt_EndTime.Value.Date >= this.dt_StartTime.Value.Date)
                 {
                     Dt_inEndtime = this.dt_EndTime.Value;
-                    sqlrawstr += "and p.Created <= '" + Dt_inEndtime.ToString("yyyy-MM-dd 00:00:00") + "'";
+                    sqlrawstr += "and p.Created < '" + Dt_inEndtime.Date.AddDays(1).ToString("yyyy-MM-dd 00:00:00") + "'";
                 }
 
                 if (!string.IsNullOrEmpty(this.txt_DeptName.Text.ToString().Trim()))

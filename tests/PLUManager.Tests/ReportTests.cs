@@ -67,6 +67,10 @@ namespace PLUManager.Tests
 
                 Query(form, new DateTime(2024, 5, 1), new DateTime(2024, 5, 4), "ea");
                 Assert.Equal(new[] { "Meat" }, Report(form).Rows.Cast<DataRow>().Select(r => r["DeptName"]));
+
+                // One day, the start and the end: the PLUs made in that day, after its midnight too.
+                Query(form, new DateTime(2024, 5, 3), new DateTime(2024, 5, 3), "");
+                Assert.Equal(new[] { "Meat" }, Report(form).Rows.Cast<DataRow>().Select(r => r["DeptName"]));
             }
         }
 
