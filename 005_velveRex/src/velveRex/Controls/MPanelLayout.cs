@@ -391,8 +391,8 @@ namespace velveRex.Controls
 
 		/// <summary>
 		/// Rebuilds both collections, so all loaded captions, fonts and selections are lost; this
-		/// runs whenever a layout property changes. Each cell starts at Left/Top plus kbOffSet and
-		/// moves by button size plus offSet.
+		/// runs whenever a layout property changes. Each cell starts at kbOffSet in client
+		/// coordinates and moves by button size plus offSet.
 		/// </summary>
 		private void InitMembers()
 		{
@@ -407,7 +407,7 @@ namespace velveRex.Controls
 					for (int x = 0; x < colCount; x++)
 					{
 						MButtonLayout button = new MButtonLayout();
-						button.Bounds = new Rectangle(((this.Left + kbOffSet) + ((this.buttonSize.Width + this.offSet) * x)), ((this.Top + kbOffSet) + ((this.buttonSize.Height + this.offSet) * y)), this.buttonSize.Width, this.buttonSize.Height);
+						button.Bounds = new Rectangle((kbOffSet + ((this.buttonSize.Width + this.offSet) * x)), (kbOffSet + ((this.buttonSize.Height + this.offSet) * y)), this.buttonSize.Width, this.buttonSize.Height);
 						MButtonLayout button2 = button;
 						button2.Caption = (beginIndex + this.Buttons.Count).ToString();
 						this.Buttons.Add(button2);
@@ -426,7 +426,7 @@ namespace velveRex.Controls
 						for (int x = 0; x < colCount; x++)
 						{
 							MButtonLayout button = new MButtonLayout();
-							button.Bounds = new Rectangle(((this.Left + kbOffSet) + ((this.buttonSize.Width + this.offSet) * x)), ((this.Top + kbOffSet) + ((this.buttonSize.Height + this.offSet) * y)), this.buttonSize.Width, this.buttonSize.Height);
+							button.Bounds = new Rectangle((kbOffSet + ((this.buttonSize.Width + this.offSet) * x)), (kbOffSet + ((this.buttonSize.Height + this.offSet) * y)), this.buttonSize.Width, this.buttonSize.Height);
 							MButtonLayout button2 = button;
 							button2.Caption = (beginIndex + this.Buttons.Count).ToString();
 							this.Buttons.Add(button2);
@@ -438,7 +438,7 @@ namespace velveRex.Controls
 						for (int x = 0; x < colCount - 2; x++)
 						{
 							MButtonLayout button = new MButtonLayout();
-							button.Bounds = new Rectangle(((this.Left + kbOffSet) + ((this.buttonSize.Width + this.offSet) * x)), ((this.Top + kbOffSet) + ((this.buttonSize.Height + this.offSet) * y)), this.buttonSize.Width, this.buttonSize.Height);
+							button.Bounds = new Rectangle((kbOffSet + ((this.buttonSize.Width + this.offSet) * x)), (kbOffSet + ((this.buttonSize.Height + this.offSet) * y)), this.buttonSize.Width, this.buttonSize.Height);
 							MButtonLayout button2 = button;
 							button2.Caption = (beginIndex + this.Buttons.Count).ToString();
 							this.Buttons.Add(button2);
