@@ -94,20 +94,20 @@ namespace velveRex.Controls
                     if (Convert.ToString(Row.Cells[0].Value).ToUpper() == "TRUE")
                     {
                         //User conf.
-                        string strName = Row.Cells["piMjEFciP"].Value.ToString();
-                        string strIP = Row.Cells["qU40ySay2"].Value.ToString();
+                        string strName = Row.Cells["nameColumn"].Value.ToString();
+                        string strIP = Row.Cells["ipColumn"].Value.ToString();
                         // The port is fixed at 5002 and is not read from the table.
                         int iPort = 5002;
-                        int iTimeOut = System.Convert.ToInt32(Row.Cells["qQe8FTL09"].Value.ToString(), 10);
-                        string strModelNumber = Row.Cells["EgEpFimIT"].Value.ToString();
+                        int iTimeOut = System.Convert.ToInt32(Row.Cells["timeOutColumn"].Value.ToString(), 10);
+                        string strModelNumber = Row.Cells["modelColumn"].Value.ToString();
                         // Every type other than "COM" (any case) is treated as UDP.
                         deviceoption iType = deviceoption.doUDP;
 
-                        if (Row.Cells["PIWq01bmw"].Value.ToString().ToUpper() == "COM")
+                        if (Row.Cells["typeColumn"].Value.ToString().ToUpper() == "COM")
                             iType = deviceoption.doCOM;
 
-                        string strID = Row.Cells["vl2dOFNwC"].Value.ToString();
-                        string scaleNum = Row.Cells["w5tPM0T2B"].Value.ToString();
+                        string strID = Row.Cells["idColumn"].Value.ToString();
+                        string scaleNum = Row.Cells["scaleColumn"].Value.ToString();
                         MachineItem New = new MachineItem();
                         // Set takes port, baud rate, id, name, address, mode, port name and type. The
                         // table has no baud rate or port name, so the item's defaults stay there; the
@@ -115,7 +115,7 @@ namespace velveRex.Controls
                         New.Set(iPort, New.BaudRate, strName, strName, strIP, iType, New.PortName, strModelNumber);
                         New.ID = strID;
                         // The scale number comes from the "ROJJqLq9k" column.
-                        New.ScaleNum = Row.Cells["ROJJqLq9k"].Value.ToString();
+                        New.ScaleNum = Row.Cells["scaleNumColumn"].Value.ToString();
                         PublicDefine.Machines.Add(New);
                     }
                 }
@@ -365,7 +365,7 @@ namespace velveRex.Controls
             // 
             this.selectColumn.DataPropertyName = "IsUse";
             this.selectColumn.HeaderText = "";
-            this.selectColumn.Name = "feFGioX3e";
+            this.selectColumn.Name = "selectColumn";
             this.selectColumn.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.selectColumn.Width = 40;
             // 
@@ -373,7 +373,7 @@ namespace velveRex.Controls
             // 
             this.scaleNumColumn.DataPropertyName = "ROJJqLq9k";
             this.scaleNumColumn.HeaderText = "No.";
-            this.scaleNumColumn.Name = "ROJJqLq9k";
+            this.scaleNumColumn.Name = "scaleNumColumn";
             this.scaleNumColumn.Width = 80;
             // 
             // nameColumn
@@ -382,7 +382,7 @@ namespace velveRex.Controls
             nameCellStyle.BackColor = System.Drawing.Color.Silver;
             this.nameColumn.DefaultCellStyle = nameCellStyle;
             this.nameColumn.HeaderText = "Name";
-            this.nameColumn.Name = "piMjEFciP";
+            this.nameColumn.Name = "nameColumn";
             this.nameColumn.ReadOnly = true;
             this.nameColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
@@ -390,7 +390,7 @@ namespace velveRex.Controls
             // 
             this.ipColumn.DataPropertyName = "IPAddress";
             this.ipColumn.HeaderText = "IP";
-            this.ipColumn.Name = "qU40ySay2";
+            this.ipColumn.Name = "ipColumn";
             this.ipColumn.ReadOnly = true;
             this.ipColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
@@ -400,7 +400,7 @@ namespace velveRex.Controls
             modelCellStyle.BackColor = System.Drawing.Color.Silver;
             this.modelColumn.DefaultCellStyle = modelCellStyle;
             this.modelColumn.HeaderText = "Model";
-            this.modelColumn.Name = "EgEpFimIT";
+            this.modelColumn.Name = "modelColumn";
             this.modelColumn.ReadOnly = true;
             this.modelColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
@@ -408,7 +408,7 @@ namespace velveRex.Controls
             // 
             this.typeColumn.DataPropertyName = "CommType";
             this.typeColumn.HeaderText = "Type";
-            this.typeColumn.Name = "PIWq01bmw";
+            this.typeColumn.Name = "typeColumn";
             this.typeColumn.ReadOnly = true;
             this.typeColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
@@ -416,21 +416,21 @@ namespace velveRex.Controls
             // 
             this.timeOutColumn.DataPropertyName = "TimeOut";
             this.timeOutColumn.HeaderText = "TimeOut";
-            this.timeOutColumn.Name = "qQe8FTL09";
+            this.timeOutColumn.Name = "timeOutColumn";
             this.timeOutColumn.Visible = false;
             // 
             // idColumn
             // 
             this.idColumn.DataPropertyName = "MachineID";
             this.idColumn.HeaderText = "ID";
-            this.idColumn.Name = "vl2dOFNwC";
+            this.idColumn.Name = "idColumn";
             this.idColumn.Visible = false;
             // 
             // scaleColumn
             // 
             this.scaleColumn.DataPropertyName = "ScaleNum";
             this.scaleColumn.HeaderText = "TimeOut";
-            this.scaleColumn.Name = "w5tPM0T2B";
+            this.scaleColumn.Name = "scaleColumn";
             this.scaleColumn.Visible = false;
             // 
             // CommunicateWindow
