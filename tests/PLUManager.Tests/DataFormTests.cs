@@ -14,7 +14,7 @@ using Xunit;
 namespace PLUManager.Tests
 {
     /// <summary>
-    /// The data forms of issue 8: each saves its rows, shows them again when opened anew (as after
+    /// The data forms: each saves its rows, shows them again when opened anew (as after
     /// a restart) and sends them to the stand-in scale at 127.0.0.1:5002.
     /// </summary>
     public class DataFormTests : IDisposable

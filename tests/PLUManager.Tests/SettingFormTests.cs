@@ -15,7 +15,7 @@ using Xunit;
 namespace PLUManager.Tests
 {
     /// <summary>
-    /// The setting windows of issue 7, opened from the main window's menus: each shows what its
+    /// The setting windows, opened from the main window's menus: each shows what its
     /// table holds, keeps a saved edit for the next start of the program, and its send (or read)
     /// reaches the stand-in scale at 127.0.0.1:5002, the port the communication window gives every
     /// scale. Modal windows are answered as a user would: the test's answer for its dialog, every
