@@ -58,7 +58,6 @@ namespace PLUManager {
             // included in the save.
             departmentView.EndEdit();
             dbc.DataLayer1.BeginTransaction();
-            bool rolledBack = false;
             try {
                 for (int i = 0; i < departmentView.Rows.Count; i++) {
                     DataGridViewRow dataRow = departmentView.Rows[i];
@@ -88,12 +87,10 @@ namespace PLUManager {
             }
             catch (Exception ex) {
                 dbc.DataLayer1.RollbackTransaction();
-                rolledBack = true;
                 MessageBox.Show(ex.Message);
             }
             finally {
-                if (!rolledBack)
-                    dbc.DataLayer1.CommitTransaction();
+                dbc.DataLayer1.CommitTransaction();
             }
         }
         private void Department_Load(object sender, System.EventArgs e) {

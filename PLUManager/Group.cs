@@ -76,7 +76,6 @@ namespace PLUManager
 			// typed.
 			_DataGridButton.EndEdit();
             _DbClass.DataLayer1.BeginTransaction();
-			bool rolledBack = false;
 			try
 			{
 				//資料存檔
@@ -112,13 +111,11 @@ namespace PLUManager
 			catch (Exception ex)
 			{
                 _DbClass.DataLayer1.RollbackTransaction();
-				rolledBack = true;
 				MessageBox.Show(ex.Message);
 			}
 			finally
 			{
-				if (!rolledBack)
-                    _DbClass.DataLayer1.CommitTransaction();
+                _DbClass.DataLayer1.CommitTransaction();
 			}
 		}
 

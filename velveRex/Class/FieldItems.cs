@@ -77,7 +77,6 @@ namespace velveRex.Class
         public void ImportFormText(string filename, DataTypeOption ext = DataTypeOption.dtoText)
         {
             bool Cancel = false;
-            bool isRolledBack = false;
             int IL = 0;
             bool isTelriLinToridasi = false;
 
@@ -137,12 +136,10 @@ namespace velveRex.Class
                         {
                             MessageBox.Show("Error at record No : " + IL.ToString() + " : " + ex.Message.ToString());
                             FDb.DataLayer1.RollbackTransaction();
-                            isRolledBack = true;
                         }
                         finally
                         {
-                            if (!isRolledBack)
-                                FDb.DataLayer1.CommitTransaction();
+                            FDb.DataLayer1.CommitTransaction();
                         }
 
                     }
@@ -186,12 +183,10 @@ namespace velveRex.Class
                     catch
                     {
                         FDb.DataLayer1.RollbackTransaction();
-                        isRolledBack = true;
                     }
                     finally
                     {
-                        if (!isRolledBack)
-                            FDb.DataLayer1.CommitTransaction();
+                        FDb.DataLayer1.CommitTransaction();
                     }
                     break;
                 default:

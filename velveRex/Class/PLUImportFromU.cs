@@ -27,7 +27,6 @@ namespace velveRex.Class
             if (PublicDefine.SaleList.Count > 0)
             {
                 DB.DataLayer1.BeginTransaction();
-                bool failed = false;
                 try
                 {
                     #region work
@@ -92,13 +91,12 @@ namespace velveRex.Class
                 }
                 catch (Exception ex)
                 {
-                    failed = true;
                     DB.DataLayer1.RollbackTransaction();
                     MessageBox.Show(ex.Message);
                 }
                 finally
                 {
-                    if (!failed) DB.DataLayer1.CommitTransaction();
+                    DB.DataLayer1.CommitTransaction();
                 }
             }
         }
@@ -112,7 +110,6 @@ namespace velveRex.Class
             if (PublicDefine.PluList.Count > 0)
             {
                 DB.DataLayer1.BeginTransaction();
-                bool failed = false;
                 try
                 {
                     #region work
@@ -178,13 +175,12 @@ namespace velveRex.Class
                 }
                 catch (Exception ex)
                 {
-                    failed = true;
                     DB.DataLayer1.RollbackTransaction();
                     MessageBox.Show(ex.Message);
                 }
                 finally
                 {
-                    if (!failed) DB.DataLayer1.CommitTransaction();
+                    DB.DataLayer1.CommitTransaction();
                 }
             }
         }
