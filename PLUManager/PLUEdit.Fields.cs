@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -112,6 +113,16 @@ namespace PLUManager
             return PriPreSb;
         }
 
+        /// <summary>
+        /// Adds text (or empty, when the text is empty) to values as a named parameter and gives the
+        /// name that stands for it in the statement.
+        /// </summary>
+        private static string Parameter(List<object> values, string text, object empty)
+        {
+            values.Add(new Solvelio.DataAccessLayer.DBParameter("@p" + values.Count, string.IsNullOrEmpty(text) ? empty : text));
+            return "@p" + (values.Count - 1);
+        }
+
         private bool SaveRecords()
         {
             int intRowCount, i, k, m;
@@ -124,7 +135,7 @@ namespace PLUManager
                 i = database.ReadRowsCount("SELECT plu from product ");
                 for (m = i; m < itemGrid.Rows.Count - 1; m++)
                 {
-                    intRowCount = database.ReadRowsCount("SELECT PLU from product where plu=" + itemGrid.Rows[m].Cells[0].Value);
+                    intRowCount = database.DataLayer1.ExecuteDataTable("SELECT PLU from product where plu=@plu", itemGrid.Rows[m].Cells[0].Value).Rows.Count;
                     if (intRowCount > 0)
                     {
                         MessageBox.Show("Plu:" + itemGrid.Rows[m].Cells[0].Value + ")" + PublicDefine.translatelanguage1.GetMsg("MSG1170", "has existed,please try again!"));
@@ -137,6 +148,7 @@ namespace PLUManager
                     for (m = i; m < itemGrid.Rows.Count - 1; m++)
                     {
                         strCols = "INSERT INTO product VALUES(";
+                        List<object> values = new List<object>();
                         for (j = 0; j < itemGrid.Columns.Count; j++)
                         {
                             if (j < itemGrid.Columns.Count - 1) 
@@ -150,7 +162,7 @@ namespace PLUManager
                             else
                             {
                                 if (!string.IsNullOrEmpty(Convert.ToString(itemGrid.Rows[m].Cells[j].Value).Trim())) 
-                                    strCols += itemGrid.Rows[m].Cells[j].Value + ")";
+                                    strCols += Parameter(values, Convert.ToString(itemGrid.Rows[m].Cells[j].Value), null) + ")";
                                 else
                                     strCols += "NULL)";
                             }
@@ -158,7 +170,7 @@ namespace PLUManager
 
                         try
                         {
-                            database.PostRow(strCols);
+                            database.DataLayer1.ExecuteNonQuery(strCols, values.ToArray());
                         }
                         catch
                         {
@@ -179,7 +191,7 @@ namespace PLUManager
             }
             else
             {
-                intRowCount = database.ReadRowsCount("SELECT PLU from product where plu=" + LfCodeBox.Text.ToString());
+                intRowCount = database.DataLayer1.ExecuteDataTable("SELECT PLU from product where plu=@plu", LfCodeBox.Text).Rows.Count;
 
                 if (intRowCount > 0)
                 {
@@ -188,34 +200,35 @@ namespace PLUManager
                 }
                 else
                 {
+                    List<object> values = new List<object>();
                     sql = "insert into product values(";
-                    sql += string.IsNullOrEmpty(LfCodeBox.Text) ? "NULL" : LfCodeBox.Text;
+                    sql += Parameter(values, LfCodeBox.Text, null);
                     sql += ",";
                     sql += PublicDefine.QuotedStr(shortNameText.Text) + ",";
                     sql += PublicDefine.QuotedStr(portTextBox.Text) + ",";
-                    sql += (string.IsNullOrEmpty(codeText.Text) ? "NULL" : codeText.Text) + ",";
+                    sql += Parameter(values, codeText.Text, null) + ",";
                     sql += PublicDefine.QuotedStr(NameBox.Text) + ",";
                     sql += PublicDefine.QuotedStr(SecondNameBox.Text) + ",";
-                    sql += (string.IsNullOrEmpty(PriceBox.Text) ? "NULL" : PriceBox.Text) + ",";
-                    sql += (string.IsNullOrEmpty(seasonText.Text) ? "NULL" : seasonText.Text) + ",";
+                    sql += Parameter(values, PriceBox.Text, null) + ",";
+                    sql += Parameter(values, seasonText.Text, null) + ",";
                     sql += categoryComboBox.SelectedIndex.ToString() + ",";
                     sql += (GetCategoryNumber()).ToString() + ",";
                     sql += (GetDeptNumber()).ToString() + ",";
-                    sql += (string.IsNullOrEmpty(groupText.Text) ? "NULL" : groupText.Text) + ",";
+                    sql += Parameter(values, groupText.Text, null) + ",";
                     if(!useBarcode)
                      sql += PublicDefine.QuotedStr(startTextBox.Text) + ",";
                     else
                      sql += PublicDefine.QuotedStr(BarcodeBox.Text) + ",";
-                    sql += (string.IsNullOrEmpty(dateText.Text) ? "NULL" : dateText.Text) + ",";
+                    sql += Parameter(values, dateText.Text, null) + ",";
                     sql += PublicDefine.QuotedStr(DateTime.Now.ToString("yyyy-MM-dd")) + ",";
                     sql += PublicDefine.QuotedStr(DateTime.Now.ToString("yyyy-MM-dd")) + ",";
-                    sql += (string.IsNullOrEmpty(costText.Text) ? "NULL" : costText.Text) + ",";
-                    sql += (string.IsNullOrEmpty(nameTextBox.Text) ? "NULL" : nameTextBox.Text) + ",";
+                    sql += Parameter(values, costText.Text, null) + ",";
+                    sql += Parameter(values, nameTextBox.Text, null) + ",";
                     sql += priceTypeCombo.SelectedIndex.ToString() + ",";
                     sql += (activeCheck.Checked ? "1" : "NULL") + ",";
                     string str = string.Empty;
-                    str = "select count(*) from product p,kds_machine k where p.plu=k.plu and ( k.Groupid='" + (string.IsNullOrEmpty(LfCodeBox.Text) ? "NULL" : LfCodeBox.Text) + "' )";
-                    int count = database.ReadRowsCount(str);
+                    str = "select count(*) from product p,kds_machine k where p.plu=k.plu and ( k.Groupid=@plu )";
+                    int count = Convert.ToInt32(database.DataLayer1.ExecuteScalar(str, string.IsNullOrEmpty(LfCodeBox.Text) ? "NULL" : LfCodeBox.Text));
                     if (count > 0)
                     {
                         sql += "1,";
@@ -224,8 +237,8 @@ namespace PLUManager
                     {
                         sql += "0,";
                     }
-                    str = "select count(*) from product p,kds_machine k where p.plu=k.plu and ( k.Groupid in (select GId from kds_Cshlink where Priority='" + (string.IsNullOrEmpty(LfCodeBox.Text) ? "NULL" : LfCodeBox.Text) + "' ))";
-                    count = database.ReadRowsCount(str);
+                    str = "select count(*) from product p,kds_machine k where p.plu=k.plu and ( k.Groupid in (select GId from kds_Cshlink where Priority=@plu ))";
+                    count = Convert.ToInt32(database.DataLayer1.ExecuteScalar(str, string.IsNullOrEmpty(LfCodeBox.Text) ? "NULL" : LfCodeBox.Text));
                     if (count > 0)
                     {
                         sql += "1,";
@@ -234,11 +247,11 @@ namespace PLUManager
                     {
                         sql += "0,";
                     }
-                    str = "select count(*) from product p,kds_machine k where p.plu=k.plu and ( k.Groupid in (select GId from kds_Cshlink where Priority in (select Groupid from kds_Machine where copy='" + (string.IsNullOrEmpty(LfCodeBox.Text) ? "NULL" : LfCodeBox.Text);
-                    dt = database.ReadRowsDataTable(str);
+                    str = "select count(*) from product p,kds_machine k where p.plu=k.plu and ( k.Groupid in (select GId from kds_Cshlink where Priority in (select Groupid from kds_Machine where copy=@plu)))";
+                    dt = database.DataLayer1.ExecuteDataTable(str, string.IsNullOrEmpty(LfCodeBox.Text) ? "NULL" : LfCodeBox.Text);
                     if (dt.Rows.Count > 0)
                     {
-                        if (((int)dt.Rows[0][0]) > 0)
+                        if (Convert.ToInt32(dt.Rows[0][0]) > 0)
                         {
                             sql += "1,";
                         }
@@ -251,25 +264,25 @@ namespace PLUManager
                     {
                         sql += "0,";
                     }
-                    sql += (string.IsNullOrEmpty(LimitBox.Text) ? "NULL" : LimitBox.Text) + ",";
-                    sql += (string.IsNullOrEmpty(discountText.Text) ? "NULL" : discountText.Text) + ",";
-                    sql += (string.IsNullOrEmpty(codeTextBox.Text) ? "NULL" : codeTextBox.Text) + ",";
+                    sql += Parameter(values, LimitBox.Text, null) + ",";
+                    sql += Parameter(values, discountText.Text, null) + ",";
+                    sql += Parameter(values, codeTextBox.Text, null) + ",";
                     sql += (hiddenCheckBox.Checked ? "1" : "NULL") + ",";
                     sql += (taxCheck.Checked ? "1" : "NULL") + ",";
                     sql += (discountCheckBox.Checked ? "1" : "NULL") + ",";
                     sql += (printCheckBox.Checked ? "1" : "NULL") + ",";
                     sql += (labelCheck.Checked ? "1" : "NULL") + ",";
                     sql += (activeOnlyCheckBox.Checked ? "1" : "NULL") + ",";
-                    sql += (string.IsNullOrEmpty(groupTextBox.Text) ? "NULL" : groupTextBox.Text) + ",";
-                    sql += (string.IsNullOrEmpty(customLimitTextBox.Text) ? "NULL" : customLimitTextBox.Text) + ",";
+                    sql += Parameter(values, groupTextBox.Text, null) + ",";
+                    sql += Parameter(values, customLimitTextBox.Text, null) + ",";
                     sql += (allRadioButton.Checked ? "NULL" : "1") + ",";
-                    sql += (string.IsNullOrEmpty(brandText.Text) ? "NULL" : brandText.Text) + ",";
-                    sql += (string.IsNullOrEmpty(actionTextBox.Text) ? "NULL" : actionTextBox.Text) + ",";
+                    sql += Parameter(values, brandText.Text, null) + ",";
+                    sql += Parameter(values, actionTextBox.Text, null) + ",";
                     sql += Convert.ToInt16(useBarcode)+",";
                     sql += PublicDefine.QuotedStr(GetCategoryValue());
                     sql += ")";
 
-                    return database.PostRow(sql) > 0;
+                    return database.DataLayer1.ExecuteNonQuery(sql, values.ToArray());
                 }
             }
         }

@@ -171,7 +171,7 @@ namespace PLUManager
                 //判断PLU是否重复
                 if (code != this.LfCodeBox.Text.Trim())
                 {
-                    int cnt = this.database.ReadRowsCount(StringResources.StringLookup.GetString(26226) + (string.IsNullOrEmpty(this.LfCodeBox.Text) ? "''" : this.LfCodeBox.Text));
+                    int cnt = this.database.DataLayer1.ExecuteDataTable(StringResources.StringLookup.GetString(26226) + "@plu", this.LfCodeBox.Text).Rows.Count;
                     if (cnt > 0)
                     {
                         System.Windows.Forms.MessageBox.Show("Plu:" + this.LfCodeBox.Text + ")" + velveRex.Class.PublicDefine.translatelanguage1.GetMsg("代碼已存在", "代码已存在"));
@@ -179,36 +179,37 @@ namespace PLUManager
                     }
                 }
 
+                List<object> values = new List<object>();
                 string sql = StringResources.StringLookup.GetString(26362);
-                sql = sql + StringResources.StringLookup.GetString(26398) + (string.IsNullOrEmpty(this.LfCodeBox.Text) ? "''" : this.LfCodeBox.Text) + ",";
+                sql = sql + StringResources.StringLookup.GetString(26398) + Parameter(values, this.LfCodeBox.Text, "") + ",";
                 sql = sql + StringResources.StringLookup.GetString(26416) + velveRex.Class.PublicDefine.QuotedStr(this.shortNameText.Text) + ",";
                 sql = sql + StringResources.StringLookup.GetString(26430) + velveRex.Class.PublicDefine.QuotedStr(this.portTextBox.Text) + ",";
-                sql = sql + StringResources.StringLookup.GetString(26450) + (string.IsNullOrEmpty(this.codeText.Text) ? "''" : this.codeText.Text) + ",";
+                sql = sql + StringResources.StringLookup.GetString(26450) + Parameter(values, this.codeText.Text, "") + ",";
                 sql = sql + StringResources.StringLookup.GetString(26464) + velveRex.Class.PublicDefine.QuotedStr(this.NameBox.Text) + ",";
                 sql = sql + StringResources.StringLookup.GetString(26480) + velveRex.Class.PublicDefine.QuotedStr(this.SecondNameBox.Text) + ",";
-                sql = sql + StringResources.StringLookup.GetString(26496) + (string.IsNullOrEmpty(this.PriceBox.Text) ? "''" : this.PriceBox.Text) + ",";
-                sql = sql + StringResources.StringLookup.GetString(26512) + (string.IsNullOrEmpty(this.seasonText.Text) ? "''" : this.seasonText.Text) + ",";
+                sql = sql + StringResources.StringLookup.GetString(26496) + Parameter(values, this.PriceBox.Text, "") + ",";
+                sql = sql + StringResources.StringLookup.GetString(26512) + Parameter(values, this.seasonText.Text, "") + ",";
                 sql = sql + StringResources.StringLookup.GetString(26534) + categoryComboBox.SelectedIndex.ToString() + ",";
                 sql = sql + StringResources.StringLookup.GetString(26562) + GetCategoryNumber() + ",";
                 sql = sql + StringResources.StringLookup.GetString(26584) + GetDeptNumber() + ",";
-                sql = sql + StringResources.StringLookup.GetString(26606) + (string.IsNullOrEmpty(this.groupText.Text) ? "''" : this.groupText.Text) + ",";
+                sql = sql + StringResources.StringLookup.GetString(26606) + Parameter(values, this.groupText.Text, "") + ",";
 
                 if (!useBarcode)
                     sql = sql + StringResources.StringLookup.GetString(26634) + velveRex.Class.PublicDefine.QuotedStr(this.startTextBox.Text) + ",";
                 else
                     sql = sql + StringResources.StringLookup.GetString(26634) + velveRex.Class.PublicDefine.QuotedStr(this.BarcodeBox.Text) + ",";
 
-                sql = sql + StringResources.StringLookup.GetString(26658) + (string.IsNullOrEmpty(this.dateText.Text) ? "''" : this.dateText.Text) + ",";
+                sql = sql + StringResources.StringLookup.GetString(26658) + Parameter(values, this.dateText.Text, "") + ",";
                 sql = sql + StringResources.StringLookup.GetString(26680) + velveRex.Class.PublicDefine.QuotedStr(System.DateTime.Now.ToString("yyyy-MM-dd")) + ",";
                 sql = sql + StringResources.StringLookup.GetString(26714) + velveRex.Class.PublicDefine.QuotedStr(System.DateTime.Now.ToString("yyyy-MM-dd")) + ",";
-                sql = sql + StringResources.StringLookup.GetString(26736) + (string.IsNullOrEmpty(this.costText.Text) ? "''" : this.costText.Text) + ",";
-                sql = sql + StringResources.StringLookup.GetString(26754) + (string.IsNullOrEmpty(this.nameTextBox.Text) ? "''" : this.nameTextBox.Text) + ",";
+                sql = sql + StringResources.StringLookup.GetString(26736) + Parameter(values, this.costText.Text, "") + ",";
+                sql = sql + StringResources.StringLookup.GetString(26754) + Parameter(values, this.nameTextBox.Text, "") + ",";
                 sql = sql + StringResources.StringLookup.GetString(26772) + priceTypeCombo.SelectedIndex.ToString() + ",";
                 sql = sql + StringResources.StringLookup.GetString(26798) + (activeCheck.Checked ? "'1'" : "''") + ",";
 
                 string CheckSql = string.Empty;
-                CheckSql = StringResources.StringLookup.GetString(26828) + (string.IsNullOrEmpty(this.LfCodeBox.Text) ? "''" : this.LfCodeBox.Text) + StringResources.StringLookup.GetString(26914);
-                int PLUCnt = database.ReadRowsCount(CheckSql);
+                CheckSql = StringResources.StringLookup.GetString(26828) + "@plu" + StringResources.StringLookup.GetString(26914);
+                int PLUCnt = database.DataLayer1.ExecuteDataTable(CheckSql, this.LfCodeBox.Text).Rows.Count;
                 if (PLUCnt > 0)
                 {
                     sql = sql + StringResources.StringLookup.GetString(26948);
@@ -218,8 +219,8 @@ namespace PLUManager
                     sql = sql + StringResources.StringLookup.GetString(26980);
                 }
 
-                CheckSql = StringResources.StringLookup.GetString(27012) + (string.IsNullOrEmpty(this.LfCodeBox.Text) ? "''" : this.LfCodeBox.Text) + StringResources.StringLookup.GetString(26914);
-                PLUCnt = database.ReadRowsCount(CheckSql);
+                CheckSql = StringResources.StringLookup.GetString(27012) + "@plu" + StringResources.StringLookup.GetString(26914);
+                PLUCnt = database.DataLayer1.ExecuteDataTable(CheckSql, this.LfCodeBox.Text).Rows.Count;
                 if (PLUCnt > 0)
                 {
                     sql = sql + StringResources.StringLookup.GetString(27100);
@@ -228,8 +229,8 @@ namespace PLUManager
                 {
                     sql = sql + StringResources.StringLookup.GetString(27126);
                 }
-                CheckSql = " select deptnaccp from supplier where status='1' and deptno=" + (string.IsNullOrEmpty(this.LfCodeBox.Text) ? "''" : this.LfCodeBox.Text);
-                DataTable tempdt = this.database.ReadRowsDataTable(CheckSql);
+                CheckSql = " select deptnaccp from supplier where status='1' and deptno=@plu";
+                DataTable tempdt = this.database.DataLayer1.ExecuteDataTable(CheckSql, this.LfCodeBox.Text);
                 if (tempdt.Rows.Count > 0)
                 {
                     if ((Int32)tempdt.Rows[0][0] > 0)
@@ -245,26 +246,26 @@ namespace PLUManager
                 {
                     sql = sql + StringResources.StringLookup.GetString(27280);
                 }
-                sql = sql + StringResources.StringLookup.GetString(27308) + (string.IsNullOrEmpty(this.LimitBox.Text) ? "''" : this.LimitBox.Text) + ",";
-                sql = sql + StringResources.StringLookup.GetString(27334) + (string.IsNullOrEmpty(this.discountText.Text) ? "''" : this.discountText.Text) + ",";
-                sql = sql + StringResources.StringLookup.GetString(27352) + (string.IsNullOrEmpty(this.codeTextBox.Text) ? "''" : this.codeTextBox.Text) + ",";
+                sql = sql + StringResources.StringLookup.GetString(27308) + Parameter(values, this.LimitBox.Text, "") + ",";
+                sql = sql + StringResources.StringLookup.GetString(27334) + Parameter(values, this.discountText.Text, "") + ",";
+                sql = sql + StringResources.StringLookup.GetString(27352) + Parameter(values, this.codeTextBox.Text, "") + ",";
                 sql = sql + StringResources.StringLookup.GetString(27382) + (this.hiddenCheckBox.Checked ? "'1'" : "''") + ",";
                 sql = sql + StringResources.StringLookup.GetString(27416) + (this.taxCheck.Checked ? "'1'" : "''") + ",";
                 sql = sql + StringResources.StringLookup.GetString(27454) + (this.discountCheckBox.Checked ? "'1'" : "''") + ",";
                 sql = sql + StringResources.StringLookup.GetString(27492) + (this.printCheckBox.Checked ? "'1'" : "''") + ",";
                 sql = sql + StringResources.StringLookup.GetString(27524) + (this.activeOnlyCheckBox.Checked ? "'1'" : "''") + ",";
-                sql = sql + StringResources.StringLookup.GetString(27554) + (string.IsNullOrEmpty(this.groupTextBox.Text) ? "''" : this.groupTextBox.Text) + ",";
-                sql = sql + StringResources.StringLookup.GetString(27578) + (string.IsNullOrEmpty(this.customLimitTextBox.Text) ? "''" : this.customLimitTextBox.Text) + ",";
+                sql = sql + StringResources.StringLookup.GetString(27554) + Parameter(values, this.groupTextBox.Text, "") + ",";
+                sql = sql + StringResources.StringLookup.GetString(27578) + Parameter(values, this.customLimitTextBox.Text, "") + ",";
                 sql = sql + StringResources.StringLookup.GetString(27598) + (allRadioButton.Checked ? "''" : "'1'") + ",";
-                sql = sql + StringResources.StringLookup.GetString(27618) + (string.IsNullOrEmpty(this.actionTextBox.Text.Trim()) ? "''" : this.actionTextBox.Text) + ",";
+                sql = sql + StringResources.StringLookup.GetString(27618) + Parameter(values, this.actionTextBox.Text, "") + ",";
                 sql = sql + StringResources.StringLookup.GetString(27638) + (labelCheck.Checked ? "'1'" : "''") + ",";
-                sql = sql + StringResources.StringLookup.GetString(27670) + (string.IsNullOrEmpty(this.brandText.Text) ? "''" : this.brandText.Text) + ",";
+                sql = sql + StringResources.StringLookup.GetString(27670) + Parameter(values, this.brandText.Text, "") + ",";
                 sql = sql + StringResources.StringLookup.GetString(27692) + System.Convert.ToInt16(useBarcode) + ",";
                 sql = sql + StringResources.StringLookup.GetString(27710) + velveRex.Class.PublicDefine.QuotedStr(GetCategoryValue());
 
                 sql = sql + StringResources.StringLookup.GetString(27730) + code;
 
-                bret = database.PostRow(sql) > 0;
+                bret = database.DataLayer1.ExecuteNonQuery(sql, values.ToArray());
 
             }
             return bret;

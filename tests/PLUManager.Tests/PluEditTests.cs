@@ -40,13 +40,15 @@ namespace PLUManager.Tests
         [Fact]
         public void AddsAPluFromTheFieldsAndRefusesACodeThatExists()
         {
-            using (TestDb.WithSchema(Plus))
+            using (TestDb.WithSchema(Plus, "insert into kds_machine values (101, 'G', '201')", "insert into kds_Cshlink values ('G', 'G')"))
             {
                 PLUEdit form = Open();
                 Ui.Call(form, "OnNewToolClick");
                 Fields(form, "201", "Plum", "4.5");
                 Assert.Empty(Ui.Answering(() => Ui.Call(form, "OnFirstToolClick")));
                 Assert.Equal("101 Apple 2.5|102 Pear 3|201 Plum 4.5|", Rows(Grid(form), "FLCODE", "NAME", "UNITPRICE"));
+                // Each kds flag is whether its count of kitchen-display links is above 0.
+                Assert.Equal("0 0 1|", Query("select kds1, kds2, kds3 from product where plu=201"));
 
                 Ui.Call(form, "OnNewToolClick");
                 Fields(form, "101", "Cherry", "9");
