@@ -306,8 +306,13 @@ namespace PriceTag
                             FileInfo info = fileInfo[0];
                             if (autoLoad.Equals("1"))
                             {
-                                openfile(info.FullName, Fildpath);
-                                SendDatabase_Click(null, null);
+                                // The import and the send read and repaint the window's controls,
+                                // so they run on the window's thread.
+                                this.Invoke(new EventHandler(delegate
+                                {
+                                    openfile(info.FullName, Fildpath);
+                                    SendDatabase_Click(null, null);
+                                }));
                                 // The file is deleted only after import and send both return. If
                                 // either throws, the file stays and is retried after the next
                                 // sleep. Send failures reported inside SendDatabase_Click do not

@@ -122,8 +122,11 @@ namespace PLUManager.Tests
             Directory.CreateDirectory(watched);
             string csv = Path.Combine(watched, "prices.csv");
             File.WriteAllText(csv, "1001,Apple,15.5,14,1\r\n1002,Pear,4.8,4.4,0\r\n");
+            // The window's controls may be used from its own thread only.
+            Control.CheckForIllegalCrossThreadCalls = true;
             for (DateTime end = DateTime.Now.AddSeconds(150); File.Exists(csv) && DateTime.Now < end; Thread.Sleep(100))
                 Application.DoEvents();
+            Control.CheckForIllegalCrossThreadCalls = false;
 
             Assert.False(File.Exists(csv));
             Assert.Equal("1001 1001 Apple 15.5 14 1|1002 1002 Pear 4.8 4.4 0|", TestDb.Rows("select * from Labels"));
