@@ -2160,7 +2160,7 @@ namespace Class
 
                 _Type = ScaleConverter.OneHexStr2Byte(s[0]);
                 _Property2 = ScaleConverter.OneHexStr2Byte(s[1]);
-                InitProperty(Convert.ToInt32(_Type.ToString() + "," + _Property2.ToString()));
+                InitProperty(_Type * 10000 + _Property2);
                 _BarcodeType = (BarcodeTypeOption)ScaleConverter.OneHexStr2Byte(s[2]);
                 _fonttype = (FontOption)ScaleConverter.OneHexStr2Byte(s[3]);
 

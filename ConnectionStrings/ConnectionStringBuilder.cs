@@ -148,7 +148,7 @@ namespace ConnectionStrings
                 // throw NullReferenceException.
                 if (_ParameterProviderName == null)
                 {
-                    GetValueBy(ParameterKeyProvider, out _provider);
+                    if (_provider == null) GetValueBy(ParameterKeyProvider, out _provider);
                     _ParameterProviderName = ParameterKeyProvider;
                 }
 
@@ -162,16 +162,17 @@ namespace ConnectionStrings
             {
                 object o;
                 IsChanged(GetValueBy(ParameterKeyProvider, out o) != null);
-                return o.ToString();
+                return (_provider ?? o).ToString();
             }
-            // Setters only store the value; they do not clear the cached text, so a value set
-            // after Text was read is not reflected until Text is reset.
+            // Setters only store the value, which the getters then give instead of the setting; they
+            // do not clear the cached text, so a value set after Text was read is not reflected
+            // until Text is reset.
             set { _provider = value; }
         }
 
         public string ServerParameter
         {
-            get { GetValueBy(ParameterKeyServer, out _server); return ParameterKeyServer; }
+            get { if (_server == null) GetValueBy(ParameterKeyServer, out _server); return ParameterKeyServer; }
         }
 
         public string Server
@@ -180,14 +181,14 @@ namespace ConnectionStrings
             {
                 object o;
                 IsChanged(GetValueBy(ParameterKeyServer, out o) != null);
-                return o.ToString();
+                return (_server ?? o).ToString();
             }
             set { _server = value; }
         }
 
         public string DatabaseParameter
         {
-            get { GetValueBy(ParameterKeyDatabase, out _database); return ParameterKeyDatabase; }
+            get { if (_database == null) GetValueBy(ParameterKeyDatabase, out _database); return ParameterKeyDatabase; }
         }
 
         public string Database
@@ -196,14 +197,14 @@ namespace ConnectionStrings
             {
                 object o;
                 IsChanged(GetValueBy(ParameterKeyDatabase, out o) != null);
-                return o.ToString();
+                return (_database ?? o).ToString();
             }
             set { _database = value; }
         }
 
         public string UserParameter
         {
-            get { GetValueBy(ParameterKeyUser, out _user); return ParameterKeyUser; }
+            get { if (_user == null) GetValueBy(ParameterKeyUser, out _user); return ParameterKeyUser; }
         }
 
         public string User
@@ -212,7 +213,7 @@ namespace ConnectionStrings
             {
                 object o;
                 IsChanged(GetValueBy(ParameterKeyUser, out o) != null);
-                return Convert.ToString(o);
+                return Convert.ToString(_user ?? o);
             }
             set
             {
@@ -225,7 +226,7 @@ namespace ConnectionStrings
 
         public string PasswordParameter
         {
-            get { GetValueBy(ParameterKeyPassword, out _password); return ParameterKeyPassword; }
+            get { if (_password == null) GetValueBy(ParameterKeyPassword, out _password); return ParameterKeyPassword; }
         }
 
         public string Password
@@ -234,7 +235,7 @@ namespace ConnectionStrings
             {
                 object o;
                 IsChanged(GetValueBy(ParameterKeyPassword, out o) != null);
-                return Convert.ToString(o);
+                return Convert.ToString(_password ?? o);
             }
             set
             {

@@ -293,8 +293,9 @@ namespace PLUManager
                             comName = "";
                             if (row.Cells[4].Value != null)
                                 comName = row.Cells[4].Value.ToString();
-                            strsql = "insert into cmmmode(AID,ATypeID,AMode,AComName,ABaudRate,ADeviceIP,Mcvalid,ScaleNo) values(";
+                            strsql = "insert into cmmmode(AID,ADeviceName,ATypeID,AMode,AComName,ABaudRate,ADeviceIP,Mcvalid,ScaleNo) values(";
                             strsql = strsql + newId.ToString() + ",";
+                            strsql = strsql + PublicDefine.QuotedStr(deviceName) + ",";
                             strsql = strsql + PublicDefine.QuotedStr(row.Cells[7].Value.ToString()) + ",";
                             strsql = strsql + PublicDefine.QuotedStr(row.Cells[8].Value.ToString()) + ",";
                             strsql = strsql + PublicDefine.QuotedStr(comName) + ",";

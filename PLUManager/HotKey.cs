@@ -846,8 +846,8 @@ namespace PLUManager
                                               EventArgs e)
         {
             // Deleting the old PLU_Hotkey rows and writing the new ones happen in one transaction.
-            // If an error occurs, it rolls back and shows no message. The finally block always
-            // commits and re-enables the button.
+            // If an error occurs, it rolls back and shows the error. The finally block always
+            // commits (which does nothing after a rollback) and re-enables the button.
             udb.DataLayer1.BeginTransaction();
             try
             {
@@ -860,9 +860,10 @@ namespace PLUManager
                 wfsWriteFile(frm);
                 MessageBox.Show(PublicDefine.translatelanguage1.GetMsg("TipInfo", "保存成功！"));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 udb.DataLayer1.RollbackTransaction();
+                MessageBox.Show(ex.Message);
             }
             finally
             {

@@ -79,7 +79,7 @@ namespace PLUManager
         }
 
         /// <summary>
-        /// An error inside save is swallowed, leaving the grid and button state as they were.
+        /// An error inside save is shown, leaving the grid and button state as they were.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
@@ -89,7 +89,10 @@ namespace PLUManager
                 LoadData();
                 SetStatus(EditStatus.Browse);
             }
-            catch { };
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void btnDelete_Click(object sender, EventArgs e)

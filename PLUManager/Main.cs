@@ -1021,10 +1021,10 @@ namespace PLUManager
                         catch
                         {
                             // A bad record empties the whole list, including records already read
-                            // from earlier files, and reading then goes on with the next record.
-                            // Only records after the last failure are kept for import.
+                            // from earlier files, and ends the import: nothing is imported.
                             PublicDefine.SaleList.Clear();
                             MessageBox.Show(PublicDefine.translatelanguage1.GetMsg("ERRDATAV2MSG", "ERRDATAV2MSG"));
+                            return;
                         }
                     }
                 }

@@ -390,11 +390,12 @@ namespace PLUManager
                     {
                         PublicDefine.PluList.Clear();
                         MessageBox.Show(PublicDefine.translatelanguage1.GetMsg("m_036", "PLU文件格式错误"));
+                        return;
                     }
                 }
             }
             // Only a non-empty list starts the import, so a file with no complete record or a
-            // failing last record shows no success message.
+            // failing record shows no success message.
             if (PublicDefine.PluList.Count > 0)
             {
                 if (ProgressDialog == null)

@@ -103,7 +103,7 @@ namespace PLUManager
             comboWordType.Items.Add(new ComboBoxItem("N", 13));
             comboWordType.Items.Add(new ComboBoxItem("O", 14));
             comboWordType.Items.Add(new ComboBoxItem("P", 15));
-            comboWordType.Items.Add(new ComboBoxItem("M", 16));
+            comboWordType.Items.Add(new ComboBoxItem("Q", 16));
             comboWordType.Items.Add(new ComboBoxItem("R", 17));
             comboWordType.Items.Add(new ComboBoxItem("S", 18));
             comboWordType.Items.Add(new ComboBoxItem("T", 19));
@@ -125,7 +125,7 @@ namespace PLUManager
             comboWordType1.Items.Add(new ComboBoxItem("N", 13));
             comboWordType1.Items.Add(new ComboBoxItem("O", 14));
             comboWordType1.Items.Add(new ComboBoxItem("P", 15));
-            comboWordType1.Items.Add(new ComboBoxItem("M", 16));
+            comboWordType1.Items.Add(new ComboBoxItem("Q", 16));
             comboWordType1.Items.Add(new ComboBoxItem("R", 17));
             comboWordType1.Items.Add(new ComboBoxItem("S", 18));
             comboWordType1.Items.Add(new ComboBoxItem("T", 19));

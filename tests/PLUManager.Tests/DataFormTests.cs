@@ -200,7 +200,7 @@ namespace PLUManager.Tests
                 Ui.Field<TextBox>(form, "txtComAddr").Text = "1 Road";
                 Ui.Field<TextBox>(form, "txtName1").Text = "Refund";
                 Ui.Field<ComboBox>(form, "comboProCodeSign").SelectedIndex = 1;
-                Ui.Field<ComboBox>(form, "comboWordType").SelectedIndex = 2;
+                Ui.Field<ComboBox>(form, "comboWordType").SelectedIndex = 16;
                 Ui.Field<ComboBox>(form, "comboProCodeSign1").SelectedIndex = 2;
                 Ui.Field<ComboBox>(form, "comboWordType1").SelectedIndex = 20;
                 List<string> said = Answer(DialogResult.OK);
@@ -208,7 +208,7 @@ namespace PLUManager.Tests
                 Assert.Equal(new[] { PublicDefine.translatelanguage1.GetMsg("正常に記録されました", "Record Saved Normally") }, said);
 
                 Receipt again = Open(new Receipt());
-                Assert.Equal("Shop 1 Road 1 2 / Refund 2 20", Ui.Field<TextBox>(again, "txtName").Text + " " + Ui.Field<TextBox>(again, "txtComAddr").Text + " " + Ui.Field<ComboBox>(again, "comboProCodeSign").SelectedIndex + " " + Ui.Field<ComboBox>(again, "comboWordType").SelectedIndex
+                Assert.Equal("Shop 1 Road 1 16 Q / Refund 2 20", Ui.Field<TextBox>(again, "txtName").Text + " " + Ui.Field<TextBox>(again, "txtComAddr").Text + " " + Ui.Field<ComboBox>(again, "comboProCodeSign").SelectedIndex + " " + Ui.Field<ComboBox>(again, "comboWordType").SelectedIndex + " " + Ui.Field<ComboBox>(again, "comboWordType").Text
                     + " / " + Ui.Field<TextBox>(again, "txtName1").Text + " " + Ui.Field<ComboBox>(again, "comboProCodeSign1").SelectedIndex + " " + Ui.Field<ComboBox>(again, "comboWordType1").SelectedIndex);
 
                 Ui.Field<ComboBox>(again, "comboWordType1").SelectedItem = null;
@@ -219,7 +219,7 @@ namespace PLUManager.Tests
 
                 Ui.Field<ComboBox>(again, "comboWordType1").SelectedIndex = 3;
                 Answer(DialogResult.OK);
-                Assert.Equal(new[] { "Align=1\tFonttype=2\tLine0=Shop\tLine1=1 Road\tLine2=\tLine3=", "Align=2\tFonttype=3\tLine0=Refund\tLine1=\tLine2=\tLine3=" },
+                Assert.Equal(new[] { "Align=1\tFonttype=16\tLine0=Shop\tLine1=1 Road\tLine2=\tLine3=", "Align=2\tFonttype=3\tLine0=Refund\tLine1=\tLine2=\tLine3=" },
                     Send(again, "btnOkPrint_Click", "TReceipt"));
             }
         }

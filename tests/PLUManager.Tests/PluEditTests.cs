@@ -230,6 +230,10 @@ namespace PLUManager.Tests
                     Ui.Answering(() => Ui.Call(form, "ExportPluToUsb"));
                     Assert.Equal(1024, new FileInfo(Path.Combine(folder, "Label.plu")).Length);
                     Ui.Answering(() => Ui.Call(form, "ImportPluFromUsb"));
+                    // A file whose first record has no readable number imports nothing.
+                    string file = Path.Combine(folder, "Label.plu");
+                    File.WriteAllBytes(file, new byte[] { 0xAA }.Concat(File.ReadAllBytes(file).Skip(1)).ToArray());
+                    Ui.Answering(() => Ui.Call(form, "ImportPluFromUsb"));
                 }
                 finally
                 {

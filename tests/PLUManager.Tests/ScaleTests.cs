@@ -116,6 +116,8 @@ namespace PLUManager.Tests
                 Scale(5002, "TPLU", "lfCode=7\tname1=Kiwi\tprice=1.5");
                 Ui.Call(MainWindow(), "TransferToDb_Click");
                 Assert.Equal("7 Kiwi 1.5|", TestDb.Rows("select lfCode, name1, price from FPlu"));
+                // The save fills FPlu_HZ with the department numbers in two statements.
+                Assert.Equal("21|", TestDb.Rows("select count(*) from FPlu_HZ where lfCode between 3 and 23"));
             }
         }
 
@@ -197,7 +199,13 @@ namespace PLUManager.Tests
                 string drive = "/media/plu" + Guid.NewGuid().ToString("N");
                 Directory.CreateDirectory(drive);
                 Command("mount", "--bind " + folder + " " + drive);
-                try { Ui.Call(MainWindow(), "ImportSaleFromUsb_Click"); }
+                try
+                {
+                    Ui.Call(MainWindow(), "ImportSaleFromUsb_Click");
+                    // A file with a record that can't be read (a negative net) imports nothing.
+                    File.WriteAllBytes(Path.Combine(folder, "鲜售数据2.sdb"), Sdb(17, 1000, -5, 0, 81).Concat(Sdb(18, 1000, 1000, 0, 82)).ToArray());
+                    Ui.Call(MainWindow(), "ImportSaleFromUsb_Click");
+                }
                 finally
                 {
                     Command("umount", drive);
@@ -343,7 +351,7 @@ namespace PLUManager.Tests
                 row.Cells[3].Value = "127.0.0.1";
                 row.Cells[10].Value = "2";
                 Ui.Call(form, "BSaveAll_Click");
-                Assert.Equal("1 1 0  2 127.0.0.1 5 2|", TestDb.Rows("select AID, ATypeID, AMode, AComName, ABaudRate, ADeviceIP, Mcvalid, ScaleNo from cmmmode"));
+                Assert.Equal("1 Counter 1 0  2 127.0.0.1 5 2|", TestDb.Rows("select AID, ADeviceName, ATypeID, AMode, AComName, ABaudRate, ADeviceIP, Mcvalid, ScaleNo from cmmmode"));
                 Assert.Equal("Label scale", grid.Rows[0].Cells[0].Value);
 
                 grid.Rows[0].Selected = true;
