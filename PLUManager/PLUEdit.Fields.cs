@@ -119,8 +119,9 @@ namespace PLUManager
         /// </summary>
         private static string Parameter(List<object> values, string text, object empty)
         {
-            values.Add(new Solvelio.DataAccessLayer.DBParameter("@p" + values.Count, string.IsNullOrEmpty(text) ? empty : text));
-            return "@p" + (values.Count - 1);
+            string name = "@p" + values.Count;
+            values.Add(new Solvelio.DataAccessLayer.DBParameter(name, string.IsNullOrEmpty(text) ? empty : text));
+            return name;
         }
 
         private bool SaveRecords()
