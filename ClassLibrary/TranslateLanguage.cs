@@ -154,8 +154,9 @@ namespace ClassLibrary
         /// <param name="c"></param>
         public void Execute(ContextMenuStrip c)
         {
-            // Only collects items; nothing is loaded or saved here. A non-menu item makes the cast
-            // throw, and that item is skipped silently.
+            // Only collects items; the next Execute(name, control) loads or saves them in that
+            // window's section. A non-menu item makes the cast throw, and that item is skipped
+            // silently.
             for (int i = 0; i < c.Items.Count; i++)
             {
                 try
@@ -174,10 +175,6 @@ namespace ClassLibrary
         /// <param name="c"></param>
         public void Execute(string name, Control c)
         {
-            // Clears items left from an earlier window, which would otherwise be written into this
-            // window's section.
-            itemList.Clear();
-
             // The section key is the caller's name plus the control name, e.g. "main_Form1".
             sectionName = name + "_" + c.Name.ToString();
 
@@ -193,6 +190,9 @@ namespace ClassLibrary
                 if (who == "yes") LoadText(itemList[i]);
                 else SaveText(itemList[i]);
             }
+            // Cleared afterwards, so no item of this window is written into the next window's
+            // section.
+            itemList.Clear();
         }
 
 

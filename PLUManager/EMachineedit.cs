@@ -801,7 +801,7 @@ namespace PLUManager
             if (count < dataGridView1.Rows.Count && !string.IsNullOrEmpty(dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[2].Value.ToString()))
             {
                 if (!IsSaveCancelled())
-                    ExecCmmItem();
+                    ExecLabelItem();
             }
         }
 
@@ -1185,9 +1185,9 @@ namespace PLUManager
             {
                 for (int i = 0; i < bytes.Length; i++)
                 {
-                    strData += bytes[i].ToString() + " ";
+                    strData += bytes[i].ToString() + ".";
                 }
-                // Drops the trailing space. For an empty array, Substring throws, the exception is
+                // Drops the trailing dot. For an empty array, Substring throws, the exception is
                 // caught, and an empty string is returned.
                 strData = strData.Substring(0, strData.Length - 1);
             }
@@ -1272,9 +1272,8 @@ namespace PLUManager
 
                                 bServalue = new byte[4];
                                 Array.Copy(myBuffer, ptototal, bServalue, 0, bServalue.Length);
-                                // The IP is stored as decimal bytes separated by spaces. For
-                                // example, bytes 192,168,1,10 become "192 168 1 10", not dotted
-                                // text.
+                                // The IP is stored as dotted text. For example, bytes
+                                // 192,168,1,10 become "192.168.1.10".
                                 string m_IP = bServalue.Length > 0 ? GetStr(bServalue) : "";
                                 ptototal = ptototal + bServalue.Length;
 
@@ -1431,13 +1430,13 @@ namespace PLUManager
             row.Cells[2].Value = "";
             row.Cells[3].Value = "";
             row.Cells[4].Value = "";
-            // New rows start as TCP with its mode code "0" in hidden column 8 and "006" in the AID
-            // column. ExecLabelItem updates an existing row if that AID is already stored.
+            // New rows start as TCP with its mode code "0" in hidden column 8 and no AID, so
+            // ExecLabelItem inserts them as new devices.
             row.Cells[5].Value = "2";
             row.Cells[6].Value = "TCP";
             row.Cells[7].Value = "";
             row.Cells[8].Value = "0";
-            row.Cells[9].Value = "006";
+            row.Cells[9].Value = "";
             dataGridView1.Rows.Add(row);
             OperateMode(DevInOut.Input);
             InOutputType = 1;

@@ -464,19 +464,19 @@ namespace PLUManager
             //
             if (!isChinese)
             {
-                contextMenuStrip2.Items[0].Text = "New Item";
-                contextMenuStrip2.Items[1].Text = "Delete Item";
+                contextMenuStrip2.Items[0].Text = "Up Key";
+                contextMenuStrip2.Items[1].Text = "Down Key";
                 //
-                tmPLUs.Text = "Caption Font";
-                tmUpCaptionFont.Text = "Caption Color";
-                tmUpBackColor.Text = "Color of Up Key";
-                tmClearUpKey.Text = "Color of Down Key";
-                tmDownPLUs.Text = "Caption Font";
-                tmDownCaptionFont.Text = "Caption Color";
-                tmDownBackColor.Text = "Color of Up Key";
-                tmClearDownKey.Text = "Color of Down Key";
+                tmPLUs.Text = "Select PLU";
+                tmUpCaptionFont.Text = "Caption Font";
+                tmUpBackColor.Text = "Back Color";
+                tmClearUpKey.Text = "Clear";
+                tmDownPLUs.Text = "Select PLU";
+                tmDownCaptionFont.Text = "Caption Font";
+                tmDownBackColor.Text = "Back Color";
+                tmClearDownKey.Text = "Clear";
                 //
-                contextMenuStrip2.Items[2].Text = "Font/Color";
+                contextMenuStrip2.Items[2].Text = "Fill";
                 contextMenuStrip2.Items[3].Text = "Clear Key";
             }
         }
@@ -565,10 +565,9 @@ namespace PLUManager
                                 priAutoAlignBtn.Buttons[i].UpCode = Convert.ToString(line_data[1]);
                                 priAutoAlignBtn.Buttons[i].UpPrice = Convert.ToDouble(line_data[2]);
                                 String fnt = Convert.ToString(line_data[3]);
-                                // The size field is read with Convert.ToInt32, so it must be a
-                                // whole number. If the writer puts out a fractional font size such
-                                // as "10.5", that line raises an error and is skipped.
-                                int fntsize = Convert.ToInt32(line_data[4]);
+                                // The size field may be fractional, such as "10.5", as the writer
+                                // puts out the font's size.
+                                float fntsize = Convert.ToSingle(line_data[4]);
                                 int fntstyle = Convert.ToInt32(line_data[5]);
                                 Font ft = new Font(fnt, fntsize, (FontStyle)fntstyle);
                                 priAutoAlignBtn.Buttons[i].UpFont = ft;
@@ -583,7 +582,7 @@ namespace PLUManager
                                 priAutoAlignBtn.Buttons[i].DownCode = Convert.ToString(line_data[9]);
                                 priAutoAlignBtn.Buttons[i].DownPrice = Convert.ToDouble(line_data[10]);
                                 String fnt2 = Convert.ToString(line_data[11]);
-                                int fntsize2 = Convert.ToInt32(line_data[12]);
+                                float fntsize2 = Convert.ToSingle(line_data[12]);
                                 int fntstyle2 = Convert.ToInt32(line_data[13]);
                                 Font ft2 = new Font(fnt2, fntsize2, (FontStyle)fntstyle2);
                                 priAutoAlignBtn.Buttons[i].DownFont = ft2;

@@ -171,10 +171,12 @@ namespace PLUManager
 
                         try
                         {
-                            database.DataLayer1.ExecuteNonQuery(strCols, values.ToArray());
+                            if (!database.DataLayer1.ExecuteNonQuery(strCols, values.ToArray()))
+                                throw new Exception(database.DataLayer1.LastError);
                         }
                         catch
                         {
+                            k = 1;
                             MessageBox.Show(PublicDefine.translatelanguage1.GetMsg("MSG1081", "record data write fails!"));
                             break;
                         }

@@ -109,13 +109,15 @@ namespace PLUManager
                     DataGridViewRow row = itemGrid.SelectedRows[i];
                     if (row != null)
                     {
-                        InsertRow(row);
+                        if (!InsertRow(row))
+                            throw new Exception(database.DataLayer1.LastError);
                     }
                 }
             }
             catch (Exception ex)
             {
                 database.DataLayer1.RollbackTransaction();
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -234,7 +236,10 @@ namespace PLUManager
                 itemGrid.Columns[i].Visible = true;
             }
 
-            Clipboard.SetDataObject(itemGrid.GetClipboardContent());
+            // With no cell selected there is nothing to copy, and the clipboard is left as it is.
+            DataObject content = itemGrid.GetClipboardContent();
+            if (content != null)
+                Clipboard.SetDataObject(content);
         }
 
         private System.Data.DataTable ConvertGridToTable(DataGridView dg)

@@ -243,8 +243,9 @@ namespace PLUManager
 				RefreshTagView();
 				SetBtnStates(EnumState.e_EditValue);
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 		}
 

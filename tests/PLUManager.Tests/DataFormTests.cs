@@ -108,6 +108,7 @@ namespace PLUManager.Tests
                 string dat = PublicDefine.engendertmpfile("mtvppos", "dat");
                 File.Delete(dat);
                 HotKey form = Open(new HotKey());
+                Assert.Equal("Select PLU Caption Font", Ui.Field<ToolStripItem>(form, "tmPLUs").Text + " " + Ui.Field<ToolStripItem>(form, "tmUpCaptionFont").Text);
                 PanelLayout keys = Ui.Field<PanelLayout>(form, "priAutoAlignBtn");
                 keys.SelectedButtons.Add(keys.Buttons[0]);
                 keys.SelectedButtons.Add(keys.Buttons[1]);
@@ -123,6 +124,8 @@ namespace PLUManager.Tests
                 Ui.Field<ColorDialog>(form, "cd").Color = Color.Yellow;
                 Ui.OnDialog(f => f.DialogResult = DialogResult.OK);
                 Ui.Call(form, "MenuStripMouseHover", Ui.Field<ToolStripItem>(form, "tmUpBackColor"), EventArgs.Empty);
+                // A fractional size, such as Mono's dialog rounds away, is kept too.
+                keys.Buttons[1].UpFont = new Font("DejaVu Sans", 10.5f);
                 List<string> said = Answer(DialogResult.OK);
                 Ui.Call(form, "SaveToolStripButtonClick");
                 Assert.Equal(new[] { PublicDefine.translatelanguage1.GetMsg("TipInfo", "保存成功！") }, said);
@@ -132,7 +135,7 @@ namespace PLUManager.Tests
                 ButtonLayout key = shown.Buttons[0];
                 Assert.Equal("Apple 101 2.5 / Plum 103 4 line", key.UpCaption + " " + key.UpCode + " " + key.UpPrice + " / " + key.DownCaption + " " + key.DownCode + " " + key.DownPrice + (key.IsLine ? " line" : ""));
                 Assert.Equal("14 Bold " + Color.Red.ToArgb() + " " + Color.Yellow.ToArgb(), key.UpFont.Size + " " + key.UpFont.Style + " " + key.UpFontColor.ToArgb() + " " + key.UpBackColor.ToArgb());
-                Assert.Equal("Pear 102", shown.Buttons[1].UpCaption + " " + shown.Buttons[1].UpCode);
+                Assert.Equal("Pear 102 10.5", shown.Buttons[1].UpCaption + " " + shown.Buttons[1].UpCode + " " + shown.Buttons[1].UpFont.Size);
                 DataTable table = new DbClass().ReadRowsDataTable("select HOTKEY_ID, KEY_POS, UPDOWN_NAME, UPDOWN_PLUNO, IS_LINE, UPDOWN_BACK_COLOR from PLU_Hotkey where UPDOWN_PLUNO <> '' order by HOTKEY_ID, KEY_POS");
                 Assert.Equal("0 0 Apple 101 1 " + Color.Yellow.ToArgb() + "|0 1 Plum 103 1 -1|1 0 Pear 102 0 -1|", Text(table));
                 Assert.Equal(120, new DbClass().ReadRowsCount("select * from PLU_Hotkey"));

@@ -118,6 +118,9 @@ namespace PLUManager.Tests
                 string[] cells = Clipboard.GetText().Split('\t');
                 Assert.Contains("Pear", cells);
                 Assert.DoesNotContain("Apple", cells);
+                Grid(form).ClearSelection();
+                Ui.Call(form, "CopyGridToClipboard");
+                Assert.Contains("Pear", Clipboard.GetText());
             }
         }
 

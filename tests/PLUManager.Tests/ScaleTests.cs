@@ -338,26 +338,29 @@ namespace PLUManager.Tests
         [Fact]
         public void EMachineeditSavesANewScaleRowAndDeletesIt()
         {
-            using (TestDb.WithSchema(LabelTypes))
+            // Beside a stored scale with AID 6, leaving the grid saves the added row as a new scale.
+            using (TestDb.WithSchema(LabelTypes, StoredLabelScale.Replace("VALUES (1,", "VALUES (6,")))
             {
                 EMachineedit form = Open(new EMachineedit());
                 DataGridView grid = Ui.Field<DataGridView>(form, "dataGridView1");
                 Ui.Call(form, "AddLabelMenu_Click");
-                DataGridViewRow row = grid.Rows[0];
+                DataGridViewRow row = grid.Rows[1];
                 grid.CurrentCell = row.Cells[0];
                 Ui.Call(form, "item_Click", Ui.Field<ContextMenuStrip>(form, "cMSLabelType").Items[0], EventArgs.Empty);
                 row.Cells[1].Value = "5";
                 row.Cells[2].Value = "Counter";
                 row.Cells[3].Value = "127.0.0.1";
                 row.Cells[10].Value = "2";
+                Ui.Call(form, "DataGridView1_Leave");
+                Assert.Equal("6 Counter 1 1 0  9600 127.0.0.1 1 1|7 Counter 1 0  2 127.0.0.1 5 2|", TestDb.Rows("select AID, ADeviceName, ATypeID, AMode, AComName, ABaudRate, ADeviceIP, Mcvalid, ScaleNo from cmmmode"));
                 Ui.Call(form, "BSaveAll_Click");
-                Assert.Equal("1 Counter 1 0  2 127.0.0.1 5 2|", TestDb.Rows("select AID, ADeviceName, ATypeID, AMode, AComName, ABaudRate, ADeviceIP, Mcvalid, ScaleNo from cmmmode"));
-                Assert.Equal("Label scale", grid.Rows[0].Cells[0].Value);
+                Assert.Equal("Label scale", grid.Rows[1].Cells[0].Value);
 
-                grid.Rows[0].Selected = true;
+                grid.ClearSelection();
+                grid.Rows[1].Selected = true;
                 Ui.Call(form, "BDelete_Click");
-                Assert.Equal("", TestDb.Rows("select AID from cmmmode"));
-                Assert.Equal(0, grid.Rows.Count);
+                Assert.Equal("6|", TestDb.Rows("select AID from cmmmode"));
+                Assert.Equal(1, grid.Rows.Count);
             }
         }
 
